@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds day, deep-night and night sound objects for other scripts.
+/// </summary>
+public class EnviromentSoundManager : MonoBehaviour {
+	public static EnviromentSoundManager mInstance;
+	public GameObject sound_Day;
+	public GameObject sound_DeepNight;
+	public GameObject sound_Night;
+
+	void Awake(){
+		mInstance = this;
+	}
+
+	/// <summary>
+	/// Only Awake sets it, so it stays null after the component is re-enabled.
+	/// </summary>
+	void OnDisable(){
+		mInstance = null;
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+/// <summary>
+/// No members; it works as a marker or placeholder component.
+/// </summary>
+public class NPCDialog : MonoBehaviour {
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class SceneItemEvent:SceneEvent
+{
+	public SceneItemEvent()
+	{
+	}
+
+	public void SandBoxInstalled()
+	{
+	}
+}

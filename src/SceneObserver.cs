@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// 场景物品数量数据观察者
+/// </summary>
+public abstract class SceneObserver
+{
+    /// <summary>
+    /// Protected so only subclasses can create observers.
+    /// </summary>
+    protected SceneObserver()
+    {
+    }
+
+    /// <summary>
+    /// A plain method, not a Unity callback, since this class is not a MonoBehaviour.
+    /// </summary>
+    public void Update()
+    {
+    }
+}

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine.EventSystems;
 using UnityEngine;
 using UnityEngine.UI;
-using EnumDefine;
 using ProtoData;
 
 /// <summary>

@@ -8,5 +8,6 @@ public enum PatrolType
     TwoPiont,
     FourPiont,
     RandomPiont,
-    Static
+    Static,
+    NoPoint
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtoData;
-using Helper;
 /// <summary>
 /// Behaviour for a single loot object. InitType 0 is world loot, 1 is an installed tool or seed,
 /// and 2 is an item dropped from the bag.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Helper;
 using ProtoData;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using ProtoData;
-using Google.ProtocolBuffers;
-using Google.ProtocolBuffers.Collections;
 using UnityEngine;
 
 /// <summary>

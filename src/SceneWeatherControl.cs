@@ -2,15 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UnityStandardAssets.ImageEffects;
 
-public enum WeatherType
-{
-	sunny,
-	cloudy,
-	rain,
-	heavyRain,
-	lightfog,
-	heavyfog
-}
 public class SceneWeatherControl : MonoBehaviour {
 	public static SceneWeatherControl mInstance;
 	public Light light;

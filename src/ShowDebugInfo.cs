@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using EnumDefine;
 
 public class ShowDebugInfo : MonoBehaviour {
     public static ShowDebugInfo mInstance;

@@ -2,15 +2,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
 
-public enum UIEdgeExitType{
-	none,
-	start,
-	playinfo,
-	playinfo_die,
-	custom_back,
-	custon_event
-}
-
 public class UIEdgeExit : MonoBehaviour,IPointerClickHandler {
 	public UIEdgeExitType type;
 

@@ -46,7 +46,7 @@ public class UIPropertyFade : MonoBehaviour {
 	void Update () {
 
 		if (t == P_type.hp) {
-			if(m_characterGlobleInfo.hp_status == CharacterGlobleInfo.STATE.SLIGHT){
+			if(m_characterGlobleInfo.hp_status == PlayerAttributeStatus.low){
 				if(!is_active){
 					is_active = true;
 				}
@@ -61,7 +61,7 @@ public class UIPropertyFade : MonoBehaviour {
 				}
 			}
 		} else if (t == P_type.hunger) {
-			if(m_characterGlobleInfo.hunger_status == CharacterGlobleInfo.ATTRIBUTE_STATE.LOW){
+			if(m_characterGlobleInfo.hunger_status == PlayerAttributeStatus.low){
 				if(!is_active){
 					is_active = true;
 				}
@@ -74,7 +74,7 @@ public class UIPropertyFade : MonoBehaviour {
 				}
 			}
 		} else if (t == P_type.thirst) {
-			if(m_characterGlobleInfo.thirst_status == CharacterGlobleInfo.ATTRIBUTE_STATE.LOW){
+			if(m_characterGlobleInfo.thirst_status == PlayerAttributeStatus.low){
 				if(!is_active){
 					is_active = true;
 				}
@@ -87,7 +87,7 @@ public class UIPropertyFade : MonoBehaviour {
 				}
 			}
 		} else if (t == P_type.immunity) {
-			if(m_characterGlobleInfo.immunity_status == CharacterGlobleInfo.ATTRIBUTE_STATE.LOW){
+			if(m_characterGlobleInfo.immunity_status == PlayerAttributeStatus.low){
 				if(!is_active){
 					is_active = true;
 				}

@@ -22,27 +22,6 @@ namespace Survivor
         NightVision,//夜视概率
     }
     
-    public enum BasicRoleAttributesType
-    {
-        Nil = -1,
-        Hp = 0, //血量
-        Hunger = 1, //馈饿度
-        Drink = 2, //口渴度
-        Immunity = 3, //免疫力
-        Vit = 4, //健全度
-        Attack = 5, //攻击度
-        Defend = 6, //防御度
-    }
-
-    public enum SpecialRoleAttributesType
-    {
-        Nil = -1,
-        WoodGather = 0, //伐木/收集资源速度
-        StoneGather = 1, //采矿速度
-        WaterGather = 2, //汲水速度
-        NightVision = 3, //夜视概率
-    }
-
     //角色属性类
     public class RoleAttributes : GameAttributes
     {

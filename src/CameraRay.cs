@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Camera ray component referenced by PlayerInfo.
+/// </summary>
+public class CameraRay : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Zombie sight sensor.
+/// </summary>
+public class VisualRange : MonoBehaviour
+{
+}

@@ -1,0 +1,33 @@
+// Stands in for the Everyplay SDK's static Everyplay class (gameplay recording).
+using System;
+
+public static class Everyplay
+{
+    public static event Action RecordingStarted;
+    public static event Action RecordingStopped;
+
+    public static bool IsSupported()
+    {
+        return true;
+    }
+
+    public static void StartRecording()
+    {
+        if (RecordingStarted != null)
+        {
+            RecordingStarted();
+        }
+    }
+
+    public static void StopRecording()
+    {
+        if (RecordingStopped != null)
+        {
+            RecordingStopped();
+        }
+    }
+
+    public static void PlayLastRecording()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stands in for Standard Assets' Grayscale camera image effect.
+using UnityEngine;
+
+namespace UnityStandardAssets.ImageEffects
+{
+    public class Grayscale : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,130 @@
+// Stand-in for UnityEngine animation: Animation with named AnimationStates timed by Time.time, AnimationClip
+// (length, events), AnimationEvent, and Animator holding its triggers.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum WrapMode
+    {
+        Default = 0,
+        Once = 1,
+        Loop = 2,
+        PingPong = 4,
+        ClampForever = 8
+    }
+
+    public class AnimationEvent
+    {
+        public float time;
+        public string functionName;
+        public string stringParameter;
+        public float floatParameter;
+        public int intParameter;
+        public Object objectReferenceParameter;
+    }
+
+    public class AnimationClip : Object
+    {
+        public float length;
+        public WrapMode wrapMode;
+        List<AnimationEvent> m_Events = new List<AnimationEvent>();
+
+        // Events are stored here; sending them while the clip plays is left to the Animation's caller.
+        public AnimationEvent[] events
+        {
+            get { return m_Events.ToArray(); }
+            set { m_Events = new List<AnimationEvent>(value); }
+        }
+
+        public void AddEvent(AnimationEvent evt) { m_Events.Add(evt); }
+    }
+
+    public class AnimationState
+    {
+        public string name;
+        public AnimationClip clip;
+        public WrapMode wrapMode;
+        bool m_Enabled;
+        float m_Speed = 1f;
+        float m_Time;
+        float m_Stamp;
+
+        void Sync()
+        {
+            if (m_Enabled)
+            {
+                m_Time += (Time.time - m_Stamp) * m_Speed;
+            }
+            m_Stamp = Time.time;
+        }
+
+        public float length { get { return clip != null ? clip.length : 0f; } }
+        public float speed { get { return m_Speed; } set { Sync(); m_Speed = value; } }
+        public float time { get { Sync(); return m_Time; } set { Sync(); m_Time = value; } }
+        public bool enabled { get { return m_Enabled; } set { Sync(); m_Enabled = value; } }
+
+        // Playing while enabled, and for a clip that does not loop, until its length is reached.
+        public bool isPlaying
+        {
+            get
+            {
+                if (!m_Enabled) return false;
+                WrapMode w = wrapMode != WrapMode.Default ? wrapMode : clip != null ? clip.wrapMode : WrapMode.Default;
+                if (w == WrapMode.Loop || w == WrapMode.PingPong || w == WrapMode.ClampForever) return true;
+                float t = time;
+                return m_Speed >= 0f ? t < length : t > 0f;
+            }
+        }
+    }
+
+    public class Animation : Behaviour
+    {
+        public AnimationClip clip;
+        public WrapMode wrapMode;
+        readonly List<AnimationState> states = new List<AnimationState>();
+
+        public AnimationState this[string name] { get { return states.Find(s => s.name == name); } }
+
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            AnimationState s = this[newName];
+            if (s == null)
+            {
+                s = new AnimationState { name = newName, wrapMode = wrapMode };
+                states.Add(s);
+            }
+            s.clip = clip;
+        }
+
+        public bool isPlaying { get { return states.Exists(s => s.isPlaying); } }
+
+        // Stops the others; a state that has finished or was stopped starts again from 0.
+        public bool Play(string animation)
+        {
+            AnimationState s = this[animation];
+            if (s == null) return false;
+            foreach (AnimationState o in states)
+            {
+                if (o != s) { o.enabled = false; o.time = 0f; }
+            }
+            if (!s.isPlaying) s.time = s.speed >= 0f ? 0f : s.length;
+            s.enabled = true;
+            return true;
+        }
+
+        public void Rewind(string name) { AnimationState s = this[name]; if (s != null) s.time = 0f; }
+    }
+
+    public class RuntimeAnimatorController : Object
+    {
+    }
+
+    public class Animator : Behaviour
+    {
+        public RuntimeAnimatorController runtimeAnimatorController;
+        // Triggers set, in order (the host or a later state machine reads them).
+        public readonly List<string> triggers = new List<string>();
+
+        public void SetTrigger(string name) { if (!triggers.Contains(name)) triggers.Add(name); }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for UnityEngine audio: AudioSource and AudioListener hold their values; nothing is heard.
+namespace UnityEngine
+{
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public float volume = 1f;
+        public bool loop;
+
+        // True from Play until Stop.
+        public bool isPlaying { get; private set; }
+
+        public void Play() { isPlaying = true; }
+        public void Stop() { isPlaying = false; }
+        public void PlayOneShot(AudioClip clip) { }
+
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
+    }
+
+    public class AudioListener : Behaviour
+    {
+        public static float volume { get; set; } = 1f;
+    }
+}

@@ -76,7 +76,7 @@ public class SettingControl : MonoBehaviour
     {
         float newValue = 0.0f;
         newValue = slider.value;
-        PlayerPrefs.SetFloat("AndroidDpi", newValue * 15);
+        PlayerPrefs.SetFloat("AndroidDpi", newValue);
         mTAndroidDpi.text = slider.value.ToString();
     }
 }

@@ -646,6 +646,7 @@ public class UIStartDirector : MonoBehaviour {
 		GameDataKit.UpdatePlayer(data);
 		// Throws KeyNotFoundException if the recovered index is not in curGameFileDic.
 		curGameFileDic[index_recoverData].Dead = false;
+		GameDataKit.UpdateAllGameFileDictionary(curGameFileDic);
 		GameFileDataClear();
 		GetCurgameFileDictionary();
 

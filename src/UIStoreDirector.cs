@@ -195,12 +195,6 @@ public class UIStoreDirector : MonoBehaviour {
         else
         {
             ProcessingPurchaseSuccess(iapId);
-            // For packs, the success path has already called CallBack_IAP_PackageBuy, so it runs
-            // twice; it also runs for indexes 12 to 14.
-            if (mInstance != null)
-            {
-                mInstance.CallBack_IAP_PackageBuy();
-            }
         }
     }
 

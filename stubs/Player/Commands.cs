@@ -257,6 +257,11 @@ namespace Player
             {
                 output.WriteLine(path + " [input]: " + field.text);
             }
+            Toggle toggle = t.GetComponent<Toggle>();
+            if (toggle != null && toggle.isOn)
+            {
+                output.WriteLine(path + " [on]");
+            }
             Slider slider = t.GetComponent<Slider>();
             if (slider != null)
             {

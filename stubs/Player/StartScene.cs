@@ -29,6 +29,10 @@ namespace Player
             GameObject setting = Kit.Node("Canvas-setting", canvas, false);
             GameObject shop = Kit.Node("Canvas-shop", canvas, false);
             start.allCanvas = new GameObject[] { main, file, setting, shop };
+            foreach (GameObject page in start.allCanvas)
+            {
+                Kit.Label(page, "Title", page.name.Substring(7));
+            }
 
             // Main menu.
             UIInfoDirector info = main.AddComponent<UIInfoDirector>();
@@ -43,9 +47,11 @@ namespace Player
             UIRecordDirector record = main.AddComponent<UIRecordDirector>();
             record.recordBtn = Kit.Button(main, "RecordBtn", record.OnRecordingBtnPressed);
             record.recordingImg = Kit.Image(main, "RecordingImg");
+            Kit.Label(record.recordingImg.gameObject, "Text", "REC");
             EveryPlayManger everyplay = main.AddComponent<EveryPlayManger>();
             everyplay.recordBtn = Kit.Button(main, "ReplayBtn", everyplay.OnLastRecordingBtnPressed);
             everyplay.newImg = Kit.Image(everyplay.recordBtn.gameObject, "NewImg", false);
+            Kit.Label(everyplay.newImg.gameObject, "Text", "NEW");
 
             // Save lists.
             ToggleGroup tabs = Kit.Add<ToggleGroup>(file, "Tabs");

@@ -19,8 +19,15 @@ public static class Everyplay
         }
     }
 
+    // The recording is finished in the background: the stop is told a frame later.
     public static void StopRecording()
     {
+        UnityEngine.Runtime.PhysicsStep += Stopped;
+    }
+
+    static void Stopped()
+    {
+        UnityEngine.Runtime.PhysicsStep -= Stopped;
         if (RecordingStopped != null)
         {
             RecordingStopped();

@@ -743,6 +743,11 @@ namespace UnityEngine
             try
             {
                 more = co.routine.MoveNext();
+                // A WWW has read its local file at once, so waiting on it takes no frame.
+                while (more && co.routine.Current is WWW)
+                {
+                    more = co.routine.MoveNext();
+                }
             }
             catch (Exception e)
             {

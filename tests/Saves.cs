@@ -1,0 +1,41 @@
+using System.IO;
+using Google.Protobuf;
+using ProtoData;
+
+namespace Tests
+{
+    // Save folders as earlier games left them: slots in gameFile.dat, a player per slot, coins.
+    static class Saves
+    {
+        public static GameFile Slot(int index, bool dead)
+        {
+            return new GameFile { Index = index, Actived = true, Dead = dead, FileName = "slot" + index, StartTime = "1.1.2026", SurvivalDay = 3, SystemTime = "8:00" };
+        }
+
+        public static string With(int coins, params GameFile[] slots)
+        {
+            string save = Host.NewSave();
+            GameFileColl files = new GameFileColl();
+            files.Unit.AddRange(slots);
+            File.WriteAllBytes(Path.Combine(save, "gameFile.dat"), files.ToByteArray());
+            foreach (GameFile slot in slots)
+            {
+                TPlayerColl player = new TPlayerColl();
+                player.Unit.Add(new TPlayer { Health = 10, Hunger = 20, Thirst = 30, Immunity = 40, Manual = 50 });
+                File.WriteAllBytes(Path.Combine(save, "tPlayer_" + slot.Index + ".dat"), player.ToByteArray());
+            }
+            File.WriteAllBytes(Path.Combine(save, "gameSystem.dat"), new GameSystem { Coin = coins }.ToByteArray());
+            return save;
+        }
+
+        public static GameSystem SystemOf(string save)
+        {
+            return GameSystem.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "gameSystem.dat")));
+        }
+
+        public static GameFileColl Files(string save)
+        {
+            return GameFileColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "gameFile.dat")));
+        }
+    }
+}

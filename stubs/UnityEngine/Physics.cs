@@ -132,6 +132,15 @@ namespace UnityEngine
             return Mathf.Min(ta, tb);
         }
 
+        // A capsule (segment a-b, radius r): the ray's distance to it and the normal there.
+        internal static float CapsuleRayTest(Vector3 o, Vector3 d, Vector3 a, Vector3 b, float r, out Vector3 normal)
+        {
+            float t = RayCapsule(o, d, a, b, r);
+            Vector3 p = o + d * t;
+            normal = t >= 0f ? (p - ClosestOnSegment(p, a, b)).normalized : Vector3.zero;
+            return t;
+        }
+
         internal static Vector3 ClosestOnSegment(Vector3 p, Vector3 a, Vector3 b)
         {
             Vector3 ab = b - a;
@@ -234,10 +243,7 @@ namespace UnityEngine
             Vector3 a, b;
             float r;
             Segment(out a, out b, out r);
-            float t = RayCapsule(o, d, a, b, r);
-            Vector3 p = o + d * t;
-            normal = t >= 0f ? (p - ClosestOnSegment(p, a, b)).normalized : Vector3.zero;
-            return t;
+            return CapsuleRayTest(o, d, a, b, r, out normal);
         }
 
         internal override float DistanceTo(Vector3 p)
@@ -279,10 +285,7 @@ namespace UnityEngine
             Vector3 a, b;
             float r;
             Segment(out a, out b, out r);
-            float t = RayCapsule(o, d, a, b, r);
-            Vector3 p = o + d * t;
-            normal = t >= 0f ? (p - ClosestOnSegment(p, a, b)).normalized : Vector3.zero;
-            return t;
+            return CapsuleRayTest(o, d, a, b, r, out normal);
         }
 
         internal override float DistanceTo(Vector3 p)

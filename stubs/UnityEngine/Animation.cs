@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine animation: Animation with named AnimationStates timed by Time.time, AnimationClip
-// (length, events), AnimationEvent, and Animator holding its triggers.
+// (length), and Animator.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -7,36 +7,15 @@ namespace UnityEngine
     public enum WrapMode
     {
         Default = 0,
-        Once = 1,
         Loop = 2,
         PingPong = 4,
         ClampForever = 8
-    }
-
-    public class AnimationEvent
-    {
-        public float time;
-        public string functionName;
-        public string stringParameter;
-        public float floatParameter;
-        public int intParameter;
-        public Object objectReferenceParameter;
     }
 
     public class AnimationClip : Object
     {
         public float length;
         public WrapMode wrapMode;
-        List<AnimationEvent> m_Events = new List<AnimationEvent>();
-
-        // Events are stored here; sending them while the clip plays is left to the Animation's caller.
-        public AnimationEvent[] events
-        {
-            get { return m_Events.ToArray(); }
-            set { m_Events = new List<AnimationEvent>(value); }
-        }
-
-        public void AddEvent(AnimationEvent evt) { m_Events.Add(evt); }
     }
 
     public class AnimationState
@@ -79,22 +58,9 @@ namespace UnityEngine
 
     public class Animation : Behaviour
     {
-        public AnimationClip clip;
-        public WrapMode wrapMode;
         readonly List<AnimationState> states = new List<AnimationState>();
 
         public AnimationState this[string name] { get { return states.Find(s => s.name == name); } }
-
-        public void AddClip(AnimationClip clip, string newName)
-        {
-            AnimationState s = this[newName];
-            if (s == null)
-            {
-                s = new AnimationState { name = newName, wrapMode = wrapMode };
-                states.Add(s);
-            }
-            s.clip = clip;
-        }
 
         public bool isPlaying { get { return states.Exists(s => s.isPlaying); } }
 
@@ -122,9 +88,7 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         public RuntimeAnimatorController runtimeAnimatorController;
-        // Triggers set, in order (the host or a later state machine reads them).
-        public readonly List<string> triggers = new List<string>();
 
-        public void SetTrigger(string name) { if (!triggers.Contains(name)) triggers.Add(name); }
+        public void SetTrigger(string name) { }
     }
 }

@@ -4,14 +4,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1f;
-        public bool loop;
 
-        // True from Play until Stop.
+        // True from Play on.
         public bool isPlaying { get; private set; }
 
         public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
         public void PlayOneShot(AudioClip clip) { }
 
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }

@@ -4,10 +4,7 @@ namespace UnityEngine
     public enum CameraClearFlags
     {
         Skybox = 1,
-        Color = 2,
-        SolidColor = 2,
-        Depth = 3,
-        Nothing = 4
+        Color = 2
     }
 
     public static class Screen
@@ -28,27 +25,18 @@ namespace UnityEngine
 
         public Vector3 origin { get; set; }
         public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
-
-        public Vector3 GetPoint(float distance) { return origin + m_Direction * distance; }
     }
 
     public class Camera : Behaviour
     {
-        static Camera hostMain;
-
-        // The camera the host set, else the one on the active object tagged "MainCamera".
+        // The camera on the first active object tagged "MainCamera".
         public static Camera main
         {
             get
             {
-                if (hostMain != null)
-                {
-                    return hostMain;
-                }
                 GameObject go = GameObject.FindGameObjectWithTag("MainCamera");
                 return go != null ? go.GetComponent<Camera>() : null;
             }
-            set { hostMain = value; }
         }
 
         public float fieldOfView = 60f;

@@ -1,25 +1,21 @@
-// Stand-in for Unity's coroutine types: YieldInstruction, WaitForSeconds, WaitForEndOfFrame,
+// Stand-in for Unity's coroutine types: WaitForSeconds, WaitForEndOfFrame,
 // Coroutine and AsyncOperation (a scene load). Runtime runs the coroutines.
 using System.Collections;
 
 namespace UnityEngine
 {
-    public class YieldInstruction
-    {
-    }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal float m_Seconds;
 
         public WaitForSeconds(float seconds) { m_Seconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction
+    public sealed class WaitForEndOfFrame
     {
     }
 
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
@@ -35,7 +31,7 @@ namespace UnityEngine
 
     // progress rises to 0.9 over a few frames and holds there while allowSceneActivation is
     // false; once allowed, the scene loads at the end of the frame and isDone turns true.
-    public class AsyncOperation : YieldInstruction
+    public class AsyncOperation
     {
         internal string sceneName;
 

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Events: UnityEvent, UnityEvent<T0>, UnityAction delegates, persistent (scene-wired) calls.
+// Stand-in for UnityEngine.Events: UnityEvent, UnityEvent<T0>, the UnityAction delegate, persistent (scene-wired) calls.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -6,7 +6,6 @@ using System.Reflection;
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
-    public delegate void UnityAction<T0>(T0 arg0);
 
     // A listener wired in a scene or prefab: a method by name on a target, with a fixed argument
     // or, when dynamic, the event's own argument. Instantiate copies these and points targets and
@@ -96,7 +95,6 @@ namespace UnityEngine.Events
         readonly List<UnityAction> calls = new List<UnityAction>();
 
         public void AddListener(UnityAction call) { calls.Add(call); }
-        public void RemoveListener(UnityAction call) { calls.Remove(call); }
         // Removes the runtime listeners only, as in Unity.
         public void RemoveAllListeners() { calls.Clear(); }
 
@@ -111,22 +109,10 @@ namespace UnityEngine.Events
         }
     }
 
+    // Only persistent (scene-wired) listeners: the scripts add none at run time.
     [Serializable]
     public abstract class UnityEvent<T0> : UnityEventBase
     {
-        readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
-
-        public void AddListener(UnityAction<T0> call) { calls.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { calls.Remove(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
-
-        public void Invoke(T0 arg0)
-        {
-            InvokePersistent(new object[] { arg0 });
-            foreach (UnityAction<T0> c in calls.ToArray())
-            {
-                c(arg0);
-            }
-        }
+        public void Invoke(T0 arg0) { InvokePersistent(new object[] { arg0 }); }
     }
 }

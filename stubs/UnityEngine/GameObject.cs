@@ -12,20 +12,8 @@ namespace UnityEngine
         internal bool isAsset;
         internal bool keepOnLoad;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name) : this(name, false)
         {
-        }
-
-        public GameObject(string name, params Type[] components) : this(name, false)
-        {
-            foreach (Type t in components)
-            {
-                AddComponent(t);
-            }
         }
 
         internal GameObject(string name, bool asset)
@@ -85,12 +73,9 @@ namespace UnityEngine
             }
             foreach (RequireComponent r in componentType.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (Type t in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
+                if (FindComponent(r.m_Type0) == null)
                 {
-                    if (t != null && FindComponent(t) == null)
-                    {
-                        AddComponent(t);
-                    }
+                    AddComponent(r.m_Type0);
                 }
             }
             Component c = (Component)Activator.CreateInstance(componentType, true);
@@ -188,8 +173,6 @@ namespace UnityEngine
             }
             return found.Count > 0 ? found[0] : default(T);
         }
-
-        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Input, KeyCode, Touch and TouchPhase: the host sets the state through
-// Runtime.SetKey / SetMouseButton / SetButton / SetAxis / SetMousePosition / SetTouches; a
+// Runtime.SetKey / SetMouseButton / SetButton / SetAxis / SetMousePosition (no touches); a
 // press is "Down" for the next frame only.
 using System.Collections.Generic;
 
@@ -15,11 +15,7 @@ namespace UnityEngine
 
     public enum TouchPhase
     {
-        Began = 0,
-        Moved = 1,
-        Stationary = 2,
-        Ended = 3,
-        Canceled = 4
+        Moved = 1
     }
 
     public struct Touch
@@ -37,7 +33,7 @@ namespace UnityEngine
         internal static readonly HashSet<string> buttons = new HashSet<string>();
         internal static readonly HashSet<string> buttonsDown = new HashSet<string>();
         internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-        internal static Touch[] touches = new Touch[0];
+        static readonly Touch[] touches = new Touch[0];
 
         internal static void Set<T>(HashSet<T> held, HashSet<T> down, T key, bool pressed)
         {

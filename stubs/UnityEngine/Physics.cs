@@ -1,23 +1,13 @@
 // Stand-in for UnityEngine physics: colliders, CharacterController, Rigidbody, WheelCollider, LayerMask, and
-// Physics queries (Raycast, OverlapSphere, CapsuleCast) tested against sphere, box and capsule shapes.
+// Physics queries (Raycast, OverlapSphere, CapsuleCast) tested against sphere, box and CharacterController shapes.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum ForceMode
-    {
-        Force = 0,
-        Acceleration = 5,
-        Impulse = 1,
-        VelocityChange = 2
-    }
-
     [System.Flags]
     public enum CollisionFlags
     {
         None = 0,
-        Sides = 1,
-        Above = 2,
         Below = 4
     }
 
@@ -27,18 +17,11 @@ namespace UnityEngine
         public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Collider collider { get; set; }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Rigidbody rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
     }
 
     public struct LayerMask
     {
         static readonly List<string> names = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
-
-        public int value;
-
-        public static implicit operator int(LayerMask m) { return m.value; }
-        public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
 
         // Built-in layer names; any other name gets the next free user layer (from 8) on first use.
         public static int NameToLayer(string layerName)
@@ -51,19 +34,6 @@ namespace UnityEngine
             }
             return i;
         }
-
-        public static string LayerToName(int layer) { return layer >= 0 && layer < names.Count ? names[layer] : ""; }
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int m = 0;
-            foreach (string n in layerNames)
-            {
-                int l = NameToLayer(n);
-                if (l >= 0) m |= 1 << l;
-            }
-            return m;
-        }
     }
 
     // Every collider made registers here; the queries skip destroyed, disabled and inactive ones.
@@ -75,11 +45,6 @@ namespace UnityEngine
 
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-
-        public Rigidbody attachedRigidbody
-        {
-            get { return gameObject != null ? gameObject.GetComponentInParent<Rigidbody>() : null; }
-        }
 
         internal bool Live() { return this != null && enabled && gameObject != null && gameObject.activeInHierarchy; }
 
@@ -220,46 +185,6 @@ namespace UnityEngine
         }
     }
 
-    public class CapsuleCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2f;
-        public int direction { get; set; } = 1;
-
-        internal void Segment(out Vector3 a, out Vector3 b, out float r)
-        {
-            Vector3 axis = direction == 0 ? Vector3.right : direction == 2 ? Vector3.forward : Vector3.up;
-            Vector3 s = Scale(transform);
-            r = radius * Mathf.Max(Mathf.Abs(s[(direction + 1) % 3]), Mathf.Abs(s[(direction + 2) % 3]));
-            float half = Mathf.Max(0f, height * Mathf.Abs(s[direction]) * 0.5f - r);
-            Vector3 c = transform.TransformPoint(center), w = transform.rotation * axis;
-            a = c - w * half;
-            b = c + w * half;
-        }
-
-        internal override float RayTest(Vector3 o, Vector3 d, out Vector3 normal)
-        {
-            Vector3 a, b;
-            float r;
-            Segment(out a, out b, out r);
-            return CapsuleRayTest(o, d, a, b, r, out normal);
-        }
-
-        internal override float DistanceTo(Vector3 p)
-        {
-            Vector3 a, b;
-            float r;
-            Segment(out a, out b, out r);
-            return Mathf.Max(0f, SegmentDistance(p, a, b) - r);
-        }
-    }
-
-    public class MeshCollider : Collider
-    {
-        public bool convex { get; set; }
-    }
-
     // An upright capsule; Move moves the transform and lands it on what a ray below finds.
     public class CharacterController : Collider
     {
@@ -267,8 +192,6 @@ namespace UnityEngine
         public float radius { get; set; } = 0.5f;
         public Vector3 center { get; set; }
         public float skinWidth { get; set; } = 0.08f;
-        public float stepOffset { get; set; } = 0.3f;
-        public bool isGrounded { get; private set; }
 
         internal void Segment(out Vector3 a, out Vector3 b, out float r)
         {
@@ -301,7 +224,6 @@ namespace UnityEngine
             Vector3 start = transform.position;
             Vector3 pos = start + motion;
             CollisionFlags flags = CollisionFlags.None;
-            isGrounded = false;
             if (motion.y <= 0f)
             {
                 Vector3 a, b;
@@ -314,7 +236,6 @@ namespace UnityEngine
                 {
                     float drop = hit.distance - r;
                     pos.y = start.y - Mathf.Min(-motion.y, drop);
-                    isGrounded = true;
                     flags |= CollisionFlags.Below;
                 }
             }
@@ -326,52 +247,34 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
         public bool isKinematic { get; set; }
-        public bool useGravity { get; set; } = true;
         public bool freezeRotation { get; set; }
         public float mass { get; set; } = 1f;
-        public float drag { get; set; }
-        public bool sleeping { get; private set; }
 
         // Applies the force over one default physics step (0.02 s) to the velocity.
-        public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
-        public void AddForce(Vector3 force, ForceMode mode)
+        public void AddForce(Vector3 force)
         {
             if (isKinematic) return;
-            sleeping = false;
-            switch (mode)
-            {
-                case ForceMode.Force: velocity += force * (0.02f / mass); break;
-                case ForceMode.Acceleration: velocity += force * 0.02f; break;
-                case ForceMode.Impulse: velocity += force / mass; break;
-                default: velocity += force; break;
-            }
+            velocity += force * (0.02f / mass);
         }
 
         // The turning part is not simulated.
         public void AddForceAtPosition(Vector3 force, Vector3 position) { AddForce(force); }
 
-        public void Sleep() { sleeping = true; velocity = Vector3.zero; angularVelocity = Vector3.zero; }
+        public void Sleep() { velocity = Vector3.zero; }
     }
 
     public class Collision
     {
         public Collider collider { get; set; }
-        public Vector3 relativeVelocity { get; set; }
         public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Rigidbody rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
     }
 
     public struct WheelHit
     {
         public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
-        public float force { get; set; }
-        public float forwardSlip { get; set; }
         public float sidewaysSlip { get; set; }
-        public Collider collider { get; set; }
     }
 
     // Holds values; it is not a shape for the queries. GetGroundHit looks for ground below the wheel.
@@ -381,10 +284,7 @@ namespace UnityEngine
         public float radius { get; set; } = 0.5f;
         public float suspensionDistance { get; set; } = 0.3f;
         public float steerAngle { get; set; }
-        public float motorTorque { get; set; }
-        public float brakeTorque { get; set; }
         public float rpm { get; set; }
-        public float mass { get; set; } = 20f;
 
         public bool GetGroundHit(out WheelHit hit)
         {
@@ -396,16 +296,12 @@ namespace UnityEngine
                 return false;
             }
             hit.point = r.point;
-            hit.normal = r.normal;
-            hit.collider = r.collider;
             return true;
         }
     }
 
     public static class Physics
     {
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
-
         const int IgnoreRaycastLayer = 2;
 
         static List<Collider> Live()

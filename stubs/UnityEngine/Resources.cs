@@ -24,13 +24,7 @@ namespace UnityEngine
 
     public class TextAsset : Object
     {
-        public TextAsset() : this("")
-        {
-        }
-
-        public TextAsset(string text) { this.text = text; }
-
-        public string text { get; private set; }
+        public string text { get; private set; } = "";
     }
 
     public static class Resources

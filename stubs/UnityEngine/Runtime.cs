@@ -13,10 +13,8 @@
 //                           Update, coroutines, LateUpdate, OnGUI, end-of-frame coroutines,
 //                           destroys, scene load; *Down input is cleared after it.
 //   Runtime.PhysicsStep     event run after the FixedUpdate pass (Time.deltaTime is the step).
-//   Runtime.Roots()         the live scene roots in order; Runtime.FindByPath("a/b") finds an
-//                           object by path from a root, inactive ones too. Runtime.SceneName:
-//                           the scene last loaded.
-//   Runtime.SetKey / SetMouseButton / SetButton / SetAxis / SetMousePosition / SetTouches: input.
+//   Runtime.Roots()         the live scene roots in order. Runtime.SceneName: the scene last loaded.
+//   Runtime.SetKey / SetMouseButton / SetButton / SetAxis / SetMousePosition: input.
 // Trigger and collision messages: go.SendMessage("OnTriggerEnter", other, DontRequireReceiver).
 using System;
 using System.Collections;
@@ -53,23 +51,6 @@ namespace UnityEngine
 
         // The scene last loaded.
         public static string SceneName { get; private set; }
-
-        public static GameObject FindByPath(string path)
-        {
-            string[] parts = path.TrimStart('/').Split(new[] { '/' }, 2);
-            foreach (GameObject g in roots)
-            {
-                if (g.name == parts[0])
-                {
-                    Transform t = parts.Length > 1 ? g.transform.Find(parts[1]) : g.transform;
-                    if (t != null)
-                    {
-                        return t.gameObject;
-                    }
-                }
-            }
-            return null;
-        }
 
         public static GameObject MakePrefab(GameObject go)
         {
@@ -135,6 +116,7 @@ namespace UnityEngine
             Broadcast("Update");
             RunCoroutines(false);
             Broadcast("LateUpdate");
+            GUI.BeginFrame();
             Broadcast("OnGUI");
             RunCoroutines(true);
             EndOfFrame();
@@ -148,7 +130,6 @@ namespace UnityEngine
         public static void SetButton(string name, bool down) { Input.Set(Input.buttons, Input.buttonsDown, name, down); }
         public static void SetAxis(string name, float value) { Input.axes[name] = value; }
         public static void SetMousePosition(Vector3 position) { Input.mousePosition = position; }
-        public static void SetTouches(params Touch[] touches) { Input.touches = touches; }
 
         // ---- objects ----
 

@@ -10,16 +10,12 @@ namespace UnityEngine.UI
         public Color color = Color.white;
     }
 
-    public abstract class MaskableGraphic : Graphic
-    {
-    }
-
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text = "";
     }
 
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite;
         float m_FillAmount = 1f;
@@ -77,7 +73,6 @@ namespace UnityEngine.UI
         }
 
         public ToggleEvent onValueChanged = new ToggleEvent();
-        public Graphic graphic;
         public bool m_IsOn;
         public ToggleGroup m_Group;
 
@@ -183,19 +178,6 @@ namespace UnityEngine.UI
         }
 
         public bool AnyTogglesOn() { return Live().Exists(t => t.isOn); }
-
-        public IEnumerable<Toggle> ActiveToggles() { return Live().FindAll(t => t.isOn); }
-
-        public void SetAllTogglesOff()
-        {
-            bool old = allowSwitchOff;
-            allowSwitchOff = true;
-            foreach (Toggle t in Live())
-            {
-                t.isOn = false;
-            }
-            allowSwitchOff = old;
-        }
     }
 
     public class Slider : Selectable
@@ -213,7 +195,6 @@ namespace UnityEngine.UI
 
         public float minValue { get { return m_MinValue; } set { m_MinValue = value; Set(m_Value); } }
         public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; Set(m_Value); } }
-        public bool wholeNumbers { get { return m_WholeNumbers; } set { m_WholeNumbers = value; Set(m_Value); } }
 
         // Clamped to min..max (rounded with wholeNumbers); fires onValueChanged only on a change.
         public float value
@@ -256,14 +237,8 @@ namespace UnityEngine.UI
         }
     }
 
-    public abstract class LayoutGroup : UIBehaviour
+    public class GridLayoutGroup : UIBehaviour
     {
-    }
-
-    public class GridLayoutGroup : LayoutGroup
-    {
-        public Vector2 cellSize = new Vector2(100f, 100f);
-        public Vector2 spacing = Vector2.zero;
     }
 
     // Headless: no graphic is hit by a UI raycast.

@@ -24,15 +24,24 @@ namespace Tests
             throw new DirectoryNotFoundException("Assets/StreamingAssets");
         }
 
+        // The launch, once for the class: UserDataControl reads the tables in its Start.
+        static UserDataControl Launch()
+        {
+            if (!UserDataControl.isExcelLoad)
+            {
+                Application.streamingAssetsPath = Tables();
+                Application.persistentDataPath = Host.NewSave();
+                Runtime.SceneBuilder = name => { new GameObject("UserDataControl").AddComponent<UserDataControl>(); return true; };
+                Runtime.LoadScene("Start");
+                Runtime.Step(1f / 30f);
+            }
+            return UserDataControl.mInstance;
+        }
+
         [Fact]
         public void LaunchLoadsEveryTableAndTheIdsTheCodeNames()
         {
-            Application.streamingAssetsPath = Tables();
-            Application.persistentDataPath = Host.NewSave();
-            Runtime.SceneBuilder = name => { new GameObject("UserDataControl").AddComponent<UserDataControl>(); return true; };
-            Runtime.LoadScene("Start");
-            Runtime.Step(1f / 30f);
-            UserDataControl data = UserDataControl.mInstance;
+            UserDataControl data = Launch();
             Assert.True(UserDataControl.isExcelLoad);
 
             string[] tables = { "TItem", "TDrug", "TFood", "TWeapon", "TArmor", "TTool", "TCar", "TStaff", "TLetter", "HandbookOrigin",
@@ -57,6 +66,28 @@ namespace Tests
             Assert.Equal(new[] { "Pickup", "Police car", "Sedan" }, data.carDic.Values.Select(c => c.Name).OrderBy(n => n));
             Assert.Equal(Enumerable.Range(0, 15), data.appPurchaseDic.Keys.OrderBy(k => k));
             Assert.Contains("{0}", LanguageSeting.GetString(20028));
+        }
+
+        [Fact]
+        public void TextsComeFromTheTableOfTheIdsTypeInTheChosenLanguage()
+        {
+            UserDataControl data = Launch();
+            Assert.Equal("Chips", LanguageSeting.GetName("200107"));
+            Assert.Equal(data.toolDic["500101"].Intro, LanguageSeting.GetIntro("500101"));
+            Assert.Equal("Pickup", LanguageSeting.GetName("600101"));
+            Assert.Equal(data.NPCHandbookOriginDic["1001"].Name, LanguageSeting.GetName("1001"));
+            Assert.Equal(data.letterDic["10000"].Intro, LanguageSeting.GetLetter("10000"));
+            Assert.Equal("123", LanguageSeting.GetName("123"));
+            GlobalSetting.language = LanguageType.Chinese;
+            try
+            {
+                Assert.Equal(data.languageDic[20027].Chinese, LanguageSeting.GetString(20027));
+                Assert.Equal(data.foodDic["200107"].NameChinese, LanguageSeting.GetName("200107"));
+            }
+            finally
+            {
+                GlobalSetting.language = LanguageType.English;
+            }
         }
     }
 }

@@ -11,25 +11,12 @@ namespace Tests
     // The data tables, loaded in-process through UserDataControl as the Start scene's launch does.
     public class DataTablesTests
     {
-        static string Tables()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string path = Path.Combine(dir.FullName, "Assets", "StreamingAssets");
-                if (Directory.Exists(path))
-                {
-                    return path;
-                }
-            }
-            throw new DirectoryNotFoundException("Assets/StreamingAssets");
-        }
-
         // The launch, once for the class: UserDataControl reads the tables in its Start.
         static UserDataControl Launch()
         {
             if (!UserDataControl.isExcelLoad)
             {
-                Application.streamingAssetsPath = Tables();
+                Application.streamingAssetsPath = Player.Program.StreamingAssets();
                 Application.persistentDataPath = Host.NewSave();
                 Runtime.SceneBuilder = name => { new GameObject("UserDataControl").AddComponent<UserDataControl>(); return true; };
                 Runtime.LoadScene("Start");

@@ -44,7 +44,7 @@ namespace Player
         }
 
         // The checkout's Assets/StreamingAssets, found upward from the program and the working folder.
-        static string StreamingAssets()
+        public static string StreamingAssets()
         {
             foreach (string start in new string[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
             {

@@ -175,5 +175,20 @@ namespace Tests
             Assert.Contains("RecordingImg/Text: REC", screens[0]);
             Assert.DoesNotContain("RecordingImg/Text: REC", screens[1]);
         }
+
+        [Fact]
+        public void FinishedRecordingShowsTheNewBadgeOnTheNextStartScreen()
+        {
+            string output = Host.Run(Saves.With(100), "wait 1", "click Canvas/Canvas-main/RecordBtn",
+                "click Canvas/Canvas-main/RecordBtn", "wait 0.1", "show", "send UIStartDirector OnNewGameBtnPressed",
+                "click Canvas-store/StartBtn", "click Canvas-store/NoSelectTip/YesBtn", "wait 19",
+                "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/ExitBtn",
+                "click Canvas/Canvas-tips/TipsButton/SureBtn", "wait 10", "show",
+                "click Canvas/Canvas-main/ReplayBtn", "show");
+            string[] screens = output.Split("== scene Start").Skip(1).ToArray();
+            Assert.DoesNotContain("NewImg/Text: NEW", screens[0]);
+            Assert.Contains("NewImg/Text: NEW", screens[1]);
+            Assert.DoesNotContain("NewImg/Text: NEW", screens[2]);
+        }
     }
 }

@@ -17,6 +17,13 @@ namespace Player
             return go;
         }
 
+        // A prefab the scripts load by its Resources path.
+        public static GameObject Register(string path, GameObject prefab)
+        {
+            byPath[path] = prefab;
+            return prefab;
+        }
+
         // Resources.Load of a GameObject: null where the project has no such prefab.
         public static GameObject Load(string path)
         {

@@ -77,6 +77,9 @@ namespace Player
                 case "ComicInterlude":
                     TransitionScenes.Comic();
                     break;
+                case "PlayerInfo":
+                    GameScene.Build();
+                    break;
                 default:
                     return false;
             }

@@ -25,6 +25,15 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         public string text { get; private set; } = "";
+
+        public TextAsset()
+        {
+        }
+
+        public TextAsset(string text)
+        {
+            this.text = text;
+        }
     }
 
     public static class Resources

@@ -1,0 +1,13 @@
+// Part of the "PlayerInfo" scene (see GameScene).
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Player
+{
+    static class GameNpc
+    {
+        public static void Build()
+        {
+        }
+    }
+}

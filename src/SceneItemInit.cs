@@ -501,25 +501,25 @@ public class SceneItemInit : MonoBehaviour
 			int type = (int)((float)id / 100000f);
 			switch (type) 
 			{
-				case (int)ItemType.drug:
+				case (int)SceneItemType.drug:
 					SavedDrugItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.food:
+				case (int)SceneItemType.food:
 					SavedFoodItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.weapon:
+				case (int)SceneItemType.weapon:
 					SavedWeaponItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.armor:
+				case (int)SceneItemType.armor:
 					SavedArmorItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.tool:
+				case (int)SceneItemType.tool:
 					SavedToolItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.car:
+				case (int)SceneItemType.car:
 					SavedCarItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.staff:
+				case (int)SceneItemType.staff:
 					SavedStaffItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
 			}
@@ -550,25 +550,25 @@ public class SceneItemInit : MonoBehaviour
 			int type = (int)((float)id / 100000f);
 			switch (type) 
 			{
-				case (int)ItemType.drug:
+				case (int)SceneItemType.drug:
 					SavedDrugItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.food:
+				case (int)SceneItemType.food:
 					SavedFoodItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.weapon:
+				case (int)SceneItemType.weapon:
 					SavedWeaponItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.armor:
+				case (int)SceneItemType.armor:
 					SavedArmorItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.tool:
+				case (int)SceneItemType.tool:
 					SavedToolItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.car:
+				case (int)SceneItemType.car:
 					SavedCarItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
-				case (int)ItemType.staff:
+				case (int)SceneItemType.staff:
 					SavedStaffItemInit (id, spawnPoint, spawnRot, dur, specialID);
 					break;
 			}

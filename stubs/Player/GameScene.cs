@@ -66,6 +66,7 @@ namespace Player
         {
             player = Kit.Root("FPS Character");
             player.tag = "Player";
+            player.transform.position = new Vector3(0, 21, 0);
             player.AddComponent<CharacterController>();
             player.AddComponent<AudioSource>();
             player.AddComponent<CharacterMotor>();
@@ -134,7 +135,6 @@ namespace Player
             game.pickUpItemLabelObj = Kit.Node("PickUpLabel", main);
             game.CrosshairSpriteObj = Kit.Image(main, "Crosshair").gameObject;
             game.dynicBtn = Kit.Button(main, "DynicBtn", null, false);
-            Kit.Button(main, "BagBtn", game.OnBagBtnPressed);
             Kit.Button(main, "MenuBtn", game.ToMenuView);
             Kit.Button(main, "MapBtn", game.ToMapView);
             Kit.Button(main, "NotebookBtn", game.ToNotebookView);

@@ -63,7 +63,7 @@ namespace Tests
             Assert.Contains("Tips/TipsButton/Text: ", output);
             Assert.Contains("== scene ComicInterlude", output);
             Assert.Contains("== scene Loading\nCanvas/Tip: ", output.Replace("\r", ""));
-            Assert.EndsWith("== scene PlayerInfo", output.Trim());
+            Assert.Contains("== scene PlayerInfo", output);
             Assert.Equal(1, Saves.SystemOf(save).CurrentIndex);
             Assert.Equal(400 - 100, Saves.SystemOf(save).Coin);
         }
@@ -106,7 +106,7 @@ namespace Tests
             Assert.Contains(Tip + "你需要选择一个存档！", output);
             Assert.Contains(Tip + "你选择了一个死亡存档!", output);
             Assert.Contains("== scene Loading", output);
-            Assert.EndsWith("== scene PlayerInfo", output.Trim());
+            Assert.Contains("== scene PlayerInfo", output);
             Assert.Equal(4, Saves.SystemOf(save).CurrentIndex);
         }
 

@@ -7,6 +7,10 @@ namespace Tests
     // Runs the host (stubs/Player) as a player starts it: a save folder and commands on its input.
     static class Host
     {
+        // From the start screen into the game scene with a new game and no starter pack.
+        public static readonly string[] NewGame = { "wait 1", "send UIStartDirector OnNewGameBtnPressed",
+            "click Canvas-store/StartBtn", "click Canvas-store/NoSelectTip/YesBtn", "wait 19" };
+
         public static string NewSave()
         {
             string dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));

@@ -179,12 +179,11 @@ namespace Tests
         [Fact]
         public void FinishedRecordingShowsTheNewBadgeOnTheNextStartScreen()
         {
-            string output = Host.Run(Saves.With(100), "wait 1", "click Canvas/Canvas-main/RecordBtn",
-                "click Canvas/Canvas-main/RecordBtn", "wait 0.1", "show", "send UIStartDirector OnNewGameBtnPressed",
-                "click Canvas-store/StartBtn", "click Canvas-store/NoSelectTip/YesBtn", "wait 19",
-                "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/ExitBtn",
-                "click Canvas/Canvas-tips/TipsButton/SureBtn", "wait 10", "show",
-                "click Canvas/Canvas-main/ReplayBtn", "show");
+            string[] recorded = { "wait 1", "click Canvas/Canvas-main/RecordBtn", "click Canvas/Canvas-main/RecordBtn",
+                "wait 0.1", "show" };
+            string[] exit = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/ExitBtn",
+                "click Canvas/Canvas-tips/TipsButton/SureBtn", "wait 10", "show", "click Canvas/Canvas-main/ReplayBtn", "show" };
+            string output = Host.Run(Saves.With(100), recorded.Concat(Host.NewGame.Skip(1)).Concat(exit).ToArray());
             string[] screens = output.Split("== scene Start").Skip(1).ToArray();
             Assert.DoesNotContain("NewImg/Text: NEW", screens[0]);
             Assert.Contains("NewImg/Text: NEW", screens[1]);

@@ -52,6 +52,7 @@ namespace Player
             GameBag.Build();
             GameNpc.Build();
             GameWorld.Build();
+            GameCombat.Build();
         }
 
         // The canvas of that name (UIGameTags.CanvasTags) under the root "Canvas".

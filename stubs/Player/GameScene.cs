@@ -53,6 +53,7 @@ namespace Player
             GameNpc.Build();
             GameWorld.Build();
             GameCombat.Build();
+            GameDevices.Build();
         }
 
         // The canvas of that name (UIGameTags.CanvasTags) under the root "Canvas".

@@ -644,6 +644,7 @@ public class UserDataControl : MonoBehaviour
     public void AddCoins(int num)
     {
         SetCoins(num + GetCoins());
+        UpdateGameSystem();
     }
     //减去玩家金币数
     public bool ReduceConin(int num)

@@ -28,6 +28,19 @@ namespace Tests
             return save;
         }
 
+        // The stored player of a slot, as the game left it.
+        public static TPlayer PlayerOf(string save, int index)
+        {
+            return TPlayerColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "tPlayer_" + index + ".dat"))).Unit[0];
+        }
+
+        public static void SetPlayer(string save, int index, TPlayer player)
+        {
+            TPlayerColl players = new TPlayerColl();
+            players.Unit.Add(player);
+            File.WriteAllBytes(Path.Combine(save, "tPlayer_" + index + ".dat"), players.ToByteArray());
+        }
+
         public static GameSystem SystemOf(string save)
         {
             return GameSystem.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "gameSystem.dat")));

@@ -127,6 +127,11 @@ namespace Player
             {
                 return Find(arg).GetComponent(type);
             }
+            if (type == typeof(Vector2))
+            {
+                string[] xy = arg.Split(',');
+                return new Vector2(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
+            }
             if (type.IsEnum)
             {
                 return Enum.Parse(type, arg);

@@ -1,6 +1,7 @@
 // Part of the "PlayerInfo" scene (see GameScene): the world as the scene file would hold it: the
 // terrain, day/night and weather with its light, rain and sounds, the incidents, the loot spawners
-// and the item prefabs they load, harvesting.
+// and the item prefabs they load, harvesting; the water, ladder and radiation zones near the start and
+// the crawl button.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityStandardAssets.ImageEffects;
@@ -18,6 +19,7 @@ namespace Player
             Weather();
             Items();
             Harvest(terrain);
+            Zones();
         }
 
         // The root "Terrain": a 1000 x 1000 terrain from (-500, 0, -500) with a few trees and a
@@ -211,6 +213,39 @@ namespace Player
                 Kit.Node("Area_" + i, node).transform.localPosition = new Vector3(i % 5 * 200 + 100, 0, i / 5 * 200 + 100);
             }
             return node;
+        }
+
+        // Beside the start (0, 21, 0): a pond 5 units west, a 4-unit ladder 7 units east, a radiation
+        // area 8 units south (under the weather's parent); and the HUD's crawl button.
+        static void Zones()
+        {
+            GameObject water = Kit.Root("Water");
+            water.transform.position = new Vector3(-8, GroundHeight, 0);
+            water.AddComponent<WaterTrigger>();
+            Box(water, new Vector3(6, 2, 6), Vector3.zero, true);
+
+            GameObject ladder = Kit.Root("Ladder");
+            ladder.tag = "Ladder";
+            ladder.transform.position = new Vector3(8, GroundHeight, 0);
+            ladder.AddComponent<Ladder>();
+            Box(ladder, new Vector3(2, 4, 2), new Vector3(0, 2, 0), true);
+
+            GameObject radiation = Kit.Node("Area", Kit.Built.Find(g => g.name == "AreaRadiation"));
+            radiation.transform.position = new Vector3(0, GroundHeight + 5, -12);
+            radiation.AddComponent<AreaRadiation>();
+            radiation.AddComponent<SphereCollider>().isTrigger = true;
+            radiation.GetComponent<SphereCollider>().radius = 4;
+
+            GameObject actions = GameScene.Canvas(UIGameTags.CanvasTags.canvas_main).transform.Find("ActionNormal").gameObject;
+            Kit.Button(actions, "CrawlBtn", GameScene.player.GetComponent<PlayerInfo>().CrawlDown);
+        }
+
+        static void Box(GameObject go, Vector3 size, Vector3 center, bool trigger)
+        {
+            BoxCollider box = go.AddComponent<BoxCollider>();
+            box.size = size;
+            box.center = center;
+            box.isTrigger = trigger;
         }
 
         static GameObject Trigger(string name)

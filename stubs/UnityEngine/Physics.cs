@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine physics: colliders, CharacterController, Rigidbody, WheelCollider, LayerMask, and
 // Physics queries (Raycast, OverlapSphere, CapsuleCast) tested against sphere, box and CharacterController shapes.
+// Physics.Step (each frame after FixedUpdate) moves rigidbodies and sends the trigger and collision messages.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -63,8 +64,37 @@ namespace UnityEngine
 
         // Ray parameter of the first hit (origin inside counts as no hit), or -1.
         internal virtual float RayTest(Vector3 o, Vector3 d, out Vector3 normal) { normal = Vector3.zero; return -1f; }
+
+        // A shape is a core (point, segment or box) grown by Radius; Closest is the core's point
+        // nearest p; Bound a sphere around it all (its radius, or -1 for no shape here).
+        internal virtual Vector3 Closest(Vector3 p) { return p; }
+        internal virtual float Radius() { return 0f; }
+        internal virtual float Bound(out Vector3 center) { center = Vector3.zero; return -1f; }
+
         // Distance from p to the shape (0 inside), or infinity for shapes with no volume here.
-        internal virtual float DistanceTo(Vector3 p) { return float.PositiveInfinity; }
+        internal float DistanceTo(Vector3 p)
+        {
+            Vector3 c;
+            return Bound(out c) < 0f ? float.PositiveInfinity : Mathf.Max(0f, (p - Closest(p)).magnitude - Radius());
+        }
+
+        // Whether two shapes overlap or touch: nearest core points by alternating projection.
+        internal static bool Touch(Collider a, Collider b)
+        {
+            Vector3 ca, cb;
+            float ra = a.Bound(out ca), rb = b.Bound(out cb);
+            if (ra < 0f || rb < 0f || (ca - cb).magnitude > ra + rb + 1e-3f) return false;
+            Vector3 q = b.Closest(ca), p = a.Closest(q);
+            for (int i = 0; i < 16; i++)
+            {
+                q = b.Closest(p);
+                p = a.Closest(q);
+            }
+            return (p - b.Closest(p)).magnitude <= a.Radius() + b.Radius() + 1e-3f;
+        }
+
+        // The Rigidbody the collider belongs to: its own or its nearest parent's.
+        internal Rigidbody Body() { return gameObject.GetComponentInParent<Rigidbody>(); }
 
         internal static float RaySphere(Vector3 o, Vector3 d, Vector3 c, float r)
         {
@@ -132,7 +162,9 @@ namespace UnityEngine
             return t;
         }
 
-        internal override float DistanceTo(Vector3 p) { return Mathf.Max(0f, (p - WorldCenter()).magnitude - WorldRadius()); }
+        internal override Vector3 Closest(Vector3 p) { return WorldCenter(); }
+        internal override float Radius() { return WorldRadius(); }
+        internal override float Bound(out Vector3 c) { c = WorldCenter(); return WorldRadius(); }
     }
 
     public class BoxCollider : Collider
@@ -177,15 +209,21 @@ namespace UnityEngine
             return tmin;
         }
 
-        internal override float DistanceTo(Vector3 p)
+        internal override Vector3 Closest(Vector3 p)
         {
             Vector3 l = ToLocal(p), half = size * 0.5f;
-            Vector3 c = new Vector3(Mathf.Clamp(l.x, -half.x, half.x), Mathf.Clamp(l.y, -half.y, half.y), Mathf.Clamp(l.z, -half.z, half.z));
-            return (ToWorld(c) - p).magnitude;
+            return ToWorld(new Vector3(Mathf.Clamp(l.x, -half.x, half.x), Mathf.Clamp(l.y, -half.y, half.y), Mathf.Clamp(l.z, -half.z, half.z)));
+        }
+
+        internal override float Bound(out Vector3 c)
+        {
+            c = ToWorld(Vector3.zero);
+            return Vector3.Scale(size * 0.5f, Scale(transform)).magnitude;
         }
     }
 
-    // An upright capsule; Move moves the transform and lands it on what a ray below finds.
+    // An upright capsule; Move moves the transform and lands it on the solid (non-trigger) collider a ray
+    // below finds. It counts as a body for the trigger messages.
     public class CharacterController : Collider
     {
         public float height { get; set; } = 2f;
@@ -211,12 +249,29 @@ namespace UnityEngine
             return CapsuleRayTest(o, d, a, b, r, out normal);
         }
 
-        internal override float DistanceTo(Vector3 p)
+        internal override Vector3 Closest(Vector3 p)
         {
             Vector3 a, b;
             float r;
             Segment(out a, out b, out r);
-            return Mathf.Max(0f, SegmentDistance(p, a, b) - r);
+            return ClosestOnSegment(p, a, b);
+        }
+
+        internal override float Radius()
+        {
+            Vector3 a, b;
+            float r;
+            Segment(out a, out b, out r);
+            return r;
+        }
+
+        internal override float Bound(out Vector3 c)
+        {
+            Vector3 a, b;
+            float r;
+            Segment(out a, out b, out r);
+            c = (a + b) * 0.5f;
+            return (b - a).magnitude * 0.5f + r;
         }
 
         public CollisionFlags Move(Vector3 motion)
@@ -232,7 +287,7 @@ namespace UnityEngine
                 Vector3 foot = a + new Vector3(motion.x, 0f, motion.z);
                 RaycastHit hit;
                 float reach = r + skinWidth - motion.y;
-                if (Physics.RaycastIgnoring(foot, Vector3.down, out hit, reach, transform.root))
+                if (Physics.RaycastIgnoring(foot, Vector3.down, out hit, reach, transform.root, true))
                 {
                     float drop = hit.distance - r;
                     pos.y = start.y - Mathf.Min(-motion.y, drop);
@@ -244,8 +299,14 @@ namespace UnityEngine
         }
     }
 
+    // Gravity (useGravity is always on: nothing turns it off) and the velocity move a body that is not
+    // kinematic each physics step; it stops where a ray below meets a solid collider.
     public class Rigidbody : Component
     {
+        internal static readonly List<Rigidbody> all = new List<Rigidbody>();
+
+        public Rigidbody() { all.Add(this); }
+
         public Vector3 velocity { get; set; }
         public bool isKinematic { get; set; }
         public bool freezeRotation { get; set; }
@@ -262,6 +323,19 @@ namespace UnityEngine
         public void AddForceAtPosition(Vector3 force, Vector3 position) { AddForce(force); }
 
         public void Sleep() { velocity = Vector3.zero; }
+
+        internal void Move(float dt)
+        {
+            velocity += new Vector3(0f, -9.81f, 0f) * dt;
+            Vector3 p = transform.position, d = velocity * dt;
+            RaycastHit hit;
+            if (d.y < 0f && Physics.RaycastIgnoring(p + Vector3.up * 0.05f, Vector3.down, out hit, 0.05f - d.y, transform.root, true))
+            {
+                d.y = hit.point.y - p.y;
+                velocity = Vector3.zero;
+            }
+            transform.position = p + d;
+        }
     }
 
     public class Collision
@@ -291,7 +365,7 @@ namespace UnityEngine
             hit = new WheelHit();
             RaycastHit r;
             Vector3 c = transform.TransformPoint(center);
-            if (!Physics.RaycastIgnoring(c, -transform.up, out r, suspensionDistance + radius, transform.root))
+            if (!Physics.RaycastIgnoring(c, -transform.up, out r, suspensionDistance + radius, transform.root, true))
             {
                 return false;
             }
@@ -304,6 +378,98 @@ namespace UnityEngine
     {
         const int IgnoreRaycastLayer = 2;
 
+        // The pairs touching after the last step, by their instance ids.
+        static Dictionary<long, Collider[]> contacts = new Dictionary<long, Collider[]>();
+
+        // One physics step: bodies move, then the messages of the pairs that began, went on or
+        // ended touching. A pair counts when one side has a Rigidbody or is a CharacterController:
+        // with a trigger OnTriggerEnter/Stay/Exit, else (a non-kinematic body needed) OnCollisionEnter.
+        // A collider disabled, deactivated or destroyed while touching gets no Exit, as in Unity.
+        internal static void Step(float dt)
+        {
+            Rigidbody.all.RemoveAll(b => b == null);
+            foreach (Rigidbody b in Rigidbody.all.ToArray())
+            {
+                if (!b.isKinematic && b.gameObject.activeInHierarchy)
+                {
+                    b.Move(dt);
+                }
+            }
+            List<Collider> live = Live();
+            Dictionary<long, Collider[]> now = new Dictionary<long, Collider[]>();
+            foreach (Collider a in live.FindAll(c => c is CharacterController || c.Body() != null))
+            {
+                foreach (Collider b in live)
+                {
+                    if (!Pair(a, b))
+                    {
+                        continue;
+                    }
+                    int ia = a.GetInstanceID(), ib = b.GetInstanceID();
+                    long key = ((long)Mathf.Min(ia, ib) << 32) | (uint)Mathf.Max(ia, ib);
+                    if (!now.ContainsKey(key) && Collider.Touch(a, b))
+                    {
+                        now[key] = new Collider[] { a, b };
+                    }
+                }
+            }
+            List<KeyValuePair<string, Collider[]>> messages = new List<KeyValuePair<string, Collider[]>>();
+            foreach (KeyValuePair<long, Collider[]> p in now)
+            {
+                bool trigger = p.Value[0].isTrigger || p.Value[1].isTrigger;
+                string m = contacts.ContainsKey(p.Key) ? (trigger ? "OnTriggerStay" : null) : (trigger ? "OnTriggerEnter" : "OnCollisionEnter");
+                if (m != null)
+                {
+                    messages.Add(new KeyValuePair<string, Collider[]>(m, p.Value));
+                }
+            }
+            foreach (KeyValuePair<long, Collider[]> p in contacts)
+            {
+                if (!now.ContainsKey(p.Key) && p.Value[0].Live() && p.Value[1].Live() && (p.Value[0].isTrigger || p.Value[1].isTrigger) && Pair(p.Value[0], p.Value[1]))
+                {
+                    messages.Add(new KeyValuePair<string, Collider[]>("OnTriggerExit", p.Value));
+                }
+            }
+            contacts = now;
+            foreach (KeyValuePair<string, Collider[]> m in messages)
+            {
+                Send(m.Key, m.Value[0], m.Value[1]);
+                Send(m.Key, m.Value[1], m.Value[0]);
+            }
+        }
+
+        // Whether a pair can touch: a trigger with a body or CharacterController on either side, or
+        // two solid colliders with a non-kinematic body; never two colliders of one body.
+        static bool Pair(Collider a, Collider b)
+        {
+            Rigidbody ra = a.Body(), rb = b.Body();
+            if (ReferenceEquals(a, b) || (ra != null && ra == rb))
+            {
+                return false;
+            }
+            if (a.isTrigger || b.isTrigger)
+            {
+                return ra != null || rb != null || a is CharacterController || b is CharacterController;
+            }
+            return (ra != null && !ra.isKinematic) || (rb != null && !rb.isKinematic);
+        }
+
+        // To the collider's object and, if elsewhere, its Rigidbody's object.
+        static void Send(string message, Collider self, Collider other)
+        {
+            if (self == null)
+            {
+                return;
+            }
+            object arg = message == "OnCollisionEnter" ? (object)new Collision { collider = other } : other;
+            Rigidbody body = self.Body();
+            self.gameObject.SendMessage(message, arg, SendMessageOptions.DontRequireReceiver);
+            if (body != null && body.gameObject != self.gameObject)
+            {
+                body.gameObject.SendMessage(message, arg, SendMessageOptions.DontRequireReceiver);
+            }
+        }
+
         static List<Collider> Live()
         {
             Collider.all.RemoveAll(c => c == null);
@@ -311,8 +477,9 @@ namespace UnityEngine
         }
 
         // Nearest hit along the ray within maxDistance; colliders on the "Ignore Raycast" layer and
-        // under the ignore root are skipped. A ray that starts inside a shape does not hit it.
-        internal static bool RaycastIgnoring(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, Transform ignore)
+        // under the ignore root (and triggers when solid) are skipped. A ray that starts inside a
+        // shape does not hit it.
+        internal static bool RaycastIgnoring(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, Transform ignore, bool solid = false)
         {
             hitInfo = new RaycastHit();
             Vector3 d = direction.normalized;
@@ -321,7 +488,7 @@ namespace UnityEngine
             bool found = false;
             foreach (Collider c in Live())
             {
-                if (c.gameObject.layer == IgnoreRaycastLayer || (ignore != null && c.transform.root == ignore)) continue;
+                if (c.gameObject.layer == IgnoreRaycastLayer || (ignore != null && c.transform.root == ignore) || (solid && c.isTrigger)) continue;
                 Vector3 n;
                 float t = c.RayTest(origin, d, out n);
                 if (t >= 0f && t <= best)

@@ -9,7 +9,7 @@
 //                           components; put children under it (SetParent) before adding theirs.
 //   Runtime.LoadScene(name) loads a scene at once (the first one); later loads go through
 //                           Application.LoadLevel / LoadLevelAsync at the end of a frame.
-//   Runtime.Step(dt)        one frame of dt seconds: Start, FixedUpdate, PhysicsStep, invokes,
+//   Runtime.Step(dt)        one frame of dt seconds: Start, FixedUpdate, Physics.Step, PhysicsStep, invokes,
 //                           Update, coroutines, LateUpdate, OnGUI, end-of-frame coroutines,
 //                           destroys, scene load; *Down input is cleared after it.
 //   Runtime.PhysicsStep     event run after the FixedUpdate pass (Time.deltaTime is the step).
@@ -107,6 +107,7 @@ namespace UnityEngine
             }
             RunStarts();
             Broadcast("FixedUpdate");
+            Physics.Step(dt);
             if (PhysicsStep != null)
             {
                 PhysicsStep();

@@ -1,0 +1,79 @@
+using System.IO;
+using System.Linq;
+using ProtoData;
+using Xunit;
+
+namespace Tests
+{
+    // The game scene's own jobs: vitals, clock, saving, exit and death.
+    public class GameSceneTests
+    {
+        // A save folder holding slot 1 as a new game named "camp" saved it from the menu.
+        static readonly System.Lazy<string> Camp = new System.Lazy<string>(() =>
+        {
+            string save = Host.NewSave();
+            Host.Run(save, Host.NewGame.Concat(new[] { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
+                "set Canvas/Canvas-tips/TipsInputField/InputField camp", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" }).ToArray());
+            return save;
+        });
+
+        // A copy of the camp save whose player and preferences are changed, continued from the start screen.
+        static string Continue(System.Action<TPlayer> change, string prefs, params string[] commands)
+        {
+            string save = Host.NewSave();
+            foreach (string file in Directory.GetFiles(Camp.Value))
+            {
+                File.Copy(file, Path.Combine(save, Path.GetFileName(file)));
+            }
+            File.AppendAllText(Path.Combine(save, "PlayerPrefs.txt"), prefs);
+            TPlayer player = Saves.PlayerOf(save, 1);
+            change(player);
+            Saves.SetPlayer(save, 1, player);
+            string[] start = { "wait 1", "send UIStartDirector ToFile",
+                "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10" };
+            File.WriteAllText(Path.Combine(save, "output.txt"), Host.Run(save, start.Concat(commands).ToArray()));
+            return save;
+        }
+
+        static string Output(string save)
+        {
+            return File.ReadAllText(Path.Combine(save, "output.txt"));
+        }
+
+        [Fact]
+        public void VitalsFallAndALowOneIsReminded()
+        {
+            string save = Continue(p => { p.Health = 50; p.Hunger = 5; p.Thirst = 30; }, "",
+                "wait 16", "show", "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6");
+            Assert.Contains("Canvas/Canvas-main/TipInGame/Text: You are hungry.", Output(save));
+            TPlayer player = Saves.PlayerOf(save, 1);
+            Assert.True(player.Hunger < 5 && player.Thirst < 30, player.ToString());
+            Assert.Equal(50, player.Health);
+        }
+    
+        [Fact]
+        public void SaveAndExitKeepsTheNamedSlotAndReturnsToTheStartScreen()
+        {
+            Assert.Equal("camp", Saves.Files(Camp.Value).Unit.Single().FileName);
+            string save = Continue(p => { }, "", "wait 30", "click Canvas/Canvas-main/MenuBtn",
+                "click Canvas/Canvas-menu/Menu/SaveAndExitBtn", "wait 10", "send UIStartDirector ToFile", "show");
+            GameFile slot = Saves.Files(save).Unit.Single();
+            Assert.Contains("== scene Start", Output(save));
+            Assert.Contains("GameFile(Clone)/Name: camp", Output(save));
+            Assert.NotEqual(Saves.Files(Camp.Value).Unit.Single().SystemTime, slot.SystemTime);
+            Assert.False(slot.Dead);
+        }
+
+        [Fact]
+        public void DeathPaysTheRewardAndLeavesADeadSlot()
+        {
+            string save = Continue(p => { p.Health = 5; p.Hunger = 0; p.Thirst = 0; }, "ZombieKill_1\ti\t3\n",
+                "wait 7", "show", "wait 10", "show");
+            Assert.Contains("Canvas/Canvas-die/Kills: 3", Output(save));
+            Assert.Contains("Canvas/Canvas-die/Reward: 30", Output(save));
+            Assert.Equal(430, Saves.SystemOf(save).Coin);
+            Assert.True(Saves.Files(save).Unit.Single().Dead);
+            Assert.Contains("== scene Start", Output(save));
+        }
+    }
+}

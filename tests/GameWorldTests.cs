@@ -70,6 +70,13 @@ namespace Tests
         }
 
         [Fact]
+        public void ATouchDragTurnsThePlayer()
+        {
+            TPlayer player = NewGame("touch 800 300", "wait 0.03", "touch 820 300", "wait 0.03");
+            Assert.Equal(6f, player.Rot.Y, 1);
+        }
+
+        [Fact]
         public void CrawlingIsSlowerAndLower()
         {
             TPlayer player = NewGame(new[] { "click Canvas/Canvas-main/ActionNormal/CrawlBtn" }.Concat(Walk("0,1", 2)).ToArray());

@@ -68,6 +68,9 @@ namespace Player
                     case "mouse":
                         Mouse(words);
                         break;
+                    case "touch":
+                        Runtime.MoveTouch(new Vector2(float.Parse(words[1]), float.Parse(words[2])));
+                        break;
                     case "show":
                         Show();
                         break;

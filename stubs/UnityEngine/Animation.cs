@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine animation: Animation with named AnimationStates timed by Time.time, AnimationClip
-// (length), and Animator.
+// (length, events: sent to the Animation's object as its state passes their times), and Animator.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -12,12 +13,22 @@ namespace UnityEngine
         ClampForever = 8
     }
 
+    public class AnimationEvent
+    {
+        public string functionName;
+        public float time;
+    }
+
     public class AnimationClip : Object
     {
         public float length;
         public WrapMode wrapMode;
+        internal readonly List<AnimationEvent> events = new List<AnimationEvent>();
+
+        public void AddEvent(AnimationEvent evt) { events.Add(evt); }
     }
 
+    [Serializable]
     public class AnimationState
     {
         public string name;
@@ -27,6 +38,7 @@ namespace UnityEngine
         float m_Speed = 1f;
         float m_Time;
         float m_Stamp;
+        float m_Last;
 
         void Sync()
         {
@@ -39,7 +51,7 @@ namespace UnityEngine
 
         public float length { get { return clip != null ? clip.length : 0f; } }
         public float speed { get { return m_Speed; } set { Sync(); m_Speed = value; } }
-        public float time { get { Sync(); return m_Time; } set { Sync(); m_Time = value; } }
+        public float time { get { Sync(); return m_Time; } set { Sync(); m_Time = value; m_Last = value; } }
         public bool enabled { get { return m_Enabled; } set { Sync(); m_Enabled = value; } }
 
         // Playing while enabled, and for a clip that does not loop, until its length is reached.
@@ -54,11 +66,28 @@ namespace UnityEngine
                 return m_Speed >= 0f ? t < length : t > 0f;
             }
         }
+
+        // The events of the clip whose times the state passed since the last frame (playing forward).
+        internal void SendEvents(GameObject go)
+        {
+            float t = time;
+            if (m_Enabled && clip != null && m_Speed > 0f)
+            {
+                foreach (AnimationEvent e in clip.events.ToArray())
+                {
+                    if (e.time >= m_Last && e.time < t && e.time <= length)
+                    {
+                        go.SendMessage(e.functionName, SendMessageOptions.DontRequireReceiver);
+                    }
+                }
+            }
+            m_Last = t;
+        }
     }
 
     public class Animation : Behaviour
     {
-        readonly List<AnimationState> states = new List<AnimationState>();
+        List<AnimationState> states = new List<AnimationState>();
 
         public AnimationState this[string name] { get { return states.Find(s => s.name == name); } }
 
@@ -79,6 +108,16 @@ namespace UnityEngine
         }
 
         public void Rewind(string name) { AnimationState s = this[name]; if (s != null) s.time = 0f; }
+
+        public void AddClip(AnimationClip clip, string newName) { states.Add(new AnimationState { name = newName, clip = clip }); }
+
+        void Update()
+        {
+            foreach (AnimationState s in states.ToArray())
+            {
+                s.SendEvents(gameObject);
+            }
+        }
     }
 
     public class RuntimeAnimatorController : Object

@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Input, KeyCode, Touch and TouchPhase: the host sets the state through
-// Runtime.SetKey / SetMouseButton / SetButton / SetAxis / SetMousePosition (no touches); a
-// press is "Down" for the next frame only.
+// Runtime.SetKey / SetMouseButton / SetButton / SetAxis / SetMousePosition / MoveTouch; a
+// press is "Down" and a moved finger is seen for the next frame only.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -33,7 +33,7 @@ namespace UnityEngine
         internal static readonly HashSet<string> buttons = new HashSet<string>();
         internal static readonly HashSet<string> buttonsDown = new HashSet<string>();
         internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-        static readonly Touch[] touches = new Touch[0];
+        internal static readonly List<Touch> touches = new List<Touch>();
 
         internal static void Set<T>(HashSet<T> held, HashSet<T> down, T key, bool pressed)
         {
@@ -52,6 +52,7 @@ namespace UnityEngine
             keysDown.Clear();
             mouseDown.Clear();
             buttonsDown.Clear();
+            touches.Clear();
         }
 
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
@@ -66,7 +67,7 @@ namespace UnityEngine
 
         public static Vector3 mousePosition { get; internal set; }
 
-        public static int touchCount { get { return touches.Length; } }
+        public static int touchCount { get { return touches.Count; } }
         public static Touch GetTouch(int index) { return touches[index]; }
     }
 }

@@ -14,7 +14,7 @@
 //                           destroys, scene load; *Down input is cleared after it.
 //   Runtime.PhysicsStep     event run after the FixedUpdate pass (Time.deltaTime is the step).
 //   Runtime.Roots()         the live scene roots in order. Runtime.SceneName: the scene last loaded.
-//   Runtime.SetKey / SetMouseButton / SetButton / SetAxis / SetMousePosition: input.
+//   Runtime.SetKey / SetMouseButton / SetButton / SetAxis / SetMousePosition / MoveTouch: input.
 // Trigger and collision messages: go.SendMessage("OnTriggerEnter", other, DontRequireReceiver).
 using System;
 using System.Collections;
@@ -131,6 +131,7 @@ namespace UnityEngine
         public static void SetButton(string name, bool down) { Input.Set(Input.buttons, Input.buttonsDown, name, down); }
         public static void SetAxis(string name, float value) { Input.axes[name] = value; }
         public static void SetMousePosition(Vector3 position) { Input.mousePosition = position; }
+        public static void MoveTouch(Vector2 position) { Input.touches.Add(new Touch { position = position, phase = TouchPhase.Moved }); }
 
         // ---- objects ----
 

@@ -1,0 +1,91 @@
+using System.IO;
+using System.Linq;
+using Google.Protobuf;
+using ProtoData;
+using Xunit;
+
+namespace Tests
+{
+    // Combat and harvesting (job 22): the held weapon, the zombies' AI, kills and drops.
+    public class GameCombatTests
+    {
+        // A save folder holding slot 1 as a new game saved it from the menu.
+        static readonly System.Lazy<string> Camp = new System.Lazy<string>(() =>
+        {
+            string save = Host.NewSave();
+            Host.Run(save, Host.NewGame.Concat(new[] { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
+                "set Canvas/Canvas-tips/TipsInputField/InputField camp", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" }).ToArray());
+            return save;
+        });
+
+        // The camp save with the player at x, z facing +z and holding the weapon, continued, the
+        // commands run, then saved from the menu; the host's output is returned.
+        static string Play(string save, float x, float z, EquipmentItem held, params string[] commands)
+        {
+            foreach (string file in Directory.GetFiles(Camp.Value))
+            {
+                File.Copy(file, Path.Combine(save, Path.GetFileName(file)));
+            }
+            TPlayer player = Saves.PlayerOf(save, 1);
+            player.Pos = new pVector3 { X = x, Y = 21, Z = z };
+            player.Rot = new pVector3();
+            Saves.SetPlayer(save, 1, player);
+            EquipmentItemColl equipment = new EquipmentItemColl();
+            equipment.Unit.Add(held);
+            File.WriteAllBytes(Path.Combine(save, "equipmentItem_1.dat"), equipment.ToByteArray());
+            string[] start = { "wait 1", "send UIStartDirector ToFile",
+                "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10" };
+            string[] end = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
+            return Host.Run(save, start.Concat(commands).Concat(end).ToArray());
+        }
+
+        static EquipmentItem Held(string id, string name, int durable, int clip)
+        {
+            return new EquipmentItem { Index = 7, ID = id, Name = name, Type = "Weapon", Durable = durable, Clip = clip, ShortCut = 6, Weight = 1 };
+        }
+
+        static EquipmentItem Equipped(string save)
+        {
+            return EquipmentItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "equipmentItem_1.dat"))).Unit.SingleOrDefault(e => e.Index == 7);
+        }
+
+        // The guard zombie ("ZombieMan (JC) ", standing at -60, 40 facing the player 4 units away)
+        // sees the player, comes and bites; the player holds fire with a fire axe until it dies.
+        [Fact]
+        public void AZombieNearThePlayerAttacksAndIsKilledWithTheAxe()
+        {
+            string save = Host.NewSave();
+            string output = Play(save, -60, 36, Held("300202", "Fire Axe", 150, 0),
+                "send UIPlayDirector GenFireEvent", "wait 8", "send UIPlayDirector OffFireEvent");
+            Assert.Contains("ZombieKill_1\ti\t1", File.ReadAllText(Path.Combine(save, "PlayerPrefs.txt")));
+            Assert.True(Saves.PlayerOf(save, 1).Health < 100, output);
+            Assert.InRange(Equipped(save).Durable, 140, 149);
+        }
+
+        // A pistol with 2 rounds fires twice at the guard 10 units away and then stops; the empty
+        // clip is saved and the gun does not wear.
+        [Fact]
+        public void AGunSpendsItsClipAndStopsWhenEmpty()
+        {
+            string save = Host.NewSave();
+            Play(save, -60, 30, Held("300301", "Pistol", 200, 2),
+                "send UIPlayDirector GenFireEvent", "wait 5", "send UIPlayDirector OffFireEvent");
+            EquipmentItem pistol = Equipped(save);
+            Assert.Equal(0, pistol.Clip);
+            Assert.Equal(200, pistol.Durable);
+            Assert.DoesNotContain("ZombieKill_1", File.ReadAllText(Path.Combine(save, "PlayerPrefs.txt")));
+        }
+
+        // An axe with 1 durability breaks on its swing: it leaves the hand slot and is not put back
+        // in the bag.
+        [Fact]
+        public void AWornOutWeaponBreaks()
+        {
+            string save = Host.NewSave();
+            Play(save, -60, 30, Held("300202", "Fire Axe", 1, 0),
+                "click Canvas/Canvas-main/FireBtn", "wait 2", "click Canvas/Canvas-main/FireBtn", "wait 2");
+            Assert.Null(Equipped(save));
+            Assert.DoesNotContain(BagItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "bagItem_1.dat"))).Unit, b => b.ID == "300202");
+        }
+    }
+}

@@ -73,15 +73,12 @@ public class NPCBase : MonoBehaviour {
     }
 
     /// <summary>
-    /// The handler is only removed while the NPC is alive, so a dead NPC stays subscribed and keeps
-    /// saving its state.
+    /// A dead NPC is removed too: the event is static, so a handler left on it would save the old
+    /// scene's NPC beside the next one under the same ID.
     /// </summary>
     void OnDestroy()
     {
-        if (!m_data.Die)
-        {
-            GameSaveDirector.SaveDataPost_npc -= SaveNPCData;
-        }      
+        GameSaveDirector.SaveDataPost_npc -= SaveNPCData;
     }
 
     IEnumerator InitData()

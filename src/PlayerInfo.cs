@@ -411,6 +411,7 @@ public class PlayerInfo : MonoBehaviour
     public void AttackFPSUseView()
     {
         UIBagDirector.mInstance.DestroyFormHangHeld(tmp);
+        tmp = null;
 
         Weapon[] weapon = weaponsView.GetComponentsInChildren<Weapon>();
         foreach (Weapon obj in weapon)

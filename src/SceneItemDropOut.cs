@@ -49,7 +49,7 @@ public class SceneItemDropOut : MonoBehaviour {
 		// Base values come from the shared item table. Only the count, and for food and weapons
 		// the fresh or clip value, are taken from the bag item.
 		p = SceneItemInit.mInstance.DrugItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
-		p.num = bagItem.Number;
+		p.num = num;
 		Vector3 pos = position;
 		// The prefab is looked up by item name, so if no prefab has that name the item is silently
 		// not spawned.
@@ -77,7 +77,7 @@ public class SceneItemDropOut : MonoBehaviour {
 		SceneItem si = new FoodItem (id);
 		FoodProperty p = (FoodProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.FoodItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
-		p.num = bagItem.Number;
+		p.num = num;
 		p.fresh=bagItem.Fresh;
 		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Food/" + p.name)!=null) {
@@ -97,7 +97,7 @@ public class SceneItemDropOut : MonoBehaviour {
 		SceneItem si = new WeaponItem (id);
 		WeaponProperty p = (WeaponProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.WeaponItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
-		p.num = bagItem.Number;
+		p.num = num;
 		p.clip=bagItem.Clip;
 		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Weapon/" + p.name)!=null) {
@@ -116,7 +116,7 @@ public class SceneItemDropOut : MonoBehaviour {
 		SceneItem si = new ArmorItem (id);
 		ArmorProperty p = (ArmorProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.ArmorItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
-		p.num = bagItem.Number;
+		p.num = num;
 		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Armor/" + p.name)!=null) {
 			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Armor/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
@@ -135,7 +135,7 @@ public class SceneItemDropOut : MonoBehaviour {
 		SceneItem si = new ToolItem (id);
 		ToolProperty p = (ToolProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.ToolItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
-		p.num = bagItem.Number;
+		p.num = num;
 		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Tool/" + p.name)!=null) {
 			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Tool/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
@@ -154,7 +154,7 @@ public class SceneItemDropOut : MonoBehaviour {
 		SceneItem si = new CarItem (id);
 		CarProperty p = (CarProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.CarItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
-		p.num = bagItem.Number;
+		p.num = num;
 		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Car/" + p.name)!=null) {
 			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Car/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
@@ -173,7 +173,7 @@ public class SceneItemDropOut : MonoBehaviour {
 		SceneItem si = new StaffItem (id);
 		StaffProperty p = (StaffProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.StaffItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
-		p.num = bagItem.Number;
+		p.num = num;
 		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Staff/" + p.name)!=null) {
 			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Staff/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;

@@ -20,8 +20,7 @@ public class SceneItemThrowout : MonoBehaviour
     }
 
     /// <summary>
-    /// num is passed on but never read; every kind takes its count from bagItem.Number. Any other
-    /// type value drops nothing.
+    /// Every kind takes its count from num. Any other type value drops nothing.
     /// </summary>
     public void ItemThrow(int id, SceneItemType type, int num, BagItem bagItem)
     {
@@ -55,7 +54,7 @@ public class SceneItemThrowout : MonoBehaviour
         // object, not on the one from GetProperty.
         property = SceneItemInit.mInstance.DrugItemPropertyInit(id, property);
         //以下属性初始化
-        property.num = bagItem.Number;
+        property.num = num;
 
         // Two units ahead of the player so the spawned collider does not start inside the player's
         // own.
@@ -97,7 +96,7 @@ public class SceneItemThrowout : MonoBehaviour
         FoodProperty property = (FoodProperty)item.GetProperty();
         property = SceneItemInit.mInstance.FoodItemPropertyInit(id, property);
         //以下属性初始化
-        property.num = bagItem.Number;
+        property.num = num;
         // Food keeps its freshness across the drop, so picking it back up does not reset spoilage.
         property.fresh = bagItem.Fresh;
 
@@ -129,7 +128,7 @@ public class SceneItemThrowout : MonoBehaviour
         WeaponProperty property = (WeaponProperty)item.GetProperty();
         property = SceneItemInit.mInstance.WeaponItemPropertyInit(id, property);
         //以下属性初始化
-        property.num = bagItem.Number;
+        property.num = num;
         // Loaded ammo and wear carry over, so dropping and re-picking a weapon does not refill or
         // repair it.
         property.clip = bagItem.Clip;
@@ -163,7 +162,7 @@ public class SceneItemThrowout : MonoBehaviour
         ArmorProperty property = (ArmorProperty)item.GetProperty();
         property = SceneItemInit.mInstance.ArmorItemPropertyInit(id, property);
         //以下属性初始化
-        property.num = bagItem.Number;
+        property.num = num;
 
         Vector3 pos = transform.position + transform.forward * 2;
 
@@ -192,7 +191,7 @@ public class SceneItemThrowout : MonoBehaviour
         ToolProperty property = (ToolProperty)item.GetProperty();
         property = SceneItemInit.mInstance.ToolItemPropertyInit(id, property);
         //以下属性初始化
-        property.num = bagItem.Number;
+        property.num = num;
         property.durability = bagItem.Durable;
 
         Vector3 pos = transform.position + transform.forward * 2;
@@ -224,7 +223,7 @@ public class SceneItemThrowout : MonoBehaviour
         CarProperty property = (CarProperty)item.GetProperty();
         property = SceneItemInit.mInstance.CarItemPropertyInit(id, property);
         //以下属性初始化
-        property.num = bagItem.Number;
+        property.num = num;
 
         Vector3 pos = transform.position + transform.forward * 2;
 
@@ -256,7 +255,7 @@ public class SceneItemThrowout : MonoBehaviour
         StaffProperty property = (StaffProperty)item.GetProperty();
         property = SceneItemInit.mInstance.StaffItemPropertyInit(id, property);
         //以下属性初始化
-        property.num = bagItem.Number;
+        property.num = num;
 
         Vector3 pos = transform.position + transform.forward * 2;
 

@@ -277,7 +277,9 @@ public class UILockerDirector : MonoBehaviour {
 			if (curlockerItemArray [_lockerIndex] == null) {
 				bagitem_locker.Number = 1;
 			} else {
-				bagitem_locker.Number = curlockerItemArray [_lockerIndex].Number + 1;
+				// The list entry already holds the new count (UpdateListforlocker added the unit), and
+				// the slot may be that same entry, so the count is read from the list, not added again.
+				bagitem_locker.Number = curLockerItemList.Find (x => x.Index == _lockerIndex).Number;
 			}
 			curlockerItemArray [_lockerIndex] = bagitem_locker;
 

@@ -1,6 +1,6 @@
 // Part of the "PlayerInfo" scene (see GameScene): the NPC screen and the three NPCs, the notebook,
-// the locker screen and the letter manager, with the prefabs they hold (the ones they load by path
-// are GameBag's).
+// the locker screen and the letters lying in the world, with the prefabs they hold (the ones they
+// load by path are GameBag's).
 using System.Collections.Generic;
 using ProtoData;
 using UnityEngine;
@@ -18,7 +18,7 @@ namespace Player
             Npc(game, cell);
             Notebook(game);
             Locker(game, cell);
-            Kit.Root("LetterManager").AddComponent<LetterManager>();
+            Letters();
         }
 
         // A grid of toggles in a scroll view.
@@ -67,10 +67,10 @@ namespace Player
             Kit.Button(npc.handbookObj, "SynthesisBtn", npc.OnBtnClick_Systenesis);
             Kit.Button(npc.level2Obj, "BackBtn", npc.InitUI);
 
-            // The three NPCs in the world.
-            Person("NPC_Engineer", "1001", new Vector3(40, 0, 40));
-            Person("NPC_Doctor", "1002", new Vector3(-40, 0, 40));
-            Person("NPC_Dressmaker", "1003", new Vector3(40, 0, -40));
+            // The three NPCs in the world, on the ground.
+            Person("NPC_Engineer", "1001", new Vector3(40, 20, 40));
+            Person("NPC_Doctor", "1002", new Vector3(-40, 20, 40));
+            Person("NPC_Dressmaker", "1003", new Vector3(40, 20, -40));
         }
 
         static GameObject StatusNode(GameObject parent, string name)
@@ -194,6 +194,29 @@ namespace Player
             locker.lockeritemGrid = Grid(canvas, "LockerGrid", new Vector2(500, 500));
             Button close = Kit.Button(canvas, "CloseBtn", locker.Exit);
             close.onClick.AddPersistentListener(game, "ToMainView");
+        }
+
+        // The letters lying in the world (all but the first, which a new game starts with), each
+        // with its letter id.
+        static void Letters()
+        {
+            GameObject root = Kit.Root("LetterManager");
+            LetterManager manager = root.AddComponent<LetterManager>();
+            Vector3[] places =
+            {
+                new Vector3(20, 20, 10), new Vector3(-30, 20, 15), new Vector3(60, 20, -20), new Vector3(-70, 20, -60),
+                new Vector3(100, 20, 80), new Vector3(-120, 20, 90), new Vector3(150, 20, -140), new Vector3(-180, 20, 160),
+                new Vector3(220, 20, 200), new Vector3(-260, 20, -240)
+            };
+            List<TLetter> list = GameDataKit.GetLetterList();
+            manager.letters = new GameObject[list.Count - 1];
+            for (int i = 1; i < list.Count; i++)
+            {
+                GameObject letter = Kit.Node("Letter" + list[i].Id, root);
+                letter.transform.position = places[i - 1];
+                letter.AddComponent<CommonIDPrefab>().id = list[i].Id;
+                manager.letters[i - 1] = letter;
+            }
         }
     }
 }

@@ -1,0 +1,159 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Google.Protobuf;
+using ProtoData;
+using Xunit;
+
+namespace Tests
+{
+    // Placed devices (job 25) and campfire cooking (job 18), played in a saved game that is continued.
+    public class GameDeviceTests
+    {
+        const string Tip = "Canvas/Canvas-main/TipInGame/Text: ";
+
+        // Continue slot 1 from the start screen and wait until the saved world is back.
+        static readonly string[] Continue = { "wait 1", "send UIStartDirector ToFile",
+            "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 9" };
+
+        static pVector3 V(float x, float y, float z)
+        {
+            return new pVector3 { X = x, Y = y, Z = z };
+        }
+
+        // Slot 1 of a new game saved from the menu, then changed as if the player had left it
+        // standing at `at` looking north (+z), the bag holding `bag` (id, number), `hand` held and
+        // the placed `devices`.
+        static string Game(pVector3 at, (string id, int number)[] bag, string hand, params SpecialData[] devices)
+        {
+            string save = Host.NewSave();
+            Host.Run(save, Host.NewGame.Concat(new[] { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
+                "set Canvas/Canvas-tips/TipsInputField/InputField camp", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" }).ToArray());
+            Saves.SetPlayer(save, 1, new TPlayer { Pos = at, Rot = V(0, 0, 0), Health = 100, Hunger = 100, Thirst = 100, Immunity = 100, Manual = 100 });
+            BagItemColl items = new BagItemColl();
+            for (int i = 0; i < bag.Length; i++)
+            {
+                items.Unit.Add(Item(bag[i].id, bag[i].number, i));
+            }
+            File.WriteAllBytes(Path.Combine(save, "bagItem_1.dat"), items.ToByteArray());
+            EquipmentItemColl equipment = new EquipmentItemColl();
+            if (hand != null)
+            {
+                BagItem b = Item(hand, 1, 7);
+                equipment.Unit.Add(new EquipmentItem { Index = 7, ID = b.ID, Name = b.Name, Type = b.Type, Durable = b.Durable, ShortCut = 6, Weight = b.Weight });
+            }
+            File.WriteAllBytes(Path.Combine(save, "equipmentItem_1.dat"), equipment.ToByteArray());
+            SpecialDataColl special = new SpecialDataColl();
+            special.Unit.AddRange(devices);
+            File.WriteAllBytes(Path.Combine(save, "specialData_1.dat"), special.ToByteArray());
+            return save;
+        }
+
+        static readonly Dictionary<string, (string name, string type, int durable)> Items = new Dictionary<string, (string, string, int)>
+        {
+            { "500201", ("Flint", "Tool", 1) }, { "200401", ("Raw Meat", "Food", 0) }, { "200402", ("Cooked Meat", "Food", 0) },
+        };
+
+        static BagItem Item(string id, int number, int index)
+        {
+            var t = Items[id];
+            return new BagItem { Index = index, ID = id, Name = t.name, Type = t.type, Number = number, Durable = t.durable, ShortCut = 6, Fresh = 100, Weight = 1 };
+        }
+
+        static SpecialData Device(string specialID, pVector3 pos, string data)
+        {
+            return new SpecialData { SpecialID = specialID, Pos = pos, Rot = V(0, 0, 0), Dur = 999, Data = data };
+        }
+
+        static List<SpecialData> DevicesOf(string save)
+        {
+            return SpecialDataColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "specialData_1.dat"))).Unit.ToList();
+        }
+
+        static List<BagItem> BagOf(string save)
+        {
+            return BagItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "bagItem_1.dat"))).Unit.ToList();
+        }
+
+        static List<EquipmentItem> EquipmentOf(string save)
+        {
+            return EquipmentItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "equipmentItem_1.dat"))).Unit.ToList();
+        }
+
+        // The player's eye is 3 units south of the fire and 1 above it, looking north: the lighting
+        // icon (1 above the fire) is at the screen's centre, the food icon (1.7 above) 129 px higher.
+        const string LightIcon = "mouse 568 320 click", FoodIcon = "mouse 568 449 click", Release = "mouse 568 320 up";
+        static readonly string[] SaveFromMenu = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
+
+        static string Run(string save, params string[] commands)
+        {
+            string output = Host.Run(save, Continue.Concat(commands).ToArray());
+            File.AppendAllText(Path.Combine(save, "devices-output.txt"), output);
+            return output;
+        }
+
+        // Job 25. The hand cannot install a device: nothing in the code places one (UIPlayDirector's
+        // install event has no listener and InstallSaveDataControl.Init_New no caller), so the
+        // campfire stands in the save as a placed one.
+        [Fact]
+        public void PlacedCampfireLitWithFlintIsSavedAndRestoredLit()
+        {
+            string save = Game(V(20, 21, 17), new (string, int)[0], "500201", Device("500602_0042", V(20, 20, 20), "0"));
+            string output = Run(save, new[] { "wait 1", "show", LightIcon, "wait 0.1", Release, "wait 2.5", "show" }.Concat(SaveFromMenu).ToArray());
+            Assert.Contains("gui texture (x:533.92, y:251.84, width:68.16, height:68.16) campfireOnIcon", output);
+            Assert.Contains(Tip + "The campfire is lit.", output);
+            SpecialData fire = Assert.Single(DevicesOf(save));
+            Assert.Equal("500602_0042", fire.SpecialID);
+            Assert.Equal("1", fire.Data);
+            Assert.Equal(20, fire.Pos.Z);
+            Assert.Empty(EquipmentOf(save));
+
+            string again = Run(save, "wait 1", "show");
+            Assert.Contains("fireFoodIcon", again);
+            Assert.DoesNotContain("campfireOnIcon", again);
+        }
+
+        // Job 18's campfire: the scene's own campfire cooks one raw meat per press.
+        [Fact]
+        public void StaticCampfireCooksRawMeat()
+        {
+            string save = Game(V(-40, 21, 37), new[] { ("200401", 2) }, null);
+            string output = Run(save, new[] { "wait 1", FoodIcon, "wait 0.1", Release, "show", "click Canvas/Canvas-campfire/Grid/Raw Meat(Clone)",
+                "show", "click Canvas/Canvas-campfire/CombinationBtn", "wait 2.5", "send UIGameDirector ToMainView" }.Concat(SaveFromMenu).ToArray());
+            Assert.Contains("Canvas/Canvas-campfire/Grid/Raw Meat(Clone)/Number: 2", output);
+            Assert.Contains("Canvas/Canvas-campfire/Intro: Raw meat. Cook it on a campfire.", output);
+            List<BagItem> bag = BagOf(save);
+            Assert.Equal(1, bag.Single(b => b.ID == "200401").Number);
+            Assert.Equal(1, bag.Single(b => b.ID == "200402").Number);
+        }
+
+        // Every kind of placed device comes back where it stood and is saved again with its state.
+        [Fact]
+        public void EveryPlacedDeviceIsRestoredAndSavedAgain()
+        {
+            SpecialData[] devices =
+            {
+                Device("500501_0001", V(24, 20, 24), "1"), Device("500502_0002", V(26, 20, 24), ""),
+                Device("500601_0003", V(14, 20, 24), "0,200401,Raw Meat,Food,1,0,0,70,0.5;"), Device("500603_0004", V(10, 20, 24), ""),
+                Device("500608_0005", V(12, 20, 30), ""), Device("500602_0006", V(16, 20, 30), "1"),
+            };
+            string save = Game(V(20, 21, 17), new (string, int)[0], null, devices);
+            string output = Run(save, new[] { "wait 5" }.Concat(SaveFromMenu).ToArray());
+            Assert.DoesNotContain("Exception", output);
+            List<SpecialData> saved = DevicesOf(save);
+            Assert.Equal(devices.Select(d => d.SpecialID + " " + d.Pos + " " + d.Data).OrderBy(x => x),
+                saved.Select(d => d.SpecialID + " " + d.Pos + " " + d.Data).OrderBy(x => x));
+        }
+
+        // A used Flint is gone: a second campfire in reach cannot be lit with it.
+        [Fact]
+        public void UsedFlintCannotLightASecondCampfire()
+        {
+            string save = Game(V(20, 21, 17), new (string, int)[0], "500201", Device("500602_0001", V(20, 20, 20), "0"), Device("500602_0002", V(22, 20, 20), "0"));
+            string output = Run(save, new[] { "wait 1", LightIcon, "wait 0.1", Release, "wait 2.5", "mouse 938 320 click", "wait 0.1", "show", "mouse 938 320 up" }.Concat(SaveFromMenu).ToArray());
+            Assert.Contains(Tip + "Hold a flint to light the campfire.", output);
+            Assert.DoesNotContain("Exception", output);
+            Assert.Equal(new[] { "1", "0" }, DevicesOf(save).OrderBy(d => d.SpecialID).Select(d => d.Data));
+        }
+    }
+}

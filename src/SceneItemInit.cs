@@ -671,8 +671,8 @@ public class SceneItemInit : MonoBehaviour
 			sceneItem.sceneItem.Property.durability = dur;
 			sceneItem.sceneItem.Property.specialID = specialID;
 
-            // Any non-empty special id, including "empty", marks the item with InitType 1.
-            if (specialID != string.Empty)
+            // A placed device (a real special id, not "empty") is marked with InitType 1.
+            if (specialID != "empty")
             {
                 sceneItem.InitType = 1;
             }

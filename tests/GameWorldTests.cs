@@ -33,7 +33,7 @@ namespace Tests
             string save = Saves.With(100, Saves.Slot(4, false));
             Saves.SetPlayer(save, 4, new TPlayer { Pos = new pVector3 { Y = 21 }, Rot = new pVector3(), Health = 100, Hunger = 100, Thirst = 100, Immunity = 100, Manual = 100 });
             SceneItemDataSaveColl items = new SceneItemDataSaveColl();
-            items.Unit.Add(new SceneItemDataSave { Id = 100101, Pos = new pVector3 { Y = 20, Z = 7 }, Rot = new pVector3(), Dur = 999, SpecialID = "empty" });
+            items.Unit.Add(new SceneItemDataSave { Id = 500101, Pos = new pVector3 { Y = 20, Z = 7 }, Rot = new pVector3(), Dur = 999, SpecialID = "empty" });
             File.WriteAllBytes(Path.Combine(save, "sceneItemDataSave_4.dat"), items.ToByteArray());
             string[] start = { "wait 1", "send UIStartDirector ToFile",
                 "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10", "show" };
@@ -44,11 +44,11 @@ namespace Tests
             string[] screens = output.Split("== scene PlayerInfo");
             Assert.DoesNotContain("pickupIcon", screens[1]);
             Assert.Contains("pickupIcon", screens[2]);
-            Assert.Contains("You got Bandage.", screens[3]);
+            Assert.Contains("You got Gas.", screens[3]);
             BagItemColl bag = BagItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "bagItem_4.dat")));
-            Assert.Contains(bag.Unit, b => b.ID == "100101" && b.Number == 1);
+            Assert.Contains(bag.Unit, b => b.ID == "500101" && b.Number == 1);
             items = SceneItemDataSaveColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "sceneItemDataSave_4.dat")));
-            Assert.DoesNotContain(items.Unit, i => i.Id == 100101 && i.Pos.Z == 7);
+            Assert.DoesNotContain(items.Unit, i => i.Id == 500101 && i.Pos.Z == 7);
         }
 
         [Fact]

@@ -62,6 +62,7 @@ public class UIRefreshDirector : MonoBehaviour {
 			return;
 		}
 		is_refresh=true;
+		UIShamLoadingDirector.mInstance.IsSave = true;
 		UIShamLoadingDirector.mInstance.Active();
 		// The event type is set after Active, so whatever reads it must not run inside Active.
 		UIShamLoadingDirector.mInstance.curloadingEventType=LoadingEventType.refresh;
@@ -73,7 +74,8 @@ public class UIRefreshDirector : MonoBehaviour {
 
 	public void WaitForSeconds()
 	{
-		
+		refreshEvent();
+		StartCoroutine(WaitForSeconds_Appoint());
 	}
 
 	IEnumerator WaitForSeconds_Appoint()//等待最终完成

@@ -75,5 +75,34 @@ namespace Tests
             Assert.True(Saves.Files(save).Unit.Single().Dead);
             Assert.Contains("== scene Start", Output(save));
         }
+    
+        [Fact]
+        public void NightFallsAndTheFourOClockCountdownSavesTheNextDay()
+        {
+            string save = Continue(p => { }, "CurTime_1\tf\t22.6\n", "wait 6", "show", "wait 136", "show");
+            string[] screens = Output(save).Split("== scene PlayerInfo");
+            Assert.Contains("Canvas/Canvas-main/Time: 23:", screens[1]);
+            Assert.Contains("TipInGame/Text: Night has fallen. Stay near a light.", screens[1]);
+            Assert.Contains("Canvas/Canvas-main/Day: 1", screens[2]);
+            Assert.Contains("UIRefreshDirector/RefreshPanel/Text: The world has been refreshed.", screens[2]);
+            GameFile slot = Saves.Files(save).Unit.Single();
+            Assert.Equal(1, slot.SurvivalDay);
+            Assert.StartsWith("4:", slot.SystemTime);
+        }
+
+        [Fact]
+        public void TheTesterPanelGivesItemsAndRefreshesTheWorld()
+        {
+            string[] save = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
+            string[] panel = { "click GUIForTest/TestBtn", "click GUIForTest/Props/Level1/SpecialBtn",
+                "click GUIForTest/Props/Level2/Scroll/Grid(Clone)/ItemBtn(Clone)", "click GUIForTest/Props/Level2/BackBtn",
+                "click GUIForTest/Props/Level1/OtherBtn", "click GUIForTest/Props/Level3/RefreshBtn", "wait 6" };
+            string before = Continue(p => { }, "", save);
+            string after = Continue(p => { }, "", panel.Concat(save).ToArray());
+            BagItemColl bag = BagItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(after, "bagItem_1.dat")));
+            Assert.Contains(bag.Unit, b => b.Name == "Chips" && b.Number == 1);
+            Assert.NotEqual(File.ReadAllBytes(Path.Combine(before, "sceneItemDataSave_1.dat")),
+                File.ReadAllBytes(Path.Combine(after, "sceneItemDataSave_1.dat")));
+        }
     }
 }

@@ -54,6 +54,7 @@ namespace Player
             GameWorld.Build();
             GameCombat.Build();
             GameDevices.Build();
+            Testers();
         }
 
         // The canvas of that name (UIGameTags.CanvasTags) under the root "Canvas".
@@ -216,6 +217,47 @@ namespace Player
             back.type = UIEdgeExitType.custom_back;
             back.form = menu.settingObj;
             back.to = menu.menuNodeObj;
+        }
+
+        // The tester panels: GUIForTest behind its test button, and TestUIDirector, which stays
+        // off unless GameConfigurate.Test.
+        static void Testers()
+        {
+            GUIForTest gui = Kit.Root("GUIForTest").AddComponent<GUIForTest>();
+            Kit.Button(gui.gameObject, "TestBtn", gui.On_TestBtnPressed);
+            gui.PropsObj = Kit.Node("Props", gui.gameObject, false);
+            gui.level1Obj = Kit.Node("Level1", gui.PropsObj);
+            string[] kinds = { "Drug", "Food", "Weapon", "Armor", "Tool", "Staff" };
+            gui.btnObjs = new Button[kinds.Length];
+            for (int i = 0; i < kinds.Length; i++)
+            {
+                gui.btnObjs[i] = Kit.Button(gui.level1Obj, kinds[i] + "Btn");
+                Kit.Label(gui.btnObjs[i].gameObject, "Text", kinds[i]);
+            }
+            Kit.Button(gui.level1Obj, "SpecialBtn", gui.On_SpecialBtnPressed);
+            Kit.Button(gui.level1Obj, "OtherBtn", gui.OnOther_BtnPressed);
+            Kit.Button(gui.level1Obj, "BackBtn", gui.On_Level1_BackBtnPressed);
+            gui.level2Obj = Kit.Node("Level2", gui.PropsObj, false);
+            gui.scrollviewObj = Kit.Node("Scroll", gui.level2Obj);
+            gui.scrollviewObj.AddComponent<ScrollRect>();
+            gui.numberT = Kit.Label(gui.level2Obj, "Number");
+            Kit.Button(gui.level2Obj, "BackBtn", gui.On_Level2_BackBtnPressed);
+            gui.level3Obj = Kit.Node("Level3", gui.PropsObj, false);
+            Kit.Button(gui.level3Obj, "RefreshBtn", gui.OnOther_RefreshBtnPressed);
+            gui.gridPrefab = Prefabs.Template("Grid");
+            gui.gridPrefab.AddComponent<RectTransform>().sizeDelta = new Vector2(600, 350);
+            gui.btnPrefab = Prefabs.Template("ItemBtn");
+            GUITestBtnPrefab item = gui.btnPrefab.AddComponent<GUITestBtnPrefab>();
+            gui.btnPrefab.AddComponent<Button>().onClick.AddPersistentListener(item, "OnBtnOnlick");
+            Kit.Label(gui.btnPrefab, "Text");
+
+            TestUIDirector test = Kit.Root("TestUIDirector").AddComponent<TestUIDirector>();
+            test.testCanvas = Kit.Node("TestCanvas", test.gameObject);
+            test.mGrid = Kit.Add<GridLayoutGroup>(test.testCanvas, "Grid");
+            test.backBtn = Kit.Button(test.testCanvas, "BackBtn");
+            test.mButtonPrefab = Prefabs.Template("TestBtn").AddComponent<Button>();
+            Kit.Label(test.mButtonPrefab.gameObject, "Text");
+            test.mZombiePrefabs = GameCombat.prefabs.ToArray();
         }
 
         // The loading overlay, the night refresh panel and the death screen.

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using Google.Protobuf;
 using ProtoData;
 using Xunit;
 
@@ -20,6 +21,11 @@ namespace Tests
         // A copy of the camp save whose player and preferences are changed, continued from the start screen.
         static string Continue(System.Action<TPlayer> change, string prefs, params string[] commands)
         {
+            return Continue(change, prefs, commands, bag => { });
+        }
+
+        static string Continue(System.Action<TPlayer> change, string prefs, string[] commands, System.Action<BagItemColl> fill)
+        {
             string save = Host.NewSave();
             foreach (string file in Directory.GetFiles(Camp.Value))
             {
@@ -29,6 +35,9 @@ namespace Tests
             TPlayer player = Saves.PlayerOf(save, 1);
             change(player);
             Saves.SetPlayer(save, 1, player);
+            BagItemColl bag = new BagItemColl();
+            fill(bag);
+            File.WriteAllBytes(Path.Combine(save, "bagItem_1.dat"), bag.ToByteArray());
             string[] start = { "wait 1", "send UIStartDirector ToFile",
                 "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10" };
             File.WriteAllText(Path.Combine(save, "output.txt"), Host.Run(save, start.Concat(commands).ToArray()));
@@ -103,6 +112,20 @@ namespace Tests
             Assert.Contains(bag.Unit, b => b.Name == "Chips" && b.Number == 1);
             Assert.NotEqual(File.ReadAllBytes(Path.Combine(before, "sceneItemDataSave_1.dat")),
                 File.ReadAllBytes(Path.Combine(after, "sceneItemDataSave_1.dat")));
+        }
+    
+        [Fact]
+        public void ABleedHurtsUntilABandageStopsIt()
+        {
+            string prefs = "bleedHurt_1\ti\t1\n";
+            string[] use = { "wait 13", "click Canvas/Canvas-shortcut/BagBtn", "click Canvas/Canvas-bag/Middle/scrollview-bagItem/Grid/Bandage(Clone)",
+                "show", "click Canvas/Canvas-bag/Intro/node-bagitem/UseBtn", "wait 0.1", "click Canvas/Canvas-shortcut/BagBtn", "wait 13",
+                "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
+            string save = Continue(p => p.Health = 50, prefs, use, bag =>
+                bag.Unit.Add(new BagItem { ID = "100101", Name = "Bandage", Type = "Drug", Number = 1, Durable = 999, Fresh = 999, Weight = 0.2f }));
+            Assert.Contains("node-bagitem/Name: Bandage", Output(save));
+            Assert.Contains("bleedHurt_1\ti\t0", File.ReadAllText(Path.Combine(save, "PlayerPrefs.txt")));
+            Assert.Equal(50 - 2 + 10, Saves.PlayerOf(save, 1).Health);
         }
     }
 }

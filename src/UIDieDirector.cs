@@ -99,7 +99,11 @@ public class UIDieDirector : MonoBehaviour
 
     public void OnBtnClose()
     {
-        StartCoroutine(waitToSaveDate());
+        // Leaves at once: the timed save and exit stop, and the dead save is written once.
+        StopAllCoroutines();
+        GameSaveDirector.is_dead = true;
+        GameSaveDirector.mInstance.SaveDataAfterSeconds();
+        UIMenuDirector.mInstance.WaitToExit();
     }
 
     #region Dengdengdeng

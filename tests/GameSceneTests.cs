@@ -77,7 +77,7 @@ namespace Tests
         public void DeathPaysTheRewardAndLeavesADeadSlot()
         {
             string save = Continue(p => { p.Health = 5; p.Hunger = 0; p.Thirst = 0; }, "ZombieKill_1\ti\t3\n",
-                "wait 7", "show", "wait 10", "show");
+                "wait 7", "show", "click Canvas/Canvas-die/CloseBtn", "wait 10", "show");
             Assert.Contains("Canvas/Canvas-die/Kills: 3", Output(save));
             Assert.Contains("Canvas/Canvas-die/Reward: 30", Output(save));
             Assert.Equal(430, Saves.SystemOf(save).Coin);

@@ -53,6 +53,7 @@ namespace UnityEngine
     {
         // Runs to the first yield now; stops when the object is deactivated or destroyed.
         public Coroutine StartCoroutine(IEnumerator routine) { return Runtime.StartCoroutine(this, routine); }
+        public void StopAllCoroutines() { Runtime.StopCoroutines(this); }
 
         public void Invoke(string methodName, float time) { Runtime.AddInvoke(this, methodName, time, -1f); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Runtime.AddInvoke(this, methodName, time, repeatRate); }

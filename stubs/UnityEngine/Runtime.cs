@@ -769,6 +769,17 @@ namespace UnityEngine
             }
         }
 
+        internal static void StopCoroutines(MonoBehaviour owner)
+        {
+            foreach (Coroutine co in coroutines.ToArray())
+            {
+                if (ReferenceEquals(co.owner, owner))
+                {
+                    Finish(co);
+                }
+            }
+        }
+
         static void Finish(Coroutine co)
         {
             co.done = true;

@@ -839,15 +839,15 @@ public class UIBagDirector : MonoBehaviour {
     public void BagToShortCut(GameObject obj, int index_empty) //经过编辑水平 bag--shortcut
     {
         ProtoData.BagItem _data = obj.GetComponent<BagItemPrefab>().curdata_bagitem;
-        // An item already on a later quick-bar slot is moved down. The old slot is cleared and an
-        // empty cell is put at index_empty, which is then destroyed just below.
+        // An item already on a later quick-bar slot is moved down. The old slot is cleared and
+        // gets an empty cell.
         if (_data.ShortCut > index_empty && _data.ShortCut < 6)
         {
             curShortCutArray[_data.ShortCut] = null; //清除
             GameObject obj_old = shortCutGrid.transform.GetChild(_data.ShortCut).gameObject;
             Destroy(obj_old);
             obj_target = Instantiate(bagItemPrefab_empty);
-            InitChildForGrid(obj_target, shortCutGrid, BagItemPrefabType.shortCut, null, index_empty);
+            InitChildForGrid(obj_target, shortCutGrid, BagItemPrefabType.shortCut, null, _data.ShortCut);
         }
         obj_old = shortCutGrid.transform.GetChild(index_empty).gameObject;
         Destroy(obj_old);
@@ -934,9 +934,9 @@ public class UIBagDirector : MonoBehaviour {
             }
             if (index >= bagitemGridNumber)
             {
-                // When the bag is full the item is dropped into the scene. The quick-bar check
-                // here uses _data.Index, not _data.ShortCut.
-                int tmp_sideef = _data.Index;
+                // When the bag is full the item is dropped into the scene and leaves the
+                // quick-bar slot it was given.
+                int tmp_sideef = _shortCut;
                 if (tmp_sideef < 6)
                 {
                     DestroyformShortCut(tmp_sideef);
@@ -1594,7 +1594,8 @@ public class UIBagDirector : MonoBehaviour {
                 it = string.Empty;
                 break;
         }
-        introBagItemNameT.text = LanguageSeting.GetIntro(curEquipment.ID);
+        introBagItemNameT.text = LanguageSeting.GetName(curEquipment.ID);
+        introBagItemT.text = LanguageSeting.GetIntro(curEquipment.ID);
     }
     private void ClearEquipmentIntro() //清楚背包物品介绍
     {

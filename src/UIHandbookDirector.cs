@@ -111,7 +111,6 @@ public class UIHandbookDirector : MonoBehaviour {
 	//更新合成信息
 	public void UpdataCurHandbook(HandbookTarget _data){
 		curHandbookTarget = _data;
-		nameT.text = _data.Name;//显示名字
 		// A "%" in the recipe marks a recipe made of alternative groups; without it every listed
 		// ingredient is required.
 		if (_data.OriginList.Contains ("%")) {
@@ -121,6 +120,7 @@ public class UIHandbookDirector : MonoBehaviour {
 			IntroModel_one (_data.OriginList);//基础合成方程式
 			is_ModelOne = true;
 		}
+		nameT.text = _data.Name;//显示名字
 	}
 
 	//继承型

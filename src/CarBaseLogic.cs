@@ -101,7 +101,11 @@ public class CarBaseLogic : MonoBehaviour
 
     void RigidbodySleep()
     {
-        mRigidbody.isKinematic = true;
+        // A car restored while driven (ActiveFromSaveData) is already in StartDrive: it stays free.
+        if (!IsDrive)
+        {
+            mRigidbody.isKinematic = true;
+        }
     }
 
     /// <summary>

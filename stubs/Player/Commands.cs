@@ -71,6 +71,9 @@ namespace Player
                     case "touch":
                         Runtime.MoveTouch(new Vector2(float.Parse(words[1]), float.Parse(words[2])));
                         break;
+                    case "press":
+                        Press(string.Join(" ", words.Skip(1).Take(words.Length - 2)), words[words.Length - 1] != "up");
+                        break;
                     case "show":
                         Show();
                         break;
@@ -201,6 +204,27 @@ namespace Player
                     {
                         handler.OnPointerClick(new PointerEventData(EventSystem.current));
                     }
+                }
+            }
+        }
+
+        // A finger put down on the object or lifted from it: its pointer-down or pointer-up handlers.
+        void Press(string path, bool down)
+        {
+            GameObject go = Find(path);
+            if (!go.activeInHierarchy)
+            {
+                return;
+            }
+            foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
+            {
+                if (b.enabled && down && b is IPointerDownHandler)
+                {
+                    ((IPointerDownHandler)b).OnPointerDown(new PointerEventData(EventSystem.current));
+                }
+                if (b.enabled && !down && b is IPointerUpHandler)
+                {
+                    ((IPointerUpHandler)b).OnPointerUp(new PointerEventData(EventSystem.current));
                 }
             }
         }

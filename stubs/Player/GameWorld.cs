@@ -1,7 +1,7 @@
 // Part of the "PlayerInfo" scene (see GameScene): the world as the scene file would hold it: the
 // terrain, day/night and weather with its light, rain and sounds, the incidents, the loot spawners
-// and the item prefabs they load, harvesting; the water, ladder and radiation zones near the start and
-// the crawl button.
+// and the item prefabs they load (the cars too), harvesting; the water, ladder and radiation zones near
+// the start, the crawl button and the car's pedals.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityStandardAssets.ImageEffects;
@@ -20,6 +20,7 @@ namespace Player
             Items();
             Harvest(terrain);
             Zones();
+            Pedals();
         }
 
         // The root "Terrain": a 1000 x 1000 terrain from (-500, 0, -500) with a few trees and a
@@ -162,18 +163,23 @@ namespace Player
             }
         }
 
-        // A car prefab: body, seat, headlights, the box it stands on and its wheel hubs.
+        // A car prefab (1500 kg): its body, seat and headlights; the box it stands on when parked and
+        // the four wheel colliders under "wheelhubs" (front ones ahead of the centre) it drives on, each
+        // with its visual wheel; an anti-roll bar per axle.
         static GameObject Car(string name, GameObject explosion)
         {
             GameObject car = Prefabs.Template(name);
             car.tag = "Car";
+            GameObject body = Kit.Node("Body", car);
             GameObject bottom = Kit.Node("bottomBox", car);
             GameObject wheels = Kit.Node("wheelhubs", car);
             GameObject seat = Kit.Node("Seat", car);
             GameObject lights = Kit.Node("Light", car, false);
-            bottom.AddComponent<BoxCollider>().size = new Vector3(2, 1, 4);
+            Box(body, new Vector3(2, 1.2f, 4.4f), new Vector3(0, 1.2f, 0), false);
+            Box(bottom, new Vector3(1.8f, 1, 4), new Vector3(0, 0.5f, 0), false);
+            seat.transform.localPosition = new Vector3(-0.4f, 1, 0.2f);
             lights.AddComponent<Light>();
-            car.AddComponent<Rigidbody>();
+            car.AddComponent<Rigidbody>().mass = 1500;
             car.AddComponent<AudioSource>();
             CarBaseLogic logic = car.AddComponent<CarBaseLogic>();
             logic.setObj = seat;
@@ -182,6 +188,21 @@ namespace Player
             logic.clashSound = Kit.Asset<AudioClip>("clash");
             car.AddComponent<CarSaveDataControl>();
             car.AddComponent<SceneItemControl>();
+            WheelCollider[] hubs = new WheelCollider[4];
+            string[] names = { "FL", "FR", "RL", "RR" };
+            for (int i = 0; i < 4; i++)
+            {
+                hubs[i] = Kit.Add<WheelCollider>(wheels, names[i]);
+                hubs[i].radius = 0.4f;
+                hubs[i].transform.localPosition = new Vector3(i % 2 == 0 ? -0.9f : 0.9f, 0.4f, i < 2 ? 1.4f : -1.4f);
+                Kit.Add<WheelAlignment>(car, "Wheel" + names[i]).correspongdingCollider = hubs[i];
+            }
+            for (int i = 0; i < 4; i += 2)
+            {
+                AntiRoll axle = car.AddComponent<AntiRoll>();
+                axle.WheelL = hubs[i];
+                axle.WheelR = hubs[i + 1];
+            }
             return car;
         }
 
@@ -238,6 +259,15 @@ namespace Player
 
             GameObject actions = GameScene.Canvas(UIGameTags.CanvasTags.canvas_main).transform.Find("ActionNormal").gameObject;
             Kit.Button(actions, "CrawlBtn", GameScene.player.GetComponent<PlayerInfo>().CrawlDown);
+        }
+
+        // The car's pedals among the HUD's car actions (held by pointer down, let go by pointer up).
+        static void Pedals()
+        {
+            GameObject carActions = GameScene.Canvas(UIGameTags.CanvasTags.canvas_main).transform.Find("ActionCar").gameObject;
+            Kit.Image(carActions, "GasBtn").gameObject.AddComponent<UIActionGasButton>();
+            Kit.Image(carActions, "BrakeBtn").gameObject.AddComponent<UIActionBrakeButton>();
+            Kit.Image(carActions, "BackBtn").gameObject.AddComponent<UIActionBackButton>();
         }
 
         static void Box(GameObject go, Vector3 size, Vector3 center, bool trigger)

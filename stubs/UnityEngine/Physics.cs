@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine physics: colliders, CharacterController, Rigidbody, WheelCollider, LayerMask, and
 // Physics queries (Raycast, OverlapSphere, CapsuleCast) tested against sphere, box and CharacterController shapes.
-// Physics.Step (each frame after FixedUpdate) moves rigidbodies and sends the trigger and collision messages.
+// Physics.Step (each frame after FixedUpdate) moves rigidbodies (on their wheels, if any) and sends the trigger
+// and collision messages.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -300,7 +301,8 @@ namespace UnityEngine
     }
 
     // Gravity (useGravity is always on: nothing turns it off) and the velocity move a body that is not
-    // kinematic each physics step; it stops where a ray below meets a solid collider.
+    // kinematic each physics step; it stops where a ray below meets a solid collider, unless it stands
+    // on its wheels: then it rolls on (WheelCollider.Roll).
     public class Rigidbody : Component
     {
         internal static readonly List<Rigidbody> all = new List<Rigidbody>();
@@ -331,8 +333,9 @@ namespace UnityEngine
             RaycastHit hit;
             if (d.y < 0f && Physics.RaycastIgnoring(p + Vector3.up * 0.05f, Vector3.down, out hit, 0.05f - d.y, transform.root, true))
             {
+                velocity = WheelCollider.Roll(this, dt);
+                d = velocity * dt;
                 d.y = hit.point.y - p.y;
-                velocity = Vector3.zero;
             }
             transform.position = p + d;
         }
@@ -351,14 +354,62 @@ namespace UnityEngine
         public float sidewaysSlip { get; set; }
     }
 
-    // Holds values; it is not a shape for the queries. GetGroundHit looks for ground below the wheel.
+    // Not a shape for the queries. GetGroundHit looks for ground below the wheel; Roll moves the body
+    // that stands on its wheels.
     public class WheelCollider : Collider
     {
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float suspensionDistance { get; set; } = 0.3f;
         public float steerAngle { get; set; }
+        public float motorTorque { get; set; }
+        public float brakeTorque { get; set; }
         public float rpm { get; set; }
+
+        // The velocity of a body on the ground after dt: none unless some of its active wheels touch
+        // the ground; then it rolls along its forward: their motor torque (over the radius, per mass)
+        // speeds it up, their brake torque slows it to a stop at most, the steered front wheels turn
+        // it (yaw rate = speed * tan(steer) / wheelbase), and every wheel's rpm follows the speed.
+        internal static Vector3 Roll(Rigidbody body, float dt)
+        {
+            List<WheelCollider> wheels = new List<WheelCollider>(body.GetComponentsInChildren<WheelCollider>());
+            WheelHit hit;
+            wheels.RemoveAll(w => !w.Live() || !w.GetGroundHit(out hit));
+            if (wheels.Count == 0)
+            {
+                return Vector3.zero;
+            }
+            Transform t = body.transform;
+            float speed = Vector3.Dot(body.velocity, t.forward), drive = 0f, brake = 0f, steer = 0f;
+            float front = float.NegativeInfinity, back = float.PositiveInfinity;
+            int steered = 0;
+            foreach (WheelCollider w in wheels)
+            {
+                drive += w.motorTorque / w.radius;
+                brake += w.brakeTorque / w.radius;
+                float z = t.InverseTransformPoint(w.transform.position).z;
+                front = Mathf.Max(front, z);
+                back = Mathf.Min(back, z);
+                if (z > 0f)
+                {
+                    steer += w.steerAngle;
+                    steered++;
+                }
+            }
+            speed += drive / body.mass * dt;
+            float slow = brake / body.mass * dt;
+            speed = Mathf.Abs(speed) <= slow ? 0f : speed - System.Math.Sign(speed) * slow;
+            if (steered > 0 && front > back)
+            {
+                float yaw = speed * (float)System.Math.Tan(steer / steered * Mathf.Deg2Rad) / (front - back) * Mathf.Rad2Deg * dt;
+                t.rotation = Quaternion.AngleAxis(yaw, t.up) * t.rotation;
+            }
+            foreach (WheelCollider w in wheels)
+            {
+                w.rpm = speed / (2f * Mathf.PI * w.radius) * 60f;
+            }
+            return t.forward * speed;
+        }
 
         public bool GetGroundHit(out WheelHit hit)
         {

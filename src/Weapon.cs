@@ -178,7 +178,6 @@ public class Weapon : MonoBehaviour
                 // 武器损坏：从装备栏移除，换回空手
                 isfire = false;
                 PlayerInfo.mInstance.AttackFPSUseView();
-                PlayerInfo.mInstance.tmp = null;
             }
         }
     }

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using Google.Protobuf;
@@ -15,11 +14,8 @@ namespace Tests
         const string Use = "click " + Intro + "UseBtn";
         const string OpenBag = "click Canvas/Canvas-shortcut/BagBtn";
 
-        static readonly string[] Save = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
-            "set Canvas/Canvas-tips/TipsInputField/InputField camp", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" };
-
-        static readonly string[] Continue = { "wait 1", "send UIStartDirector ToFile",
-            "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10" };
+        static readonly string[] Save = Host.SaveAs("camp");
+        static readonly string[] Continue = Host.Continue.Append("wait 10").ToArray();
 
         // A new game that buys store pack `pack`, then the commands.
         static string[] NewGameWithPack(int pack, params string[] commands)
@@ -29,22 +25,10 @@ namespace Tests
                 "click Canvas/NextBtn", "wait 20" }.Concat(commands).ToArray();
         }
 
-        // Slot 1 of a new game saved from the menu.
-        static readonly Lazy<string> Camp = new Lazy<string>(() =>
-        {
-            string save = Host.NewSave();
-            Host.Run(save, Host.NewGame.Concat(Save).ToArray());
-            return save;
-        });
-
         // A copy of Camp whose bag and equipment are these, continued; then the commands and a save.
         static string Play(BagItem[] bag, EquipmentItem[] worn, params string[] commands)
         {
-            string save = Host.NewSave();
-            foreach (string file in Directory.GetFiles(Camp.Value))
-            {
-                File.Copy(file, Path.Combine(save, Path.GetFileName(file)));
-            }
+            string save = Saves.Copy();
             BagItemColl items = new BagItemColl();
             for (int i = 0; i < bag.Length; i++)
             {

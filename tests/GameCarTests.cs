@@ -13,10 +13,6 @@ namespace Tests
     {
         const string Tip = "Canvas/Canvas-main/TipInGame/Text: ";
 
-        static readonly string[] Continue = { "wait 1", "send UIStartDirector ToFile",
-            "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 9" };
-        static readonly string[] SaveFromMenu = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
-
         static pVector3 V(float x, float y, float z)
         {
             return new pVector3 { X = x, Y = y, Z = z };
@@ -28,9 +24,7 @@ namespace Tests
         // durability.
         static string Game(string hand, string data, int dur, float x = 0, float z = 0)
         {
-            string save = Host.NewSave();
-            Host.Run(save, Host.NewGame.Concat(new[] { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
-                "set Canvas/Canvas-tips/TipsInputField/InputField road", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" }).ToArray());
+            string save = Saves.Copy();
             Saves.SetPlayer(save, 1, new TPlayer { Pos = V(x, 21, z), Rot = V(0, 0, 0), Health = 100, Hunger = 100, Thirst = 100, Immunity = 100, Manual = 100 });
             EquipmentItemColl equipment = new EquipmentItemColl();
             if (hand != null)
@@ -46,7 +40,7 @@ namespace Tests
 
         static string Run(string save, params string[] commands)
         {
-            string output = Host.Run(save, Continue.Concat(commands).Concat(SaveFromMenu).ToArray());
+            string output = Host.Run(save, Host.Continue.Append("wait 9").Concat(commands).Concat(Host.MenuSave).ToArray());
             File.AppendAllText(Path.Combine(save, "cars-output.txt"), output);
             return output;
         }

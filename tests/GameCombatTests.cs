@@ -9,23 +9,10 @@ namespace Tests
     // Combat and harvesting (job 22): the held weapon, the zombies' AI, kills and drops.
     public class GameCombatTests
     {
-        // A save folder holding slot 1 as a new game saved it from the menu.
-        static readonly System.Lazy<string> Camp = new System.Lazy<string>(() =>
-        {
-            string save = Host.NewSave();
-            Host.Run(save, Host.NewGame.Concat(new[] { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
-                "set Canvas/Canvas-tips/TipsInputField/InputField camp", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" }).ToArray());
-            return save;
-        });
-
-        // The camp save with the player at x, z facing +z and holding the weapon, continued, the
-        // commands run, then saved from the menu; the host's output is returned.
+        // A copy of the camp save (Saves.Copy) with the player at x, z facing +z and holding the
+        // weapon, continued, the commands run, then saved from the menu; the host's output is returned.
         static string Play(string save, float x, float z, EquipmentItem held, params string[] commands)
         {
-            foreach (string file in Directory.GetFiles(Camp.Value))
-            {
-                File.Copy(file, Path.Combine(save, Path.GetFileName(file)));
-            }
             TPlayer player = Saves.PlayerOf(save, 1);
             player.Pos = new pVector3 { X = x, Y = 21, Z = z };
             player.Rot = new pVector3();
@@ -33,10 +20,7 @@ namespace Tests
             EquipmentItemColl equipment = new EquipmentItemColl();
             equipment.Unit.Add(held);
             File.WriteAllBytes(Path.Combine(save, "equipmentItem_1.dat"), equipment.ToByteArray());
-            string[] start = { "wait 1", "send UIStartDirector ToFile",
-                "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10" };
-            string[] end = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
-            return Host.Run(save, start.Concat(commands).Concat(end).ToArray());
+            return Host.Run(save, Host.Continue.Append("wait 10").Concat(commands).Concat(Host.MenuSave).ToArray());
         }
 
         static EquipmentItem Held(string id, string name, int durable, int clip)
@@ -54,7 +38,7 @@ namespace Tests
         [Fact]
         public void AZombieNearThePlayerAttacksAndIsKilledWithTheAxe()
         {
-            string save = Host.NewSave();
+            string save = Saves.Copy();
             string output = Play(save, -60, 36, Held("300202", "Fire Axe", 150, 0),
                 "send UIPlayDirector GenFireEvent", "wait 8", "send UIPlayDirector OffFireEvent");
             Assert.Contains("ZombieKill_1\ti\t1", File.ReadAllText(Path.Combine(save, "PlayerPrefs.txt")));
@@ -67,7 +51,7 @@ namespace Tests
         [Fact]
         public void AGunSpendsItsClipAndStopsWhenEmpty()
         {
-            string save = Host.NewSave();
+            string save = Saves.Copy();
             Play(save, -60, 30, Held("300301", "Pistol", 200, 2),
                 "send UIPlayDirector GenFireEvent", "wait 5", "send UIPlayDirector OffFireEvent");
             EquipmentItem pistol = Equipped(save);
@@ -81,7 +65,7 @@ namespace Tests
         [Fact]
         public void AWornOutWeaponBreaks()
         {
-            string save = Host.NewSave();
+            string save = Saves.Copy();
             Play(save, -60, 30, Held("300202", "Fire Axe", 1, 0),
                 "click Canvas/Canvas-main/FireBtn", "wait 2", "click Canvas/Canvas-main/FireBtn", "wait 2");
             Assert.Null(Equipped(save));

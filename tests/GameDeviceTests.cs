@@ -12,9 +12,6 @@ namespace Tests
     {
         const string Tip = "Canvas/Canvas-main/TipInGame/Text: ";
 
-        // Continue slot 1 from the start screen and wait until the saved world is back.
-        static readonly string[] Continue = { "wait 1", "send UIStartDirector ToFile",
-            "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 9" };
 
         static pVector3 V(float x, float y, float z)
         {
@@ -26,9 +23,7 @@ namespace Tests
         // the placed `devices`.
         static string Game(pVector3 at, (string id, int number)[] bag, string hand, params SpecialData[] devices)
         {
-            string save = Host.NewSave();
-            Host.Run(save, Host.NewGame.Concat(new[] { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
-                "set Canvas/Canvas-tips/TipsInputField/InputField camp", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" }).ToArray());
+            string save = Saves.Copy();
             Saves.SetPlayer(save, 1, new TPlayer { Pos = at, Rot = V(0, 0, 0), Health = 100, Hunger = 100, Thirst = 100, Immunity = 100, Manual = 100 });
             BagItemColl items = new BagItemColl();
             for (int i = 0; i < bag.Length; i++)
@@ -83,11 +78,11 @@ namespace Tests
         // The player's eye is 3 units south of the fire and 1 above it, looking north: the lighting
         // icon (1 above the fire) is at the screen's centre, the food icon (1.7 above) 129 px higher.
         const string LightIcon = "mouse 568 320 click", FoodIcon = "mouse 568 449 click", Release = "mouse 568 320 up";
-        static readonly string[] SaveFromMenu = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
 
         static string Run(string save, params string[] commands)
         {
-            string output = Host.Run(save, Continue.Concat(commands).ToArray());
+            // Continue slot 1 from the start screen and wait until the saved world is back.
+            string output = Host.Run(save, Host.Continue.Append("wait 9").Concat(commands).ToArray());
             File.AppendAllText(Path.Combine(save, "devices-output.txt"), output);
             return output;
         }
@@ -99,7 +94,7 @@ namespace Tests
         public void PlacedCampfireLitWithFlintIsSavedAndRestoredLit()
         {
             string save = Game(V(20, 21, 17), new (string, int)[0], "500201", Device("500602_0042", V(20, 20, 20), "0"));
-            string output = Run(save, new[] { "wait 1", "show", LightIcon, "wait 0.1", Release, "wait 2.5", "show" }.Concat(SaveFromMenu).ToArray());
+            string output = Run(save, new[] { "wait 1", "show", LightIcon, "wait 0.1", Release, "wait 2.5", "show" }.Concat(Host.MenuSave).ToArray());
             Assert.Contains("gui texture (x:533.92, y:251.84, width:68.16, height:68.16) campfireOnIcon", output);
             Assert.Contains(Tip + "The campfire is lit.", output);
             SpecialData fire = Assert.Single(DevicesOf(save));
@@ -119,7 +114,7 @@ namespace Tests
         {
             string save = Game(V(-40, 21, 37), new[] { ("200401", 2) }, null);
             string output = Run(save, new[] { "wait 1", FoodIcon, "wait 0.1", Release, "show", "click Canvas/Canvas-campfire/Grid/Raw Meat(Clone)",
-                "show", "click Canvas/Canvas-campfire/CombinationBtn", "wait 2.5", "send UIGameDirector ToMainView" }.Concat(SaveFromMenu).ToArray());
+                "show", "click Canvas/Canvas-campfire/CombinationBtn", "wait 2.5", "send UIGameDirector ToMainView" }.Concat(Host.MenuSave).ToArray());
             Assert.Contains("Canvas/Canvas-campfire/Grid/Raw Meat(Clone)/Number: 2", output);
             Assert.Contains("Canvas/Canvas-campfire/Intro: Raw meat. Cook it on a campfire.", output);
             List<BagItem> bag = BagOf(save);
@@ -138,7 +133,7 @@ namespace Tests
                 Device("500608_0005", V(12, 20, 30), ""), Device("500602_0006", V(16, 20, 30), "1"),
             };
             string save = Game(V(20, 21, 17), new (string, int)[0], null, devices);
-            string output = Run(save, new[] { "wait 5" }.Concat(SaveFromMenu).ToArray());
+            string output = Run(save, new[] { "wait 5" }.Concat(Host.MenuSave).ToArray());
             Assert.DoesNotContain("Exception", output);
             List<SpecialData> saved = DevicesOf(save);
             Assert.Equal(devices.Select(d => d.SpecialID + " " + d.Pos + " " + d.Data).OrderBy(x => x),
@@ -150,7 +145,7 @@ namespace Tests
         public void UsedFlintCannotLightASecondCampfire()
         {
             string save = Game(V(20, 21, 17), new (string, int)[0], "500201", Device("500602_0001", V(20, 20, 20), "0"), Device("500602_0002", V(22, 20, 20), "0"));
-            string output = Run(save, new[] { "wait 1", LightIcon, "wait 0.1", Release, "wait 2.5", "mouse 938 320 click", "wait 0.1", "show", "mouse 938 320 up" }.Concat(SaveFromMenu).ToArray());
+            string output = Run(save, new[] { "wait 1", LightIcon, "wait 0.1", Release, "wait 2.5", "mouse 938 320 click", "wait 0.1", "show", "mouse 938 320 up" }.Concat(Host.MenuSave).ToArray());
             Assert.Contains(Tip + "Hold a flint to light the campfire.", output);
             Assert.DoesNotContain("Exception", output);
             Assert.Equal(new[] { "1", "0" }, DevicesOf(save).OrderBy(d => d.SpecialID).Select(d => d.Data));

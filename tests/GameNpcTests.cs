@@ -10,30 +10,15 @@ namespace Tests
     // NPCs, the notebook and its letters, the locker.
     public class GameNpcTests
     {
-        // Slot 1 as a new game saved it from the menu.
-        static readonly Lazy<string> Camp = new Lazy<string>(() =>
-        {
-            string save = Host.NewSave();
-            Host.Run(save, Host.NewGame.Concat(new[] { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
-                "set Canvas/Canvas-tips/TipsInputField/InputField camp", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" }).ToArray());
-            return save;
-        });
-
-        static readonly string[] Save = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
+        static readonly string[] Save = Host.MenuSave;
 
         // A copy of a save folder, changed, continued from the start screen; the host's output is
         // kept in output.txt.
         static string Continue(string from, Action<string> change, params string[] commands)
         {
-            string save = Host.NewSave();
-            foreach (string file in Directory.GetFiles(from))
-            {
-                File.Copy(file, Path.Combine(save, Path.GetFileName(file)));
-            }
+            string save = Saves.Copy(from);
             change(save);
-            string[] start = { "wait 1", "send UIStartDirector ToFile",
-                "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10" };
-            File.WriteAllText(Path.Combine(save, "output.txt"), Host.Run(save, start.Concat(commands).ToArray()));
+            File.WriteAllText(Path.Combine(save, "output.txt"), Host.Run(save, Host.Continue.Append("wait 10").Concat(commands).ToArray()));
             return save;
         }
 
@@ -126,7 +111,7 @@ namespace Tests
         [Fact]
         public void FoodAndDrugsGivenToAnNpcAreSavedInHisStock()
         {
-            string save = Continue(Camp.Value, s => { MovePlayer(s, 40, 40); Bag(s, Beans(3), Bandage(2)); },
+            string save = Continue(Saves.Camp, s => { MovePlayer(s, 40, 40); Bag(s, Beans(3), Bandage(2)); },
                 new[] { "click Canvas/Canvas-main/NPCUINode/NPCBtn", "show", "click Canvas/Canvas-npc/Level1/InventoryBtn", "wait 0.1",
                 "click " + Inventory + "PlayerBagGridScroll/PlayerBagGrid/Canned Beans(Clone)", "wait 0.1",
                 "click " + Inventory + "PlayerBagGridScroll/PlayerBagGrid/Bandage(Clone)", "wait 0.1",
@@ -142,7 +127,7 @@ namespace Tests
         [Fact]
         public void AnNpcLowOnHisNeedsLivesOnHisStock()
         {
-            string save = Continue(Camp.Value, s => SetNpc(s, "1001", n => { n.Health = 25; n.Hunger = 35; n.BagData = "2,200101,80;1,100101,999;"; }),
+            string save = Continue(Saves.Camp, s => SetNpc(s, "1001", n => { n.Health = 25; n.Hunger = 35; n.BagData = "2,200101,80;1,100101,999;"; }),
                 new[] { "wait 40" }.Concat(Save).ToArray());
             AssertNoErrors(Output(save));
             NPC npc = NpcOf(save, "1001");
@@ -154,7 +139,7 @@ namespace Tests
         [Fact]
         public void AnNpcCraftsFromTheBag()
         {
-            string save = Continue(Camp.Value, s => { MovePlayer(s, -40, 40); Bag(s, Bandage(2), Painkillers(1)); },
+            string save = Continue(Saves.Camp, s => { MovePlayer(s, -40, 40); Bag(s, Bandage(2), Painkillers(1)); },
                 new[] { "click Canvas/Canvas-main/NPCUINode/NPCBtn", "click Canvas/Canvas-npc/Level1/HandbookBtn", "wait 0.1",
                 "click " + Handbook + "HandbookGridScroll/HandbookGrid/First Aid Kit(Clone)", "wait 0.1", "show",
                 "click " + Handbook + "SynthesisBtn", "wait 3" }.Concat(CloseNpc).Concat(Save).ToArray());
@@ -167,7 +152,7 @@ namespace Tests
         [Fact]
         public void ADeadNpcIsSavedOnceAfterTheGameIsContinuedAgain()
         {
-            string save = Continue(Camp.Value, s => SetNpc(s, "1001", n => n.Die = true),
+            string save = Continue(Saves.Camp, s => SetNpc(s, "1001", n => n.Die = true),
                 "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/ExitBtn", "click Canvas/Canvas-tips/TipsButton/SureBtn", "wait 10",
                 "send UIStartDirector ToFile", "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10",
                 "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6");
@@ -179,7 +164,7 @@ namespace Tests
         [Fact]
         public void ALetterFoundInTheWorldIsReadAndSaved()
         {
-            string save = Continue(Camp.Value, s => MovePlayer(s, 20, 10),
+            string save = Continue(Saves.Camp, s => MovePlayer(s, 20, 10),
                 new[] { "click Canvas/Canvas-main/NotebookBtn", "click Canvas/Canvas-notebook/Tabs/toggle_story", "show",
                 "click Canvas/Canvas-notebook/Story/Level1/Scroll/LetterGrid/Letter10001(Clone)", "show",
                 "click Canvas/Canvas-notebook/BackBtn" }.Concat(Save).ToArray());
@@ -199,7 +184,7 @@ namespace Tests
         [Fact]
         public void TheRecipeBookIsUnlockedForCoins()
         {
-            string save = Continue(Camp.Value, s => { },
+            string save = Continue(Saves.Camp, s => { },
                 "click Canvas/Canvas-main/NotebookBtn", "send UINotebookDirector OnBtnPressed_combinationLock", "show",
                 "click Canvas/Canvas-tips/TipsLock/LockBtn", "click Canvas/Canvas-notebook/Tabs/toggle_combination",
                 "click Canvas/Canvas-notebook/Combination/ItemGridScroll/ItemGrid/NotebookItem(Clone)", "show");
@@ -216,7 +201,7 @@ namespace Tests
         [Fact]
         public void ALockerOpensFromItsIconAndKeepsWhatIsPutIn()
         {
-            string save = Continue(Camp.Value, s => { MovePlayer(s, 0, 0); Bag(s, Bandage(1)); Locker(s, 0, 4, "0,200101,Canned Beans,Food,2,999,0,80,0.5;"); },
+            string save = Continue(Saves.Camp, s => { MovePlayer(s, 0, 0); Bag(s, Bandage(1)); Locker(s, 0, 4, "0,200101,Canned Beans,Food,2,999,0,80,0.5;"); },
                 new[] { "show", "mouse 568 320 click", "wait 0.1", "mouse 568 320 up", "show",
                 "click Canvas/Canvas-locker/LockerGridScroll/LockerGrid/Canned Beans(Clone)", "wait 0.1",
                 "click Canvas/Canvas-locker/BagGridScroll/BagGrid/Bandage(Clone)", "wait 0.1", "click Canvas/Canvas-locker/CloseBtn", "wait 0.1" }.Concat(Save).ToArray());
@@ -231,7 +216,7 @@ namespace Tests
         [Fact]
         public void AUnitMovedOntoALockerStackAndBackIsNotDoubled()
         {
-            string save = Continue(Camp.Value, s => { MovePlayer(s, 0, 0); Bag(s, Beans(1)); Locker(s, 0, 4, "0,200101,Canned Beans,Food,2,999,0,80,0.5;"); },
+            string save = Continue(Saves.Camp, s => { MovePlayer(s, 0, 0); Bag(s, Beans(1)); Locker(s, 0, 4, "0,200101,Canned Beans,Food,2,999,0,80,0.5;"); },
                 new[] { "mouse 568 320 click", "wait 0.1", "mouse 568 320 up",
                 "click Canvas/Canvas-locker/BagGridScroll/BagGrid/Canned Beans(Clone)", "wait 0.1", "show",
                 "click Canvas/Canvas-locker/LockerGridScroll/LockerGrid/Canned Beans(Clone)", "wait 0.1", "click Canvas/Canvas-locker/CloseBtn", "wait 0.1" }.Concat(Save).ToArray());

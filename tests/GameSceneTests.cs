@@ -9,16 +9,8 @@ namespace Tests
     // The game scene's own jobs: vitals, clock, saving, exit and death.
     public class GameSceneTests
     {
-        // A save folder holding slot 1 as a new game named "camp" saved it from the menu.
-        static readonly System.Lazy<string> Camp = new System.Lazy<string>(() =>
-        {
-            string save = Host.NewSave();
-            Host.Run(save, Host.NewGame.Concat(new[] { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
-                "set Canvas/Canvas-tips/TipsInputField/InputField camp", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" }).ToArray());
-            return save;
-        });
-
-        // A copy of the camp save whose player and preferences are changed, continued from the start screen.
+        // A copy of the camp save (slot 1 of a new game named "camp") whose player and preferences
+        // are changed, continued from the start screen.
         static string Continue(System.Action<TPlayer> change, string prefs, params string[] commands)
         {
             return Continue(change, prefs, commands, bag => { });
@@ -26,11 +18,7 @@ namespace Tests
 
         static string Continue(System.Action<TPlayer> change, string prefs, string[] commands, System.Action<BagItemColl> fill)
         {
-            string save = Host.NewSave();
-            foreach (string file in Directory.GetFiles(Camp.Value))
-            {
-                File.Copy(file, Path.Combine(save, Path.GetFileName(file)));
-            }
+            string save = Saves.Copy();
             File.AppendAllText(Path.Combine(save, "PlayerPrefs.txt"), prefs);
             TPlayer player = Saves.PlayerOf(save, 1);
             change(player);
@@ -38,9 +26,7 @@ namespace Tests
             BagItemColl bag = new BagItemColl();
             fill(bag);
             File.WriteAllBytes(Path.Combine(save, "bagItem_1.dat"), bag.ToByteArray());
-            string[] start = { "wait 1", "send UIStartDirector ToFile",
-                "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10" };
-            File.WriteAllText(Path.Combine(save, "output.txt"), Host.Run(save, start.Concat(commands).ToArray()));
+            File.WriteAllText(Path.Combine(save, "output.txt"), Host.Run(save, Host.Continue.Append("wait 10").Concat(commands).ToArray()));
             return save;
         }
 
@@ -53,7 +39,7 @@ namespace Tests
         public void VitalsFallAndALowOneIsReminded()
         {
             string save = Continue(p => { p.Health = 50; p.Hunger = 5; p.Thirst = 30; }, "",
-                "wait 16", "show", "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6");
+                new[] { "wait 16", "show" }.Concat(Host.MenuSave).ToArray());
             Assert.Contains("Canvas/Canvas-main/TipInGame/Text: You are hungry.", Output(save));
             TPlayer player = Saves.PlayerOf(save, 1);
             Assert.True(player.Hunger < 5 && player.Thirst < 30, player.ToString());
@@ -63,13 +49,13 @@ namespace Tests
         [Fact]
         public void SaveAndExitKeepsTheNamedSlotAndReturnsToTheStartScreen()
         {
-            Assert.Equal("camp", Saves.Files(Camp.Value).Unit.Single().FileName);
+            Assert.Equal("camp", Saves.Files(Saves.Camp).Unit.Single().FileName);
             string save = Continue(p => { }, "", "wait 30", "click Canvas/Canvas-main/MenuBtn",
                 "click Canvas/Canvas-menu/Menu/SaveAndExitBtn", "wait 10", "send UIStartDirector ToFile", "show");
             GameFile slot = Saves.Files(save).Unit.Single();
             Assert.Contains("== scene Start", Output(save));
             Assert.Contains("GameFile(Clone)/Name: camp", Output(save));
-            Assert.NotEqual(Saves.Files(Camp.Value).Unit.Single().SystemTime, slot.SystemTime);
+            Assert.NotEqual(Saves.Files(Saves.Camp).Unit.Single().SystemTime, slot.SystemTime);
             Assert.False(slot.Dead);
         }
 
@@ -102,12 +88,11 @@ namespace Tests
         [Fact]
         public void TheTesterPanelGivesItemsAndRefreshesTheWorld()
         {
-            string[] save = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
             string[] panel = { "click GUIForTest/TestBtn", "click GUIForTest/Props/Level1/SpecialBtn",
                 "click GUIForTest/Props/Level2/Scroll/Grid(Clone)/ItemBtn(Clone)", "click GUIForTest/Props/Level2/BackBtn",
                 "click GUIForTest/Props/Level1/OtherBtn", "click GUIForTest/Props/Level3/RefreshBtn", "wait 6" };
-            string before = Continue(p => { }, "", save);
-            string after = Continue(p => { }, "", panel.Concat(save).ToArray());
+            string before = Continue(p => { }, "", Host.MenuSave);
+            string after = Continue(p => { }, "", panel.Concat(Host.MenuSave).ToArray());
             BagItemColl bag = BagItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(after, "bagItem_1.dat")));
             Assert.Contains(bag.Unit, b => b.Name == "Chips" && b.Number == 1);
             Assert.NotEqual(File.ReadAllBytes(Path.Combine(before, "sceneItemDataSave_1.dat")),
@@ -119,9 +104,8 @@ namespace Tests
         {
             string prefs = "bleedHurt_1\ti\t1\n";
             string[] use = { "wait 13", "click Canvas/Canvas-shortcut/BagBtn", "click Canvas/Canvas-bag/Middle/scrollview-bagItem/Grid/Bandage(Clone)",
-                "show", "click Canvas/Canvas-bag/Intro/node-bagitem/UseBtn", "wait 0.1", "click Canvas/Canvas-shortcut/BagBtn", "wait 13",
-                "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
-            string save = Continue(p => p.Health = 50, prefs, use, bag =>
+                "show", "click Canvas/Canvas-bag/Intro/node-bagitem/UseBtn", "wait 0.1", "click Canvas/Canvas-shortcut/BagBtn", "wait 13" };
+            string save = Continue(p => p.Health = 50, prefs, use.Concat(Host.MenuSave).ToArray(), bag =>
                 bag.Unit.Add(new BagItem { ID = "100101", Name = "Bandage", Type = "Drug", Number = 1, Durable = 999, Fresh = 999, Weight = 0.2f }));
             Assert.Contains("node-bagitem/Name: Bandage", Output(save));
             Assert.Contains("bleedHurt_1\ti\t0", File.ReadAllText(Path.Combine(save, "PlayerPrefs.txt")));

@@ -11,8 +11,7 @@ namespace Tests
     // radiation area south (stubs/Player/GameWorld.cs).
     public class GameWorldTests
     {
-        static readonly string[] Save = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
-            "set Canvas/Canvas-tips/TipsInputField/InputField walker", "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" };
+        static readonly string[] Save = Host.SaveAs("walker");
 
         // A new game, the commands, then a save: the saved player of slot 1.
         static TPlayer NewGame(params string[] commands)
@@ -35,11 +34,9 @@ namespace Tests
             SceneItemDataSaveColl items = new SceneItemDataSaveColl();
             items.Unit.Add(new SceneItemDataSave { Id = 500101, Pos = new pVector3 { Y = 20, Z = 7 }, Rot = new pVector3(), Dur = 999, SpecialID = "empty" });
             File.WriteAllBytes(Path.Combine(save, "sceneItemDataSave_4.dat"), items.ToByteArray());
-            string[] start = { "wait 1", "send UIStartDirector ToFile",
-                "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn", "wait 10", "show" };
-            string[] pick = { "show", "mouse 568 260 down", "wait 0.1", "mouse 568 260 up", "wait 0.5", "show",
-                "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
-            string output = Host.Run(save, start.Concat(Walk("0,1", 1)).Concat(pick).ToArray());
+            string[] start = Host.Continue.Concat(new[] { "wait 10", "show" }).ToArray();
+            string[] pick = { "show", "mouse 568 260 down", "wait 0.1", "mouse 568 260 up", "wait 0.5", "show" };
+            string output = Host.Run(save, start.Concat(Walk("0,1", 1)).Concat(pick).Concat(Host.MenuSave).ToArray());
 
             string[] screens = output.Split("== scene PlayerInfo");
             Assert.DoesNotContain("pickupIcon", screens[1]);

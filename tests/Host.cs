@@ -11,6 +11,20 @@ namespace Tests
         public static readonly string[] NewGame = { "wait 1", "send UIStartDirector OnNewGameBtnPressed",
             "click Canvas-store/StartBtn", "click Canvas-store/NoSelectTip/YesBtn", "wait 19" };
 
+        // The menu save of a continued game.
+        public static readonly string[] MenuSave = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
+
+        // The menu save of a new game, `name` typed at the prompt.
+        public static string[] SaveAs(string name)
+        {
+            return new[] { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn",
+                "set Canvas/Canvas-tips/TipsInputField/InputField " + name, "click Canvas/Canvas-tips/TipsInputField/OkBtn", "wait 6" };
+        }
+
+        // From the start screen into the first active save; the caller waits for the game scene.
+        public static readonly string[] Continue = { "wait 1", "send UIStartDirector ToFile",
+            "click Canvas/Canvas-file/FileNode-active/Scroll/Grid/GameFile(Clone)", "click Canvas/Canvas-file/StartBtn" };
+
         public static string NewSave()
         {
             string dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using Google.Protobuf;
 using ProtoData;
 
@@ -7,6 +9,27 @@ namespace Tests
     // Save folders as earlier games left them: slots in gameFile.dat, a player per slot, coins.
     static class Saves
     {
+        // Slot 1 as a new game named "camp" saved it from the menu; made once for the whole run.
+        static readonly Lazy<string> camp = new Lazy<string>(() =>
+        {
+            string save = Host.NewSave();
+            Host.Run(save, Host.NewGame.Concat(Host.SaveAs("camp")).ToArray());
+            return save;
+        });
+
+        public static string Camp { get { return camp.Value; } }
+
+        // A new save folder holding a copy of the files of `from` (the camp save if none).
+        public static string Copy(string from = null)
+        {
+            string save = Host.NewSave();
+            foreach (string file in Directory.GetFiles(from ?? Camp))
+            {
+                File.Copy(file, Path.Combine(save, Path.GetFileName(file)));
+            }
+            return save;
+        }
+
         public static GameFile Slot(int index, bool dead)
         {
             return new GameFile { Index = index, Actived = true, Dead = dead, FileName = "slot" + index, StartTime = "1.1.2026", SurvivalDay = 3, SystemTime = "8:00" };

@@ -6,7 +6,8 @@ using Xunit;
 
 namespace Tests
 {
-    // The game scene's own jobs: vitals, clock, saving, exit and death.
+    // The game scene's own jobs: vitals, clock and night, ailments, saving, exit, death and the
+    // tester panels.
     public class GameSceneTests
     {
         // A copy of the camp save (slot 1 of a new game named "camp") whose player and preferences

@@ -46,8 +46,8 @@ public class SceneItemDropOut : MonoBehaviour {
 	{
 		SceneItem si = new DrugItem (id);
 		DrugProperty p = (DrugProperty)si.GetProperty ();
-		// Base values come from the shared item table. Only the count, and for food and weapons
-		// the fresh or clip value, are taken from the bag item.
+		// Base values come from the shared item table; the count is num, and for food and weapons
+		// the fresh or clip value is taken from the bag item.
 		p = SceneItemInit.mInstance.DrugItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
 		Vector3 pos = position;

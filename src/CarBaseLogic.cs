@@ -393,7 +393,7 @@ public class CarBaseLogic : MonoBehaviour
     /// <summary>
     /// pos_explosion is not used. IsCarBlast is set after EndDrive, so later collisions and zombie
     /// attacks are ignored; the car then burns for 30 s and is destroyed unless CarRepair cancels
-    /// it first.
+    /// it first and clears the flag.
     /// </summary>
     void CarBreak(Vector3 pos,Vector3 pos_explosion)
     {
@@ -650,6 +650,7 @@ public class CarBaseLogic : MonoBehaviour
         isTouched = false;
 
         m_carData.Durable = 100;
+        IsCarBlast = false;
 
         // Repair cancels a pending explosion only while the car is burning and removes the first
         // ParticleSystem found, taken to be the fire. The car is then set upright.

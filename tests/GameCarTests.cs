@@ -108,6 +108,15 @@ namespace Tests
             Assert.Empty(EquipmentOf(save));
         }
 
+        // A wreck repaired with the Jack is an ordinary car again: driven into the rock, it takes the crash.
+        [Fact]
+        public void ARepairedWreckTakesCrashesAgain()
+        {
+            string save = Game("500102", "0,80,0", 0, -25, -20);
+            Run(save, new[] { "wait 8" }.Concat(TapIcon).Concat(new[] { "wait 5" }).Concat(Drive).ToArray());
+            Assert.InRange(CarOf(save).Dur, 80, 95);
+        }
+
         // Driven into the rock at (-25, 20, -5) at about 6 m/s: the crash costs twice the speed (m/s).
         [Fact]
         public void ACrashCostsDurability()

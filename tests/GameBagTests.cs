@@ -100,6 +100,18 @@ namespace Tests
             Assert.Equal(3, BagOf(save)[0].Number);
         }
 
+        // One can thrown from the bag lands in front of the player, and its icon picks it up again.
+        [Fact]
+        public void AThrownCanIsPickedUpByItsIcon()
+        {
+            string save = Host.NewSave();
+            string output = Host.Run(save, NewGameWithPack(1, new[] { OpenBag, "click " + Grid + "Canned Beans(Clone)",
+                "click " + Intro + "ThrowBtn", "wait 0.1", OpenBag, "wait 2", "show",
+                "mouse 568 219 down", "wait 0.1", "mouse 568 219 up", "wait 0.5" }.Concat(Save).ToArray()));
+            Assert.Contains("pickupIcon", output);
+            Assert.Equal(4, BagOf(save)[0].Number);
+        }
+
         // Job 18: a bought hiking backpack is broken down into cloth and rope after its bar, and
         // the guide then makes a sandbag of them.
         [Fact]

@@ -267,14 +267,21 @@ namespace UnityEngine
             }
         }
 
+        // Components added by another's Start get theirs in the same pass, before the frame goes on.
         static void RunStarts()
         {
-            foreach (Component c in LiveComponents())
+            bool started = true;
+            while (started)
             {
-                if (!c.started && c.awoken && !c.destroyed && IsEnabled(c) && c.gameObject.activeInHierarchy)
+                started = false;
+                foreach (Component c in LiveComponents())
                 {
-                    c.started = true;
-                    Message(c, "Start");
+                    if (!c.started && c.awoken && !c.destroyed && IsEnabled(c) && c.gameObject.activeInHierarchy)
+                    {
+                        c.started = true;
+                        started = true;
+                        Message(c, "Start");
+                    }
                 }
             }
         }

@@ -13,11 +13,6 @@ namespace Tests
     {
         const string Tip = "Canvas/Canvas-main/TipInGame/Text: ";
 
-        static pVector3 V(float x, float y, float z)
-        {
-            return new pVector3 { X = x, Y = y, Z = z };
-        }
-
         // Slot 1 of a new game saved from the menu, then changed: the player standing at (x, 21, z)
         // looking north, `hand` held (Gas 500101, Jack 500102 or null) and 5 units ahead of them the
         // car "600101_0001" (a pickup) facing north, with its saved data ("driving,oil,durable") and
@@ -25,7 +20,7 @@ namespace Tests
         static string Game(string hand, string data, int dur, float x = 0, float z = 0)
         {
             string save = Saves.Copy();
-            Saves.SetPlayer(save, 1, new TPlayer { Pos = V(x, 21, z), Rot = V(0, 0, 0), Health = 100, Hunger = 100, Thirst = 100, Immunity = 100, Manual = 100 });
+            Saves.SetPlayer(save, 1, new TPlayer { Pos = Saves.Point(x, 21, z), Rot = Saves.Point(0, 0, 0), Health = 100, Hunger = 100, Thirst = 100, Immunity = 100, Manual = 100 });
             EquipmentItemColl equipment = new EquipmentItemColl();
             if (hand != null)
             {
@@ -33,7 +28,7 @@ namespace Tests
             }
             File.WriteAllBytes(Path.Combine(save, "equipmentItem_1.dat"), equipment.ToByteArray());
             SpecialDataColl special = new SpecialDataColl();
-            special.Unit.Add(new SpecialData { SpecialID = "600101_0001", Pos = V(x, 20, z + 5), Rot = V(0, 0, 0), Dur = dur, Isbreak = dur <= 0, Data = data });
+            special.Unit.Add(new SpecialData { SpecialID = "600101_0001", Pos = Saves.Point(x, 20, z + 5), Rot = Saves.Point(0, 0, 0), Dur = dur, Isbreak = dur <= 0, Data = data });
             File.WriteAllBytes(Path.Combine(save, "specialData_1.dat"), special.ToByteArray());
             return save;
         }

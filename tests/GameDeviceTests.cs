@@ -13,18 +13,13 @@ namespace Tests
         const string Tip = "Canvas/Canvas-main/TipInGame/Text: ";
 
 
-        static pVector3 V(float x, float y, float z)
-        {
-            return new pVector3 { X = x, Y = y, Z = z };
-        }
-
         // Slot 1 of a new game saved from the menu, then changed as if the player had left it
         // standing at `at` looking north (+z), the bag holding `bag` (id, number), `hand` held and
         // the placed `devices`.
         static string Game(pVector3 at, (string id, int number)[] bag, string hand, params SpecialData[] devices)
         {
             string save = Saves.Copy();
-            Saves.SetPlayer(save, 1, new TPlayer { Pos = at, Rot = V(0, 0, 0), Health = 100, Hunger = 100, Thirst = 100, Immunity = 100, Manual = 100 });
+            Saves.SetPlayer(save, 1, new TPlayer { Pos = at, Rot = Saves.Point(0, 0, 0), Health = 100, Hunger = 100, Thirst = 100, Immunity = 100, Manual = 100 });
             BagItemColl items = new BagItemColl();
             for (int i = 0; i < bag.Length; i++)
             {
@@ -57,7 +52,7 @@ namespace Tests
 
         static SpecialData Device(string specialID, pVector3 pos, string data)
         {
-            return new SpecialData { SpecialID = specialID, Pos = pos, Rot = V(0, 0, 0), Dur = 999, Data = data };
+            return new SpecialData { SpecialID = specialID, Pos = pos, Rot = Saves.Point(0, 0, 0), Dur = 999, Data = data };
         }
 
         static List<SpecialData> DevicesOf(string save)
@@ -93,7 +88,7 @@ namespace Tests
         [Fact]
         public void PlacedCampfireLitWithFlintIsSavedAndRestoredLit()
         {
-            string save = Game(V(20, 21, 17), new (string, int)[0], "500201", Device("500602_0042", V(20, 20, 20), "0"));
+            string save = Game(Saves.Point(20, 21, 17), new (string, int)[0], "500201", Device("500602_0042", Saves.Point(20, 20, 20), "0"));
             string output = Run(save, new[] { "wait 1", "show", LightIcon, "wait 0.1", Release, "wait 2.5", "show" }.Concat(Host.MenuSave).ToArray());
             Assert.Contains("gui texture (x:533.92, y:251.84, width:68.16, height:68.16) campfireOnIcon", output);
             Assert.Contains(Tip + "The campfire is lit.", output);
@@ -112,7 +107,7 @@ namespace Tests
         [Fact]
         public void StaticCampfireCooksRawMeat()
         {
-            string save = Game(V(-40, 21, 37), new[] { ("200401", 2) }, null);
+            string save = Game(Saves.Point(-40, 21, 37), new[] { ("200401", 2) }, null);
             string output = Run(save, new[] { "wait 1", FoodIcon, "wait 0.1", Release, "show", "click Canvas/Canvas-campfire/Grid/Raw Meat(Clone)",
                 "show", "click Canvas/Canvas-campfire/CombinationBtn", "wait 2.5", "send UIGameDirector ToMainView" }.Concat(Host.MenuSave).ToArray());
             Assert.Contains("Canvas/Canvas-campfire/Grid/Raw Meat(Clone)/Number: 2", output);
@@ -128,11 +123,11 @@ namespace Tests
         {
             SpecialData[] devices =
             {
-                Device("500501_0001", V(24, 20, 24), "1"), Device("500502_0002", V(26, 20, 24), ""),
-                Device("500601_0003", V(14, 20, 24), "0,200401,Raw Meat,Food,1,0,0,70,0.5;"), Device("500603_0004", V(10, 20, 24), ""),
-                Device("500608_0005", V(12, 20, 30), ""), Device("500602_0006", V(16, 20, 30), "1"),
+                Device("500501_0001", Saves.Point(24, 20, 24), "1"), Device("500502_0002", Saves.Point(26, 20, 24), ""),
+                Device("500601_0003", Saves.Point(14, 20, 24), "0,200401,Raw Meat,Food,1,0,0,70,0.5;"), Device("500603_0004", Saves.Point(10, 20, 24), ""),
+                Device("500608_0005", Saves.Point(12, 20, 30), ""), Device("500602_0006", Saves.Point(16, 20, 30), "1"),
             };
-            string save = Game(V(20, 21, 17), new (string, int)[0], null, devices);
+            string save = Game(Saves.Point(20, 21, 17), new (string, int)[0], null, devices);
             string output = Run(save, new[] { "wait 5" }.Concat(Host.MenuSave).ToArray());
             Assert.DoesNotContain("Exception", output);
             List<SpecialData> saved = DevicesOf(save);
@@ -144,7 +139,7 @@ namespace Tests
         [Fact]
         public void UsedFlintCannotLightASecondCampfire()
         {
-            string save = Game(V(20, 21, 17), new (string, int)[0], "500201", Device("500602_0001", V(20, 20, 20), "0"), Device("500602_0002", V(22, 20, 20), "0"));
+            string save = Game(Saves.Point(20, 21, 17), new (string, int)[0], "500201", Device("500602_0001", Saves.Point(20, 20, 20), "0"), Device("500602_0002", Saves.Point(22, 20, 20), "0"));
             string output = Run(save, new[] { "wait 1", LightIcon, "wait 0.1", Release, "wait 2.5", "mouse 938 320 click", "wait 0.1", "show", "mouse 938 320 up" }.Concat(Host.MenuSave).ToArray());
             Assert.Contains(Tip + "Hold a flint to light the campfire.", output);
             Assert.DoesNotContain("Exception", output);

@@ -51,6 +51,11 @@ namespace Tests
             return save;
         }
 
+        public static pVector3 Point(float x, float y, float z)
+        {
+            return new pVector3 { X = x, Y = y, Z = z };
+        }
+
         // The stored player of a slot, as the game left it.
         public static TPlayer PlayerOf(string save, int index)
         {

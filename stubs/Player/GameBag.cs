@@ -107,6 +107,7 @@ namespace Player
             campfire.nameT.gameObject.SetActive(false);
             campfire.introT.gameObject.SetActive(false);
             Kit.Button(canvas, "CombinationBtn", campfire.OnCombinationBtnPressed);
+            Kit.Add<UIEdgeExit>(canvas, "Backdrop").type = UIEdgeExitType.playinfo;
         }
 
         static void Map()
@@ -117,6 +118,7 @@ namespace Player
             map.pointObj = Kit.Rect("Point", map.mapObj, new Vector2(20, 20));
             map.arrowMianObj = Kit.Node("Arrow", map.pointObj);
             map.icon_arrow_2 = Kit.Image(map.arrowMianObj, "Icon");
+            Kit.Add<UIEdgeExit>(canvas, "Backdrop").type = UIEdgeExitType.playinfo;
         }
 
         // The prefabs loaded by path: a cell per item, the resolve and handbook rows, the loading

@@ -864,8 +864,8 @@ public class UIGameDirector : MonoBehaviour
 
         // Cleared first; calling again within 2 s adds another Invoke, so the earlier one can hide
         // the newer tip sooner.
-        tipInGame.GetComponentInChildren<Text>().text = string.Empty;
-        tipInGame.GetComponentInChildren<Text>().text = s;
+        tipInGame.GetComponentInChildren<Text>(true).text = string.Empty;
+        tipInGame.GetComponentInChildren<Text>(true).text = s;
 
         Invoke("DeactiveTipInGame", 2f);
     }

@@ -174,6 +174,12 @@ namespace UnityEngine
             return found.Count > 0 ? found[0] : default(T);
         }
 
+        public T GetComponentInChildren<T>(bool includeInactive)
+        {
+            T[] found = GetComponentsInChildren<T>(includeInactive);
+            return found.Length > 0 ? found[0] : default(T);
+        }
+
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             List<T> found = new List<T>();

@@ -1518,10 +1518,10 @@ public class UIBagDirector : MonoBehaviour {
         useT.text = LanguageSeting.GetString(1017);
         useBtn.interactable = true;
         mask_useBtn.SetActive(false);
-        if (is_open)
+        if (is_open && bagModle == BagModle.bag)
         {
-            // A stack that is only partly thrown stays selected, so the player can throw again
-            // straight away.
+            // A stack that is only partly thrown stays selected in the bag view, so the player can
+            // throw again straight away; in the locker's mode selecting it would move another unit.
             bagItemGrid.transform.GetChild(index).GetComponent<Toggle>().isOn = true;
         }
 

@@ -212,18 +212,20 @@ namespace Tests
             Assert.Equal("Canned Beans 1", BagOf(save));
         }
 
-        // A unit put onto a stack the locker already held, and taken back, leaves the count as it was.
+        // One click moves one unit of a stack: put onto a stack the locker already held, and taken
+        // back, it leaves the counts as they were.
         [Fact]
         public void AUnitMovedOntoALockerStackAndBackIsNotDoubled()
         {
-            string save = Continue(Saves.Camp, s => { MovePlayer(s, 0, 0); Bag(s, Beans(1)); Locker(s, 0, 4, "0,200101,Canned Beans,Food,2,999,0,80,0.5;"); },
+            string save = Continue(Saves.Camp, s => { MovePlayer(s, 0, 0); Bag(s, Beans(3)); Locker(s, 0, 4, "0,200101,Canned Beans,Food,2,999,0,80,0.5;"); },
                 new[] { "mouse 568 320 click", "wait 0.1", "mouse 568 320 up",
                 "click Canvas/Canvas-locker/BagGridScroll/BagGrid/Canned Beans(Clone)", "wait 0.1", "show",
                 "click Canvas/Canvas-locker/LockerGridScroll/LockerGrid/Canned Beans(Clone)", "wait 0.1", "click Canvas/Canvas-locker/CloseBtn", "wait 0.1" }.Concat(Save).ToArray());
             AssertNoErrors(Output(save));
             Assert.Contains("Canvas/Canvas-locker/LockerGridScroll/LockerGrid/Canned Beans(Clone)/Number: 3", Output(save));
+            Assert.Contains("Canvas/Canvas-locker/BagGridScroll/BagGrid/Canned Beans(Clone)/Number: 2", Output(save));
             Assert.Equal("0,200101,Canned Beans,Food,2,999,0,80,0.5;", LockerOf(save));
-            Assert.Equal("Canned Beans 1", BagOf(save));
+            Assert.Equal("Canned Beans 3", BagOf(save));
         }
     }
 }

@@ -286,14 +286,13 @@ public class UIBagDirector : MonoBehaviour {
         }
     }
     /// <summary>
-    /// This is called before InitBagItem after the bag size changes. If the bag holds more items
-    /// than the new size allows, the surplus items from slots past the new limit are thrown into
-    /// the scene before the grid cells are destroyed.
+    /// This is called before InitBagItem after the bag size changes. Items in slots past the new
+    /// limit are thrown into the scene before the grid cells are destroyed.
     /// </summary>
     private void ClearBagItem()     //滑动物品栏 整理物品
     {
         int num_curbag = curBagItemList.Count;  //背包物品数量
-        if (bagitemGridNumber > num_curbag)
+        if (!curBagItemList.Exists(x => x.Index >= bagitemGridNumber))
         {
             for (int i = 0; i < bagItemGrid.transform.childCount; i++)
             {

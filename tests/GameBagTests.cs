@@ -25,14 +25,15 @@ namespace Tests
                 "click Canvas/NextBtn", "wait 20" }.Concat(commands).ToArray();
         }
 
-        // A copy of Camp whose bag and equipment are these, continued; then the commands and a save.
+        // A copy of Camp whose bag (one slot each from 0, or the Index an item is given further on)
+        // and equipment are these, continued; then the commands and a save.
         static string Play(BagItem[] bag, EquipmentItem[] worn, params string[] commands)
         {
             string save = Saves.Copy();
             BagItemColl items = new BagItemColl();
             for (int i = 0; i < bag.Length; i++)
             {
-                bag[i].Index = i;
+                bag[i].Index = System.Math.Max(bag[i].Index, i);
                 items.Unit.Add(bag[i]);
             }
             File.WriteAllBytes(Path.Combine(save, "bagItem_1.dat"), items.ToByteArray());
@@ -171,16 +172,24 @@ namespace Tests
             Assert.Equal(10, BagOf(save).Length);
         }
 
-        // A hiking backpack gives 15 slots; taken off, the bag is 10 again and the rest is dropped.
+        // A hiking backpack gives 15 slots; taken off, the bag is 10 again and the rest is dropped,
+        // also from a bag holding fewer items than 10.
         [Fact]
         public void TakingOffABackpackShrinksTheBagAndDropsTheSurplus()
         {
-            string save = Play(Cloth(12), new[] { Worn(4, "400120", "Hiking Backpack") },
-                OpenBag, "click Canvas/Canvas-bag/Equipment/Spawn4/Hiking Backpack(Clone)", "show", Use, "wait 0.1");
+            string takeOff = "click Canvas/Canvas-bag/Equipment/Spawn4/Hiking Backpack(Clone)";
+            string save = Play(Cloth(12), new[] { Worn(4, "400120", "Hiking Backpack") }, OpenBag, takeOff, "show", Use, "wait 0.1");
             Assert.Contains(Intro + "Name: Hiking Backpack", Output(save));
             Assert.Contains(Intro + "Scroll/Intro: A bag worn on the back. It adds bag slots.", Output(save));
             Assert.Empty(WornOf(save));
             Assert.Equal(Enumerable.Range(0, 10), BagOf(save).Select(b => b.Index));
+
+            BagItem beans = Item("200101", "Canned Beans", "Food", 2, 80);
+            beans.Index = 12;
+            string few = Play(new[] { Item("900101", "Cloth", "Staff", 1), beans }, new[] { Worn(4, "400120", "Hiking Backpack") },
+                OpenBag, takeOff, Use, "wait 0.1", OpenBag, "wait 2", "show");
+            Assert.Contains("pickupIcon", Output(few));
+            Assert.Equal("Cloth 1 Hiking Backpack 1", Names(BagOf(few)));
         }
 
         // Moving an item down the quick bar leaves the other slots in place: a stack used up then

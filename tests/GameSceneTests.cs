@@ -99,6 +99,17 @@ namespace Tests
             Assert.NotEqual(File.ReadAllBytes(Path.Combine(before, "sceneItemDataSave_1.dat")),
                 File.ReadAllBytes(Path.Combine(after, "sceneItemDataSave_1.dat")));
         }
+
+        // Started with --test, the game has TestUIDirector's panel: its third food goes to the bag.
+        [Fact]
+        public void TheTestOptionOpensTheTesterPanelWhoseFoodGoesToTheBag()
+        {
+            string save = Saves.Copy(), button = "click TestUIDirector/TestCanvas/Grid/TestBtn(Clone)";
+            Host.Run(new[] { "--test", save }, Host.Continue.Concat(new[] { "wait 10", "mouse 50 625 click", "wait 0.1",
+                button + "[0]", button + "[1]", button + "[2]" }).Concat(Host.MenuSave).ToArray());
+            BagItemColl bag = BagItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "bagItem_1.dat")));
+            Assert.Equal("Canned Tuna", Assert.Single(bag.Unit).Name);
+        }
     
         [Fact]
         public void ABleedHurtsUntilABandageStopsIt()

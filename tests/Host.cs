@@ -34,6 +34,12 @@ namespace Tests
 
         public static string Run(string save, params string[] commands)
         {
+            return Run(new[] { save }, commands);
+        }
+
+        // The host started with these arguments: start options (--test) and the save folder.
+        public static string Run(string[] args, params string[] commands)
+        {
             ProcessStartInfo info = new ProcessStartInfo("dotnet")
             {
                 RedirectStandardInput = true,
@@ -43,7 +49,10 @@ namespace Tests
                 WorkingDirectory = AppContext.BaseDirectory,
             };
             info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Player.dll"));
-            info.ArgumentList.Add(save);
+            foreach (string arg in args)
+            {
+                info.ArgumentList.Add(arg);
+            }
             using (Process p = Process.Start(info))
             {
                 p.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");

@@ -160,23 +160,28 @@ namespace Player
             return null;
         }
 
-        // An object by its path from a root ("Canvas/Canvas-main/NewGameBtn"), active or not.
+        // An object by its path from a root ("Canvas/Canvas-main/NewGameBtn"), active or not; a
+        // name ending in [n] is the n-th (from 0) of the same-named siblings ("Grid/ItemBtn(Clone)[8]").
         public static GameObject Find(string path)
         {
-            string[] parts = path.Split(new char[] { '/' }, 2);
+            string[] parts = path.Split('/');
             foreach (GameObject root in Runtime.Roots())
             {
-                if (root.name == parts[0])
+                Transform t = root.name == parts[0] ? root.transform : null;
+                for (int i = 1; i < parts.Length && t != null; i++)
                 {
-                    if (parts.Length == 1)
+                    string name = parts[i];
+                    int n = 0, open = name.LastIndexOf('[');
+                    if (open > 0 && name.EndsWith("]"))
                     {
-                        return root;
+                        n = int.Parse(name.Substring(open + 1, name.Length - open - 2));
+                        name = name.Substring(0, open);
                     }
-                    Transform t = root.transform.Find(parts[1]);
-                    if (t != null)
-                    {
-                        return t.gameObject;
-                    }
+                    t = t.Cast<Transform>().Where(c => c.name == name).ElementAtOrDefault(n);
+                }
+                if (t != null)
+                {
+                    return t.gameObject;
                 }
             }
             throw new ArgumentException("no object " + path);

@@ -18,6 +18,9 @@ namespace Player
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 
+            // --test: the game starts with GameConfigurate.Test on (the tester panel TestUIDirector runs).
+            GameConfigurate.Test = Array.IndexOf(args, "--test") >= 0;
+            args = Array.FindAll(args, a => a != "--test");
             string save = Path.GetFullPath(args.Length > 0 ? args[0] : "save");
             Directory.CreateDirectory(save);
             Application.persistentDataPath = save;

@@ -199,7 +199,7 @@ public class Health : MonoBehaviour
 
     public void ForBarbedWireDamege()
     {
-        ChangeHealth(30,0);
+        ChangeHealth(-30,0);
     }
 
     void SelfDestroyAndDropItem()

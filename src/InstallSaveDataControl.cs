@@ -38,6 +38,8 @@ public class InstallSaveDataControl : MonoBehaviour
         this.ui_active = true;
         // id has to be set first because the special ID is built from it.
         this.GetspecialID();
+        this.m_specialData.Pos = new pVector3 { X = position.x, Y = position.y, Z = position.z };
+        this.m_specialData.Rot = new pVector3 { X = rot.x, Y = rot.y, Z = rot.z };
         switch (_name)
         {
             // A locker keeps whatever Data its SpecialData already holds.

@@ -677,40 +677,15 @@ public class SceneItemInit : MonoBehaviour
                 sceneItem.InitType = 1;
             }
 
-			MySceneManager.SceneItemList_Tool.Add (sceneItem);
+			(specialID != "empty" ? MySceneManager.SceneItemList_Tool_Installed : MySceneManager.SceneItemList_Tool).Add (sceneItem);
 
-            // Only placed devices have real special ids. The matching logic component is added by
-            // id, and its saved state is given back through InstallSaveDataControl. The indexer
-            // throws if specialID has no entry in save_SpecialDic.
+            // Only placed devices have real special ids; they stay out of the world refresh and the
+            // loot save. The matching logic component is added by id, and its saved state is given
+            // back through InstallSaveDataControl. The indexer throws if specialID has no entry in
+            // save_SpecialDic.
             if (specialID != "empty")
             {
-                string name_logic = string.Empty;
-                switch (id.ToString())
-                {
-                    case "500601":
-                        sceneItemObject.AddComponent<LockerLogic>();
-                        name_logic = sceneItemObject.GetComponent<LockerLogic>().name;
-                        break;
-                    case "500602":
-                        sceneItemObject.AddComponent<CampfireLogic>();
-                        name_logic = sceneItemObject.GetComponent<CampfireLogic>().name;
-                        break;
-                    case "500501":
-                        sceneItemObject.AddComponent<GeneratorLogic>();
-                        name_logic = sceneItemObject.GetComponent<GeneratorLogic>().name;
-                        break;
-                    case "500603":
-                        sceneItemObject.AddComponent<SandboxLogic>();
-                        name_logic = sceneItemObject.GetComponent<SandboxLogic>().name;
-                        break;
-                    case "500502":
-                        sceneItemObject.AddComponent<SpotlightLogic>();
-                        name_logic = sceneItemObject.GetComponent<SpotlightLogic>().name;
-                        break;
-                    default:
-                        break;
-                }
-
+                string name_logic = DeviceLogic(sceneItemObject, id);
                 sceneItemObject.AddComponent<InstallSaveDataControl>();
                 string data = GameSaveDirector.save_SpecialDic[specialID].Data;
                 sceneItemObject.GetComponent<InstallSaveDataControl>().Init_Old(id, specialID, data, name_logic);
@@ -718,6 +693,58 @@ public class SceneItemInit : MonoBehaviour
             sceneItemObject.transform.SetParent(SavedItemParent_other);
 		}
 	}
+
+    /// <summary>
+    /// Adds a placed device's logic component, chosen by its id, and returns the logic's name
+    /// (empty for a tool that carries its own, as the barbed wire and the signal shell do).
+    /// </summary>
+    private string DeviceLogic(GameObject sceneItemObject, int id)
+    {
+        string name_logic = string.Empty;
+        switch (id.ToString())
+        {
+            case "500601":
+                sceneItemObject.AddComponent<LockerLogic>();
+                name_logic = sceneItemObject.GetComponent<LockerLogic>().name;
+                break;
+            case "500602":
+                sceneItemObject.AddComponent<CampfireLogic>();
+                name_logic = sceneItemObject.GetComponent<CampfireLogic>().name;
+                break;
+            case "500501":
+                sceneItemObject.AddComponent<GeneratorLogic>();
+                name_logic = sceneItemObject.GetComponent<GeneratorLogic>().name;
+                break;
+            case "500603":
+                sceneItemObject.AddComponent<SandboxLogic>();
+                name_logic = sceneItemObject.GetComponent<SandboxLogic>().name;
+                break;
+            case "500502":
+                sceneItemObject.AddComponent<SpotlightLogic>();
+                name_logic = sceneItemObject.GetComponent<SpotlightLogic>().name;
+                break;
+            default:
+                break;
+        }
+        return name_logic;
+    }
+
+    /// <summary>
+    /// Installs a device from the hand on the ground at pos: made as a restored one is, with a new
+    /// save record (Init_New), and kept with the installed tools.
+    /// </summary>
+    public void InstallToolItem(int id, Vector3 pos, Vector3 rot)
+    {
+        SceneItem sItem = new ToolItem(id);
+        ToolProperty tProperty = ToolItemPropertyInit(id, (ToolProperty)sItem.GetProperty());
+        GameObject sceneItemObject = GameObject.Instantiate(Resources.Load("Prefabs/ItemPrefab/Tool/" + tProperty.name) as GameObject, DetectGround(pos), Quaternion.Euler(rot)) as GameObject;
+        SceneItemControl sceneItem = sceneItemObject.GetComponent<SceneItemControl>();
+        sceneItem.SetSceneItemProperty(sItem.Id, sItem.Type, tProperty, 1);
+        MySceneManager.SceneItemList_Tool_Installed.Add(sceneItem);
+        string name_logic = DeviceLogic(sceneItemObject, id);
+        sceneItemObject.AddComponent<InstallSaveDataControl>().Init_New(id.ToString(), sceneItemObject.transform.position, rot, name_logic);
+        sceneItemObject.transform.SetParent(SavedItemParent_other);
+    }
 
 	private void SavedCarItemInit(int id, Vector3 spawnPoint, Vector3 spawnRot, int dur, string specialID)
 	{

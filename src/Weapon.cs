@@ -6,7 +6,8 @@ using ProtoData;
 /// OffFire) it attacks again each time its clip ends: Shoot for a gun, Fell when looking at a tree
 /// or stone, else Combat. The clip's event (PlayerAttackEvent) calls AttackEventAction, which hits
 /// what the camera looks at. A gun spends one round of its clip per shot; a melee weapon one point
-/// of durability per swing and breaks at 0.
+/// of durability per swing and breaks at 0. A held device shows the install button and, on
+/// UIPlayDirector.OnInstall, is placed on the ground in front of the player and used up.
 /// </summary>
 public class Weapon : MonoBehaviour
 {
@@ -15,6 +16,10 @@ public class Weapon : MonoBehaviour
     public string id;               //物品ID，空手为空
     public float range = 3;         //近战距离
     public float gunRange = 100;    //枪械射程
+
+    // The devices: those SceneItemInit gives a logic when restored, the barbed wire and the signal shell.
+    static readonly string[] devices = { "500601", "500602", "500501", "500603", "500502", "500608", "500604" };
+    bool device;
 
     TWeapon data;
     WeaponsAnimation weaponsAnimation;
@@ -31,6 +36,11 @@ public class Weapon : MonoBehaviour
         UIPlayDirector.OnFire += OnFire;
         UIPlayDirector.OffFire += OffFire;
         UIPlayDirector.BackFire += BackFire;
+        device = System.Array.IndexOf(devices, id) >= 0;
+        if (device)
+        {
+            UIPlayDirector.OnInstall += OnInstall;
+        }
     }
 
     void OnDestroy()
@@ -38,10 +48,29 @@ public class Weapon : MonoBehaviour
         UIPlayDirector.OnFire -= OnFire;
         UIPlayDirector.OffFire -= OffFire;
         UIPlayDirector.BackFire -= BackFire;
+        if (device)
+        {
+            UIPlayDirector.OnInstall -= OnInstall;
+            if (InstallButton.mInstance != null)
+            {
+                InstallButton.mInstance.onInstall = false;
+            }
+        }
+    }
+
+    void OnInstall()
+    {
+        Transform player = PlayerInfo.mInstance.transform;
+        SceneItemInit.mInstance.InstallToolItem(int.Parse(id), player.position + player.forward * 2, new Vector3(0, player.eulerAngles.y, 0));
+        PlayerInfo.mInstance.AttackFPSUseView();
     }
 
     void Update()
     {
+        if (device)
+        {
+            InstallButton.mInstance.onInstall = true;
+        }
         if (isfire && !m_animation.isPlaying)
         {
             Attack();

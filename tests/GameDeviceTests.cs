@@ -41,7 +41,8 @@ namespace Tests
 
         static readonly Dictionary<string, (string name, string type, int durable)> Items = new Dictionary<string, (string, string, int)>
         {
-            { "500201", ("Flint", "Tool", 1) }, { "200401", ("Raw Meat", "Food", 0) }, { "200402", ("Cooked Meat", "Food", 0) },
+            { "500201", ("Flint", "Tool", 1) }, { "500602", ("Campfire", "Tool", 100) },
+            { "500608", ("Barbed Wire", "Tool", 100) }, { "300202", ("Fire Axe", "Weapon", 150) }, { "200401", ("Raw Meat", "Food", 0) }, { "200402", ("Cooked Meat", "Food", 0) },
         };
 
         static BagItem Item(string id, int number, int index)
@@ -117,9 +118,42 @@ namespace Tests
             Assert.Equal(1, bag.Single(b => b.ID == "200402").Number);
         }
 
-        // Every kind of placed device comes back where it stood and is saved again with its state.
+        // Job 25 from the hand: a held campfire is installed by the HUD's button 2 ahead of the
+        // player and used up; lit with Flint from the bag, it is saved where it stands.
         [Fact]
-        public void EveryPlacedDeviceIsRestoredAndSavedAgain()
+        public void AHeldCampfireIsInstalledByTheButtonAndLit()
+        {
+            string bag = "click Canvas/Canvas-shortcut/BagBtn";
+            string save = Game(Saves.Point(20, 21, 18), new[] { ("500201", 1) }, "500602");
+            string output = Run(save, new[] { "wait 1", "click Canvas/Canvas-main/InstallBtn", "wait 0.5", bag,
+                "click Canvas/Canvas-bag/Middle/scrollview-bagItem/Grid/Flint(Clone)", "click Canvas/Canvas-bag/Intro/node-bagitem/UseBtn", bag,
+                "wait 0.5", LightIcon, "wait 0.1", Release, "wait 2.5", "show" }.Concat(Host.MenuSave).ToArray());
+            Assert.Contains(Tip + "The campfire is lit.", output);
+            SpecialData fire = Assert.Single(DevicesOf(save));
+            Assert.StartsWith("500602_", fire.SpecialID);
+            Assert.Equal("1", fire.Data);
+            Assert.Equal(new[] { 20f, 20f, 20f }, new[] { fire.Pos.X, fire.Pos.Y, fire.Pos.Z });
+            Assert.Empty(EquipmentOf(save));
+            Assert.Empty(BagOf(save));
+        }
+
+        // Barbed wire hurts the zombies about it: installed before the guard zombie (4 units north
+        // of the player), it leaves the guard to die of two fire axe hits (35 each, of 100).
+        [Fact]
+        public void BarbedWireHurtsTheZombiesAboutIt()
+        {
+            string save = Game(Saves.Point(-60, 21, 35), new[] { ("300202", 1) }, "500608");
+            Run(save, new[] { "click Canvas/Canvas-main/InstallBtn", "wait 0.5", "click Canvas/Canvas-shortcut/BagBtn",
+                "click Canvas/Canvas-bag/Middle/scrollview-bagItem/Grid/Fire Axe(Clone)", "click Canvas/Canvas-bag/Intro/node-bagitem/UseBtn",
+                "click Canvas/Canvas-shortcut/BagBtn", "wait 3", "click Canvas/Canvas-main/FireBtn", "wait 1.5", "click Canvas/Canvas-main/FireBtn", "wait 3" }.Concat(Host.MenuSave).ToArray());
+            Assert.StartsWith("500608_", Assert.Single(DevicesOf(save)).SpecialID);
+            Assert.Contains("ZombieKill_1\ti\t1", File.ReadAllText(Path.Combine(save, "PlayerPrefs.txt")));
+        }
+
+        // Every kind of placed device comes back where it stood and, after a world refresh, is saved
+        // again with its state, once: with the devices, not with the loot.
+        [Fact]
+        public void EveryPlacedDeviceIsRestoredKeptThroughAWorldRefreshAndSavedAgain()
         {
             SpecialData[] devices =
             {
@@ -128,9 +162,14 @@ namespace Tests
                 Device("500608_0005", Saves.Point(12, 20, 30), ""), Device("500602_0006", Saves.Point(16, 20, 30), "1"),
             };
             string save = Game(Saves.Point(20, 21, 17), new (string, int)[0], null, devices);
-            string output = Run(save, new[] { "wait 5" }.Concat(Host.MenuSave).ToArray());
+            string output = Run(save, new[] { "wait 5", "click GUIForTest/TestBtn", "click GUIForTest/Props/Level1/OtherBtn",
+                "click GUIForTest/Props/Level3/RefreshBtn", "wait 6" }.Concat(Host.MenuSave).ToArray());
             Assert.DoesNotContain("Exception", output);
-            List<SpecialData> saved = DevicesOf(save);
+            SceneItemDataSaveColl loot = SceneItemDataSaveColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "sceneItemDataSave_1.dat")));
+            Assert.NotEmpty(loot.Unit);
+            Assert.All(loot.Unit, item => Assert.Equal("empty", item.SpecialID));
+            // The refresh adds cars, saved with the devices.
+            List<SpecialData> saved = DevicesOf(save).Where(d => !d.SpecialID.StartsWith("6")).ToList();
             Assert.Equal(devices.Select(d => d.SpecialID + " " + d.Pos + " " + d.Data).OrderBy(x => x),
                 saved.Select(d => d.SpecialID + " " + d.Pos + " " + d.Data).OrderBy(x => x));
         }

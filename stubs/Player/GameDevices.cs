@@ -1,6 +1,5 @@
 // Part of the "PlayerInfo" scene (see GameScene): the devices a player places (the HUD's install
-// button, their item prefabs and the held views they are installed from), the static campfire and
-// the planting plot.
+// button and their item prefabs), the static campfire and the planting plot.
 using UnityEngine;
 
 namespace Player
@@ -14,15 +13,16 @@ namespace Player
         public static void Build()
         {
             InstallButton install = GameScene.Canvas(UIGameTags.CanvasTags.canvas_main).AddComponent<InstallButton>();
-            install.install = Kit.Button(install.gameObject, "InstallBtn", null, false);
+            UIPlayDirector play = install.transform.Find("UIPlayDirector").GetComponent<UIPlayDirector>();
+            install.install = Kit.Button(install.gameObject, "InstallBtn", play.GenInstallEvent, false);
             Devices();
             StaticCampfire();
             Plot();
         }
 
         // The tool prefabs of the devices (SceneItemInit adds their *Logic and InstallSaveDataControl
-        // when it restores them; the wire and the flare carry theirs) and the held views of the
-        // tools a player holds to install or light them.
+        // when it restores or installs them; the wire and the flare carry theirs). Their held views
+        // are GameCombat's, as every tool's.
         static void Devices()
         {
             GameObject campfire = Device("Campfire");
@@ -37,14 +37,6 @@ namespace Player
             Device("Sandbag").AddComponent<BoxCollider>().size = new Vector3(1, 1, 1);
             Device("Signal shell").AddComponent<SignalshellLogic>();
             Device("Barbed Wire").AddComponent<BarbedWireLogic>();
-
-            foreach (string name in new string[] { "Flint", "Campfire", "Generator", "Spotlight", "Locker", "Sandbag", "Barbed Wire" })
-            {
-                GameObject held = Prefabs.Register("Prefabs/PlayerWeapons/" + name, Prefabs.Template(name));
-                held.AddComponent<Animation>();
-                held.AddComponent<WeaponsAnimation>();
-                held.AddComponent<Weapon>();
-            }
         }
 
         // "Prefabs/ItemPrefab/Tool/<name>": a tool item as the loot prefabs are, with the parts its

@@ -6,9 +6,9 @@ using Xunit;
 
 namespace Tests
 {
-    // The world's jobs: loot on the ground (17) and moving about it (23). The player starts at
-    // (0, 21, 0) facing +z on ground whose top is y 20; a pond lies west, a ladder east and a
-    // radiation area south (stubs/Player/GameWorld.cs).
+    // The world's jobs: loot on the ground (17), moving about it (23) and a horror night's radiation
+    // (12). The player starts at (0, 21, 0) facing +z on ground whose top is y 20; a pond lies west,
+    // a ladder east and a radiation area south (stubs/Player/GameWorld.cs).
     public class GameWorldTests
     {
         static readonly string[] Save = Host.SaveAs("walker");
@@ -94,6 +94,20 @@ namespace Tests
         {
             TPlayer player = NewGame(Walk("0,-1", 3).Concat(new[] { "wait 10" }).Concat(Walk("0,1", 3)).Concat(new[] { "wait 6" }).ToArray());
             Assert.Equal(85, player.Immunity);
+        }
+
+        // A horror night saved with 6.5 s left: at 5 s it has under 2 s left and draws no incidents,
+        // so its radiation incident is sent 1 s in. The first zone lies on the player: one tick (-5)
+        // at 3 s; the night ends at 6.5 s, its zones with it, and nothing more is taken.
+        [Fact]
+        public void AHorrorNightsRadiationZonesLastUntilTheNightEnds()
+        {
+            string save = Saves.Copy();
+            File.AppendAllText(Path.Combine(save, "PlayerPrefs.txt"), "isHorrorTime_1\ti\t1\nHorrorTimeCount_1\tf\t6.5\n");
+            string output = Host.Run(save, Host.Continue.Concat(new[] { "wait 6", "send EnviromentIncident AreaRadiationGenerate",
+                "wait 6", "show", "wait 10" }).Concat(Host.MenuSave).ToArray());
+            Assert.Contains("Canvas/Canvas-main/TipInGame/Text: The horror night is over.", output);
+            Assert.Equal(95, Saves.PlayerOf(save, 1).Immunity);
         }
 
         [Fact]

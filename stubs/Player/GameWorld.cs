@@ -237,7 +237,7 @@ namespace Player
         }
 
         // Beside the start (0, 21, 0): a pond 5 units west, a 4-unit ladder 7 units east, a radiation
-        // area 8 units south (under the weather's parent); and the HUD's crawl button.
+        // area 8 units south, and the zone prefab of the night's radiation incident; the HUD's crawl button.
         static void Zones()
         {
             GameObject water = Kit.Root("Water");
@@ -251,11 +251,10 @@ namespace Player
             ladder.AddComponent<Ladder>();
             Box(ladder, new Vector3(2, 4, 2), new Vector3(0, 2, 0), true);
 
-            GameObject radiation = Kit.Node("Area", Kit.Built.Find(g => g.name == "AreaRadiation"));
+            GameObject radiation = Kit.Root("RadiationArea");
             radiation.transform.position = new Vector3(0, GroundHeight + 5, -12);
-            radiation.AddComponent<AreaRadiation>();
-            radiation.AddComponent<SphereCollider>().isTrigger = true;
-            radiation.GetComponent<SphereCollider>().radius = 4;
+            Radiation(radiation);
+            Kit.Built.Find(g => g.name == "EnviromentIncident").GetComponent<EnviromentIncident>().areaRadiation = Radiation(Prefabs.Template("AreaRadiation"));
 
             GameObject actions = GameScene.Canvas(UIGameTags.CanvasTags.canvas_main).transform.Find("ActionNormal").gameObject;
             Kit.Button(actions, "CrawlBtn", GameScene.player.GetComponent<PlayerInfo>().CrawlDown);
@@ -268,6 +267,15 @@ namespace Player
             Kit.Image(carActions, "GasBtn").gameObject.AddComponent<UIActionGasButton>();
             Kit.Image(carActions, "BrakeBtn").gameObject.AddComponent<UIActionBrakeButton>();
             Kit.Image(carActions, "BackBtn").gameObject.AddComponent<UIActionBackButton>();
+        }
+
+        // A radiation zone: 4 units round.
+        static GameObject Radiation(GameObject go)
+        {
+            go.AddComponent<AreaRadiation>();
+            go.AddComponent<SphereCollider>().isTrigger = true;
+            go.GetComponent<SphereCollider>().radius = 4;
+            return go;
         }
 
         static void Box(GameObject go, Vector3 size, Vector3 center, bool trigger)

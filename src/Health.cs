@@ -315,6 +315,7 @@ public class Health : MonoBehaviour
             {
                 myAIAnimator.enabled = true;
                 visualRange.enabled = true;
+                wanderAI.enabled = true;
                 navMeshAgent.enabled = true;
                 GetComponentInChildren<Animator>().enabled = true;
             }

@@ -35,6 +35,9 @@ namespace Tests
 
         // The guard zombie ("ZombieMan (JC) ", standing at -60, 40 facing the player 4 units away)
         // sees the player, comes and bites; the player holds fire with a fire axe until it dies.
+        // And a zombie left behind patrols again: the dog, walking a 10-unit square north and east of
+        // (70, -50), stops 1 s after a load 166 away; once the player walks back to (90, -45) it goes
+        // on round, sees him from the square's north side and bites (standing, it never sees him).
         [Fact]
         public void AZombieNearThePlayerAttacksAndIsKilledWithTheAxe()
         {
@@ -44,6 +47,11 @@ namespace Tests
             Assert.Contains("ZombieKill_1\ti\t1", File.ReadAllText(Path.Combine(save, "PlayerPrefs.txt")));
             Assert.True(Saves.PlayerOf(save, 1).Health < 100, output);
             Assert.InRange(Equipped(save).Durable, 140, 149);
+
+            save = Saves.Copy();
+            output = Play(save, 90, -215, Held("300202", "Fire Axe", 150, 0),
+                "send JoyStickManager OnJoystickMove 0,1", "wait 56.7", "send JoyStickManager OnJoystickMoveEnd", "wait 15");
+            Assert.True(Saves.PlayerOf(save, 1).Health < 100, output);
         }
 
         // A pistol with 2 rounds fires twice at the guard 10 units away and then stops; the empty

@@ -21,7 +21,7 @@ public class EnviromentIncident : MonoBehaviour
     // each next one spacing farther out in a random direction; each zone grounds itself.
     public void AreaRadiationGenerate()
     {
-        Transform player = GameObject.FindGameObjectWithTag("Player").transform;
+        Transform player = PlayerInfo.mInstance.transform;
         for (int i = 0; i < number; i++)
         {
             Vector3 dir = Random.insideUnitSphere;
@@ -34,7 +34,7 @@ public class EnviromentIncident : MonoBehaviour
     // An unseen hit on the player, as a zombie's bite hurts him.
     public void GhostAttack()
     {
-        GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerInfo>().Hurt(ghostDamage);
+        PlayerInfo.mInstance.Hurt(ghostDamage);
     }
 
     // The night's zones go with it.

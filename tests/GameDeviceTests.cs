@@ -75,6 +75,15 @@ namespace Tests
         // icon (1 above the fire) is at the screen's centre, the food icon (1.7 above) 129 px higher.
         const string LightIcon = "mouse 568 320 click", FoodIcon = "mouse 568 449 click", Release = "mouse 568 320 up";
 
+        const string Install = "click Canvas/Canvas-main/InstallBtn";
+
+        // The bag's item `name` taken in hand: the bag opened, the item chosen and used, the bag closed.
+        static string[] Hold(string name)
+        {
+            string bag = "click Canvas/Canvas-shortcut/BagBtn";
+            return new[] { bag, "click Canvas/Canvas-bag/Middle/scrollview-bagItem/Grid/" + name + "(Clone)", "click Canvas/Canvas-bag/Intro/node-bagitem/UseBtn", bag };
+        }
+
         static string Run(string save, params string[] commands)
         {
             // Continue slot 1 from the start screen and wait until the saved world is back.
@@ -123,11 +132,9 @@ namespace Tests
         [Fact]
         public void AHeldCampfireIsInstalledByTheButtonAndLit()
         {
-            string bag = "click Canvas/Canvas-shortcut/BagBtn";
             string save = Game(Saves.Point(20, 21, 18), new[] { ("500201", 1) }, "500602");
-            string output = Run(save, new[] { "wait 1", "click Canvas/Canvas-main/InstallBtn", "wait 0.5", bag,
-                "click Canvas/Canvas-bag/Middle/scrollview-bagItem/Grid/Flint(Clone)", "click Canvas/Canvas-bag/Intro/node-bagitem/UseBtn", bag,
-                "wait 0.5", LightIcon, "wait 0.1", Release, "wait 2.5", "show" }.Concat(Host.MenuSave).ToArray());
+            string output = Run(save, new[] { "wait 1", Install, "wait 0.5" }.Concat(Hold("Flint"))
+                .Concat(new[] { "wait 0.5", LightIcon, "wait 0.1", Release, "wait 2.5", "show" }).Concat(Host.MenuSave).ToArray());
             Assert.Contains(Tip + "The campfire is lit.", output);
             SpecialData fire = Assert.Single(DevicesOf(save));
             Assert.StartsWith("500602_", fire.SpecialID);
@@ -143,9 +150,8 @@ namespace Tests
         public void BarbedWireHurtsTheZombiesAboutIt()
         {
             string save = Game(Saves.Point(-60, 21, 35), new[] { ("300202", 1) }, "500608");
-            Run(save, new[] { "click Canvas/Canvas-main/InstallBtn", "wait 0.5", "click Canvas/Canvas-shortcut/BagBtn",
-                "click Canvas/Canvas-bag/Middle/scrollview-bagItem/Grid/Fire Axe(Clone)", "click Canvas/Canvas-bag/Intro/node-bagitem/UseBtn",
-                "click Canvas/Canvas-shortcut/BagBtn", "wait 3", "click Canvas/Canvas-main/FireBtn", "wait 1.5", "click Canvas/Canvas-main/FireBtn", "wait 3" }.Concat(Host.MenuSave).ToArray());
+            Run(save, new[] { Install, "wait 0.5" }.Concat(Hold("Fire Axe")).Concat(new[] { "wait 3", "click Canvas/Canvas-main/FireBtn", "wait 1.5",
+                "click Canvas/Canvas-main/FireBtn", "wait 3" }).Concat(Host.MenuSave).ToArray());
             Assert.StartsWith("500608_", Assert.Single(DevicesOf(save)).SpecialID);
             Assert.Contains("ZombieKill_1\ti\t1", File.ReadAllText(Path.Combine(save, "PlayerPrefs.txt")));
         }

@@ -106,9 +106,13 @@ namespace Tests
         {
             string save = Saves.Copy(), button = "click TestUIDirector/TestCanvas/Grid/TestBtn(Clone)";
             Host.Run(new[] { "--test", save }, Host.Continue.Concat(new[] { "wait 10", "mouse 50 625 click", "wait 0.1",
-                button + "[0]", button + "[1]", button + "[2]" }).Concat(Host.MenuSave).ToArray());
+                button + "[0]", button + "[1]", button + "[2]", "click TestUIDirector/TestCanvas/BackBtn", button + "[2]", button + "[2]" })
+                .Concat(Host.MenuSave).ToArray());
             BagItemColl bag = BagItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "bagItem_1.dat")));
             Assert.Equal("Canned Tuna", Assert.Single(bag.Unit).Name);
+            // The panel's Sedan is saved under its table id and the save continues.
+            Assert.Contains(SpecialDataColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "specialData_1.dat"))).Unit, d => d.SpecialID.StartsWith("600501_"));
+            Assert.DoesNotContain("Exception", Host.Run(save, Host.Continue.Append("wait 10").ToArray()));
         }
     
         [Fact]

@@ -129,7 +129,7 @@ namespace Player
             explosion.AddComponent<FXDelayDestroy>();
             foreach (ProtoData.TCar car in GameDataKit.GetCarDictionary().Values)
             {
-                Prefabs.Register("Prefabs/ItemPrefab/Car/" + car.Name, Car(car.Name, explosion));
+                Prefabs.Register("Prefabs/ItemPrefab/Car/" + car.Name, Car(car, explosion));
             }
             GameObject fire = Prefabs.Register("Prefabs/Vehiclc/CarFire", Prefabs.Template("CarFire"));
             fire.AddComponent<ParticleSystem>();
@@ -165,10 +165,10 @@ namespace Player
 
         // A car prefab (1500 kg): its body, seat and headlights; the box it stands on when parked and
         // the four wheel colliders under "wheelhubs" (front ones ahead of the centre) it drives on, each
-        // with its visual wheel; an anti-roll bar per axle.
-        static GameObject Car(string name, GameObject explosion)
+        // with its visual wheel; an anti-roll bar per axle. It holds its table row's id.
+        static GameObject Car(ProtoData.TCar row, GameObject explosion)
         {
-            GameObject car = Prefabs.Template(name);
+            GameObject car = Prefabs.Template(row.Name);
             car.tag = "Car";
             GameObject body = Kit.Node("Body", car);
             GameObject bottom = Kit.Node("bottomBox", car);
@@ -182,6 +182,7 @@ namespace Player
             car.AddComponent<Rigidbody>().mass = 1500;
             car.AddComponent<AudioSource>();
             CarBaseLogic logic = car.AddComponent<CarBaseLogic>();
+            logic.id = row.ID;
             logic.setObj = seat;
             logic.light = lights;
             logic.fx_Explosion = explosion;

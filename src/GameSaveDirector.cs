@@ -130,9 +130,9 @@ public class GameSaveDirector : MonoBehaviour {
     /// 保存数据后
     /// </summary>
     public void SaveDataAfterSeconds() {
-        // Once 20 game files exist, saving is skipped entirely, including the weather, debuff and
-        // letter saves below.
-        if(save_gameFileDic.Count >= 20) {
+        // Once 20 game files exist, a new game is not saved (no further file is added), including
+        // the weather, debuff and letter saves below; a game that already has its file still is.
+        if(save_gameFileDic.Count >= 20 && GameDataKit.CheckIfNewGame()) {
             return;
         }
 

@@ -51,13 +51,21 @@ namespace Tests
         public void SaveAndExitKeepsTheNamedSlotAndReturnsToTheStartScreen()
         {
             Assert.Equal("camp", Saves.Files(Saves.Camp).Unit.Single().FileName);
-            string save = Continue(p => { }, "", "wait 30", "click Canvas/Canvas-main/MenuBtn",
-                "click Canvas/Canvas-menu/Menu/SaveAndExitBtn", "wait 10", "send UIStartDirector ToFile", "show");
+            string[] saveAndExit = { "wait 30", "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveAndExitBtn", "wait 10" };
+            string save = Continue(p => { }, "", saveAndExit.Concat(new[] { "send UIStartDirector ToFile", "show" }).ToArray());
             GameFile slot = Saves.Files(save).Unit.Single();
             Assert.Contains("== scene Start", Output(save));
             Assert.Contains("GameFile(Clone)/Name: camp", Output(save));
             Assert.NotEqual(Saves.Files(Saves.Camp).Unit.Single().SystemTime, slot.SystemTime);
             Assert.False(slot.Dead);
+
+            // With twenty saves kept (nineteen dead ones beside the camp) the slot is still saved.
+            string full = Saves.Copy();
+            GameFileColl files = Saves.Files(full);
+            files.Unit.AddRange(Enumerable.Range(2, 19).Select(i => Saves.Slot(i, true)));
+            File.WriteAllBytes(Path.Combine(full, "gameFile.dat"), files.ToByteArray());
+            Host.Run(full, Host.Continue.Append("wait 10").Concat(saveAndExit).ToArray());
+            Assert.NotEqual(Saves.Files(Saves.Camp).Unit.Single().SystemTime, Saves.Files(full).Unit.Single(f => f.Index == 1).SystemTime);
         }
 
         [Fact]

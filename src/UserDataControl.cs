@@ -163,9 +163,13 @@ public class UserDataControl : MonoBehaviour
         // when another instance starts.
         if (isExcelLoad == false)
         {
-            // The WWW path reader is used here because the StreamingAssets folder is not a plain
-            // file path on every platform, so File.ReadAllBytes cannot always reach it.
+            // On Android the StreamingAssets folder is inside the package, a URL that only the WWW
+            // reader can reach; elsewhere it is a plain file path, which the file reader takes.
+#if UNITY_ANDROID && !UNITY_EDITOR
             StartCoroutine(InitDBForAndroid());
+#else
+            InitDBForIOS();
+#endif
         }
     }
 

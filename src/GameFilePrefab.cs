@@ -32,7 +32,7 @@ public class GameFilePrefab : MonoBehaviour {
 		} else {
 			GrayMask.gameObject.SetActive( false );
 		}
-		statusImg.gameObject.SetActive( false );
+		statusImg.gameObject.SetActive( curfile );
 	}
 
 

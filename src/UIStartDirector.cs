@@ -177,6 +177,9 @@ public class UIStartDirector : MonoBehaviour {
 		case "Canvas-file":
 			GameFileDataClear();
 			GetCurgameFileDictionary();
+			// An active toggle already on fires no change, so its grid is rebuilt here.
+			if(toggle_active.isOn)
+				OnFileBtnPresed_Active();
 			toggle_active.isOn = true;
 			break;
 		case "Canvas-main":
@@ -742,9 +745,6 @@ public class UIStartDirector : MonoBehaviour {
 
 	#region callback
 
-	/// <summary>
-	/// The text tip is shown and then cleared again at the end, so it is never seen on screen.
-	/// </summary>
 	public void Callback_IAP_RestoreArchive()
 	{
 		RecoverFile();
@@ -752,7 +752,6 @@ public class UIStartDirector : MonoBehaviour {
 		string tip = LanguageSeting.GetString(20120);
 		TipsGeneralText(tip);
 		toggle_active.isOn = true;
-		TipsAllClear();
 	}
 
 	public void Callback_IAP_AddOneArchiveSlot()
@@ -763,7 +762,6 @@ public class UIStartDirector : MonoBehaviour {
 		TipsGeneralText(tip);
 		ClearFileObjs();
 		InitFile_Active();
-		TipsAllClear();
 	}
 
 	public void CallBack_IAP_Fail()

@@ -146,6 +146,8 @@ namespace Tests
             string output = Host.Run(save, "wait 1", "send UIStartDirector ToFile", "click Canvas/Canvas-file/AddSlotBtn",
                 "click Tips/TipsDoubleButton/YesBtn", "wait 2", "show");
             Assert.Contains("FileNode-active/Count: 1 / 4", output);
+            // Only a pack's purchase goes on to the start-game popup.
+            Assert.DoesNotContain("Tips/TipsButton/", output);
             Assert.Equal(100, Saves.SystemOf(save).Coin);
             Assert.Contains("FileNode-active/Count: 1 / 4", Host.Run(save, "wait 1", "send UIStartDirector ToFile", "show"));
         }

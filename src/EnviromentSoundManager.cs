@@ -9,12 +9,12 @@ public class EnviromentSoundManager : MonoBehaviour {
 	public GameObject sound_DeepNight;
 	public GameObject sound_Night;
 
-	void Awake(){
+	void OnEnable(){
 		mInstance = this;
 	}
 
 	/// <summary>
-	/// Only Awake sets it, so it stays null after the component is re-enabled.
+	/// Cleared while disabled; OnEnable sets it again when the component is re-enabled.
 	/// </summary>
 	void OnDisable(){
 		mInstance = null;

@@ -564,10 +564,10 @@ public class UIGameDirector : MonoBehaviour
         //hide this btn in locker
         foreach (GameObject item in allCanvas)
         {
-            // Keeps searching after hiding; the button is shown again further down regardless.
             if (item.name == UIGameTags.CanvasTags.canvas_locker && item.activeInHierarchy)
             {
                 HideDynicButton();
+                return;
             }
         }
 
@@ -889,15 +889,15 @@ public class UIGameDirector : MonoBehaviour
         {
             if (noticeList.Count > 0)
             {
-                // Removes the newest notice every 2 seconds, not the oldest.
-                noticeList.RemoveAt(noticeList.Count - 1);
+                // Removes the oldest notice every 2 seconds.
+                noticeList.RemoveAt(0);
             }
 
             noticeTime = 0;
         }
     }
 
-    void Ondestroy()
+    void OnDestroy()
     {
         mInstance = null;
     }

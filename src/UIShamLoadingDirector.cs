@@ -104,8 +104,8 @@ public class UIShamLoadingDirector : MonoBehaviour {
 		}
 		if( custom_event_destroy != null && IsSave ) {
 			custom_event_destroy( );
-			IsSave = false;
 		}
+		IsSave = false;
 
 		shamLoadingCanvas.SetActive( false );
 

@@ -298,8 +298,8 @@ public class Health : MonoBehaviour
         else//启用
         {
             // While a Rigidbody is attached, nothing is re-enabled. DestroyRigidbody turns the
-            // agent back on when it removes the body.
-            if (GetComponent<Rigidbody>())//掉血有刚体不执行
+            // agent back on when it removes the body. A dead creature stays still until it is gone.
+            if (GetComponent<Rigidbody>() || dead)//掉血有刚体不执行
             {
                 return;
             }

@@ -34,7 +34,9 @@ namespace Tests
         }
 
         // The guard zombie ("ZombieMan (JC) ", standing at -60, 40 facing the player 4 units away)
-        // sees the player, comes and bites; the player holds fire with a fire axe until it dies.
+        // sees the player, comes and bites; the player holds fire with a fire axe until it dies,
+        // 1.7 s after its fourth bite (10 each, 9 through the player's base defend 5): it bites no
+        // more in the second it lies dead.
         // And a zombie left behind patrols again: the dog, walking a 10-unit square north and east of
         // (70, -50), stops 1 s after a load 166 away; once the player walks back to (90, -45) it goes
         // on round, sees him from the square's north side and bites (standing, it never sees him).
@@ -43,9 +45,9 @@ namespace Tests
         {
             string save = Saves.Copy();
             string output = Play(save, -60, 36, Held("300202", "Fire Axe", 150, 0),
-                "send UIPlayDirector GenFireEvent", "wait 8", "send UIPlayDirector OffFireEvent");
+                "wait 1.6", "send UIPlayDirector GenFireEvent", "wait 8", "send UIPlayDirector OffFireEvent");
             Assert.Contains("ZombieKill_1\ti\t1", File.ReadAllText(Path.Combine(save, "PlayerPrefs.txt")));
-            Assert.True(Saves.PlayerOf(save, 1).Health < 100, output);
+            Assert.Equal(100 - 4 * 9, Saves.PlayerOf(save, 1).Health);
             Assert.InRange(Equipped(save).Durable, 140, 149);
 
             save = Saves.Copy();

@@ -126,14 +126,10 @@ public class PlayerInfo : MonoBehaviour
 
     void Update()
     {
-        if (JoyStickManager.input != Vector2.zero)
+        if (JoyStickManager.input != Vector2.zero && !m_characterGlobleInfo.isDrive)
         {
-            if (m_characterGlobleInfo.isDrive)
-            {
-                return;
-            }
             stepTime += Time.deltaTime;
-            // A footstep plays at most every 0.8 s of joystick input, and never while prone.
+            // A footstep plays at most every 0.8 s of joystick input, never while prone or driving.
             if (stepTime > 0.8f)
             {
                 stepTime = 0;

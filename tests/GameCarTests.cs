@@ -146,6 +146,21 @@ namespace Tests
             Assert.Equal("1,79,100", car.Data);
         }
 
+        // Saved while driven with 10 health and no food (5 health lost each 10 s): steering with the
+        // stick as the health runs out, the player dies, out of the car.
+        [Fact]
+        public void ThePlayerDiesAtTheWheelWhileSteering()
+        {
+            string save = Game(null, "1,80,100", 100);
+            TPlayer player = Saves.PlayerOf(save, 1);
+            player.Health = 10;
+            player.Hunger = 0;
+            Saves.SetPlayer(save, 1, player);
+            string output = Host.Run(save, Host.Continue.Concat(new[] { "wait 9", "send JoyStickManager OnJoystickMove 1,0", "wait 20", "show" }).ToArray());
+            Assert.Contains("Canvas/Canvas-die/Kills: 0", output);
+            Assert.DoesNotContain("ActionCar", output.Split("== scene PlayerInfo").Last());
+        }
+
         // A crash that takes the last durability wrecks the car: the player is put out, and the
         // burning car is gone 30 s later.
         [Fact]

@@ -123,11 +123,11 @@ public class CarBaseLogic : MonoBehaviour
             return;
         }
 
-        if (mcarTriggerState != carTriggerState.notrigger)
+        if (mcarTriggerState != carTriggerState.notrigger && !m_characterGlobleInfo.isDrive)
         {
-            // The tap box matches the icon drawn in OnGUI: 0.03 of screen width either side in x
-            // and 0.06 of screen width either side in y, both measured from the point 0.5 units
-            // above the car.
+            // The tap box matches the icon drawn in OnGUI, which is not drawn while the player
+            // drives: 0.03 of screen width either side in x and 0.06 of screen width either side
+            // in y, both measured from the point 0.5 units above the car.
             Vector2 targetPos = cam.WorldToScreenPoint(transform.position + new Vector3(0, 0.5f, 0));
 
             if (Input.GetMouseButtonDown(0))
@@ -391,13 +391,16 @@ public class CarBaseLogic : MonoBehaviour
     }
 
     /// <summary>
-    /// pos_explosion is not used. IsCarBlast is set after EndDrive, so later collisions and zombie
-    /// attacks are ignored; the car then burns for 30 s and is destroyed unless CarRepair cancels
-    /// it first and clears the flag.
+    /// pos_explosion is not used. The player is put out only if this car is driven. IsCarBlast is
+    /// set after that, so later collisions and zombie attacks are ignored; the car then burns for
+    /// 30 s and is destroyed unless CarRepair cancels it first and clears the flag.
     /// </summary>
     void CarBreak(Vector3 pos,Vector3 pos_explosion)
     {
-        EndDrive();
+        if (IsDrive)
+        {
+            EndDrive();
+        }
 
         Instantiate(fx_Explosion, pos,Quaternion.identity);
 

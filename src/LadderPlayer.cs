@@ -105,8 +105,12 @@ public class LadderPlayer : MonoBehaviour
 		
 		if (inLandingPad)			// Restrict left right movement to a landing pad we are near.
 		{
-			// Player input is read only inside a landing pad.
+			// Player input is read only inside a landing pad; outside it there is no sideways move.
 			lateralMove = new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical"));
+		}
+		else
+		{
+			lateralMove = Vector3.zero;
 		}
 		
 		lateralMove = transform.TransformDirection(lateralMove);

@@ -55,10 +55,9 @@ public class PlayStatusControl : MonoBehaviour
     /// </summary>
     void CalculatePlayerAttributeStatus()
     {
-        // A value below index 0 is low, above index 1 is high, and above index 0 up to index 1 is
-        // mid. With {10, 60}: 5 is low, 30 and 60 are mid, 70 is high. A value exactly equal to
-        // index 0 matches no branch, so the previous band is kept. Every attribute below follows
-        // the same rule.
+        // A value below index 0 is low, above index 1 is high, and from index 0 up to index 1 is
+        // mid. With {10, 60}: 5 is low, 10, 30 and 60 are mid, 70 is high. Every attribute below
+        // follows the same rule.
         if (m_playInfo.hp < HPThresholdArrays[0])
         {
             m_characterGlobleInfo.hp_status = PlayerAttributeStatus.low;            //角色健康状态较低
@@ -67,7 +66,7 @@ public class PlayStatusControl : MonoBehaviour
         {
             m_characterGlobleInfo.hp_status = PlayerAttributeStatus.high;           //角色健康状态较高
         }
-        else if(m_playInfo.hp > HPThresholdArrays[0])
+        else if(m_playInfo.hp >= HPThresholdArrays[0])
         {
             m_characterGlobleInfo.hp_status = PlayerAttributeStatus.mid;            //角色健康状态中等
         }
@@ -80,7 +79,7 @@ public class PlayStatusControl : MonoBehaviour
         {
             m_characterGlobleInfo.hunger_status = PlayerAttributeStatus.high;           //角色饥饿状态较饥饿
         }
-        else if (m_playInfo.hunger > HungerThresholdArrays[0])
+        else if (m_playInfo.hunger >= HungerThresholdArrays[0])
         {
             m_characterGlobleInfo.hunger_status = PlayerAttributeStatus.mid;           //角色饥饿状态适中
         }
@@ -93,7 +92,7 @@ public class PlayStatusControl : MonoBehaviour
         {
             m_characterGlobleInfo.thirst_status = PlayerAttributeStatus.high;           //角色口渴状态较口渴
         }
-        else if (m_playInfo.water > ThirstThresholdArrays[0])
+        else if (m_playInfo.water >= ThirstThresholdArrays[0])
         {
             m_characterGlobleInfo.thirst_status = PlayerAttributeStatus.mid;           //角色口渴状态适中
         }
@@ -108,7 +107,7 @@ public class PlayStatusControl : MonoBehaviour
         {
             m_characterGlobleInfo.immunity_status = PlayerAttributeStatus.high;           //角色免疫力状态较低
         }
-        else if (m_playInfo.infected > ImmunityThresholdArrays[0])
+        else if (m_playInfo.infected >= ImmunityThresholdArrays[0])
         {
             m_characterGlobleInfo.immunity_status = PlayerAttributeStatus.mid;           //角色免疫力状态适中
         }
@@ -121,7 +120,7 @@ public class PlayStatusControl : MonoBehaviour
         {
             m_characterGlobleInfo.manual_status = PlayerAttributeStatus.high;           //角色能量状态较疲惫
         }
-        else if (m_playInfo.manual > ManualThresholdArrays[0])
+        else if (m_playInfo.manual >= ManualThresholdArrays[0])
         {
             m_characterGlobleInfo.manual_status = PlayerAttributeStatus.mid;           //角色能量状态适中
         }

@@ -48,15 +48,16 @@ public class Reminder : MonoBehaviour
     void VitalSignsMSG()
     {
         // A non-null message gets a trailing newline, and a null one stays null.
-        if (HPMSG() != null) { hp = HPMSG()+"\n"; } else hp = HPMSG();
+        // Each message method runs once: they play the breath clip or show a tip as they go.
+        hp = HPMSG(); if (hp != null) { hp += "\n"; }
 
-        if (HungerMSG() != null) { hunger = HungerMSG()+"\n"; } else hunger = HungerMSG();
+        hunger = HungerMSG(); if (hunger != null) { hunger += "\n"; }
 
-        if (ThirstMSG() != null) { thirst = ThirstMSG() + "\n"; } else thirst = ThirstMSG();
+        thirst = ThirstMSG(); if (thirst != null) { thirst += "\n"; }
 
-        if (ImmunityMSG() != null) { immunity = ImmunityMSG()+"\n"; } else immunity = ImmunityMSG();
+        immunity = ImmunityMSG(); if (immunity != null) { immunity += "\n"; }
 
-        if (ManualMSG() != null) { manual = ManualMSG()+"\n"; } else manual = ManualMSG();
+        manual = ManualMSG(); if (manual != null) { manual += "\n"; }
 
         if (BagFullMSG() != null) { bag = BagFullMSG()+"\n"; } else bag = BagFullMSG();
     }

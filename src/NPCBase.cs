@@ -316,8 +316,11 @@ public class NPCBase : MonoBehaviour {
         is_PlayerIn = false;
         m_player = null;
 
-        // This hides the panel even if it is showing another NPC.
-        UINPCDirector.mInstance.UnShowNPCUI();
+        // The panel is hidden only if it is showing this NPC.
+        if (UINPCDirector.mInstance.curNPC == this)
+        {
+            UINPCDirector.mInstance.UnShowNPCUI();
+        }
     }
     #endregion
 }

@@ -393,12 +393,13 @@ public class DeBuffControl : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// With the default increment of 30, the fourth stale food reaches 120, which is at least 100,
-	/// and causes disease. The total resets only in DiseaseDamageRemove.
+	/// With the default increment of 30, the fourth stale food reaches 120, which is at least the
+	/// default foodDiseaseThreshold of 100, and causes disease. The total resets only in
+	/// DiseaseDamageRemove.
 	/// </summary>
 	public void StalenessFood(){
 		cur_foodDiseaseAccrueValue += stalenessAccrue_one;
-		if(cur_foodDiseaseAccrueValue >= 100){
+		if(cur_foodDiseaseAccrueValue >= foodDiseaseThreshold){
 			DiseaseDamage();
 		}
 	}

@@ -87,7 +87,7 @@ public class UIBagDirector : MonoBehaviour {
     {
         mInstance = this;
     }
-    void OnDestory()
+    void OnDestroy()
     {
         mInstance = null;
     }
@@ -270,10 +270,11 @@ public class UIBagDirector : MonoBehaviour {
         // slots gives ceil(4.6) = 5 rows, one extra row, so the grid grows by 100 and its anchor
         // moves down by 50 to keep the top edge in place.
         int num_multiple_cell = Mathf.Clamp(Mathf.CeilToInt(bagitemGridNumber / 5.0f) - 4, 0, 99);  //get down to int  显示多余物品格子时候的倍数
-        // When there is no extra row the stored size is not restored. A grid that has shrunk back
-        // to 20 slots or fewer keeps its earlier enlarged size.
+        // With no extra row the grid goes back to its stored size, also after it had grown.
         if (num_multiple_cell == 0)
         {
+            rect.sizeDelta = orgin_size;
+            rect.anchoredPosition = orgin_anchor;
             return;
         }
         rect.sizeDelta = new Vector2(orgin_size.x, orgin_size.y + num_multiple_cell * 100);
@@ -1101,10 +1102,10 @@ public class UIBagDirector : MonoBehaviour {
             obj_target = Instantiate(Resources.Load(obj_path, typeof(GameObject))) as GameObject;
         }
         curBagItem = null; //有-1 的不能变
-        // This is deferred Destroy on the same sibling index. The new cell goes in at index first
-        // and the old one is removed at the end of the frame.
+        // The old cell goes at once, so a swapped-out item put into a later slot below finds its
+        // cell at its own sibling index.
         obj_old = bagItemGrid.transform.GetChild(index).gameObject;
-        Destroy(obj_old);
+        DestroyImmediate(obj_old);
         InitChildForGrid(obj_target, bagItemGrid, BagItemPrefabType.bagItem, data_bag, index);  //更新形式 
         if (index_list != -1)
         {
@@ -1486,7 +1487,10 @@ public class UIBagDirector : MonoBehaviour {
         index_list = MatchBagitemListIndex(index);
         if (toscene)
         {
-            ThorwEventNoticeToScene(___data);
+            // Only the units taken from the stack go to the scene.
+            ProtoData.BagItem data_scene = GameDataKit.DeepCopy<ProtoData.BagItem>(___data);
+            data_scene.Number = Mathf.Min(_number, ___data.Number);
+            ThorwEventNoticeToScene(data_scene);
         }
         obj_old = bagItemGrid.transform.GetChild(index).gameObject;
         DestroyImmediate(obj_old);

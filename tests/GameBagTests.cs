@@ -160,9 +160,10 @@ namespace Tests
             Assert.Equal("Berry Tonic 1 30, Berry Tonic 2 90", string.Join(", ", BagOf(save).Select(b => b.Name + " " + b.Number + " " + b.Fresh)));
         }
 
-        // In a full bag, putting on one cap of a pair drops the hat it replaces.
+        // Putting on one cap of a pair puts the hat it replaces in the first free slot, the other
+        // cells in place; in a full bag the hat is dropped.
         [Fact]
-        public void GearSwappedInAFullBagDropsTheOldPiece()
+        public void GearSwappedGoesToTheBagOrIsDroppedFromAFullOne()
         {
             string save = Play(new[] { Item("400101", "Baseball Cap", "Armor", 2) }.Concat(Cloth(9)).ToArray(), new[] { Worn(1, "400108", "Wool Hat") },
                 OpenBag, "click " + Grid + "Baseball Cap(Clone)", Use, "wait 0.1");
@@ -170,6 +171,11 @@ namespace Tests
             Assert.Equal("Baseball Cap", Assert.Single(WornOf(save)).Name);
             Assert.Equal("Baseball Cap 1", Names(BagOf(save).Take(1).ToArray()));
             Assert.Equal(10, BagOf(save).Length);
+
+            string room = Play(new[] { Item("400101", "Baseball Cap", "Armor", 2), Item("900101", "Cloth", "Staff", 1) }, new[] { Worn(1, "400108", "Wool Hat") },
+                OpenBag, "click " + Grid + "Baseball Cap(Clone)", Use, "wait 0.1", "click " + Grid + "Cloth(Clone)", "show");
+            Assert.Contains(Intro + "Name: Cloth", Output(room));
+            Assert.Equal("Baseball Cap 1 Cloth 1 Wool Hat 1", Names(BagOf(room)));
         }
 
         // A hiking backpack gives 15 slots; taken off, the bag is 10 again and the rest is dropped,

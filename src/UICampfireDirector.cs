@@ -161,29 +161,34 @@ public class UICampfireDirector : MonoBehaviour
             return;
         if (cur_item.Number <= 0)
             return;
+        // The bar cooks the item chosen now, whatever is selected when it fills.
+        BagItem item = cur_item;
 
         GameObject loadingBar = Instantiate(Resources.Load("Prefabs/ItemPrefab/PropLoadingBar")) as GameObject;
         loadingBar.GetComponent<PropLoadingBar>().speed = 2;
         // Cooking happens only when the loading bar fires its event, not when the button is
         // pressed.
-        loadingBar.GetComponent<PropLoadingBar>().custom_event.AddListener(() => { WaitToCombination(); return; });
+        loadingBar.GetComponent<PropLoadingBar>().custom_event.AddListener(() => { WaitToCombination(item); return; });
         
     }
 
-    private void WaitToCombination()
+    private void WaitToCombination(BagItem item)
     {
+        // A second press may find the raw item used up by the first.
+        if (UIBagDirector.mInstance.GetBagItemNumber_ByID(item.ID) <= 0)
+            return;
         //创建一个与之绑定的物品
-        string id_new = mapDic_origin[cur_item.ID];
+        string id_new = mapDic_origin[item.ID];
 
         BagItem _newData = UIBagDirector.mInstance.CreateBagItemByID(id_new);
         _newData.Number = 1;
         // The new item is added before the raw item is removed.
         UIBagDirector.mInstance.GetProps(_newData, 6);
-        UIBagDirector.mInstance.DestroyFormBag(cur_item.ID, 1);
+        UIBagDirector.mInstance.DestroyFormBag(item.ID, 1);
 
         ClearIntro();
         //cache last one
-        last_id = cur_item.ID;
+        last_id = item.ID;
         cur_item = null;
 
         //UpdateCampfireUnit

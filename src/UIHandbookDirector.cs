@@ -76,6 +76,8 @@ public class UIHandbookDirector : MonoBehaviour {
 		// Example: 11 targets gives ceil(5.5)=6 rows, so 2 extra rows, +200 height, -100 position.
 		int dic = Mathf.Clamp (Mathf.CeilToInt (curHandbookTargetList.Count / 2f) - 4,0,99);
 		if (dic == 0) {
+			rect.sizeDelta = size_old;
+			rect.anchoredPosition = pos_old;
 			return;
 		}
 		rect.sizeDelta = new Vector2 (size_old.x, size_old.y + dic * 100);
@@ -210,9 +212,12 @@ public class UIHandbookDirector : MonoBehaviour {
 		if (curHandbookTarget == null) {
 			return;
 		}
-		if (!curHandbookTarget.Status) {
+		if (!CheckStatus (curHandbookTarget.ID)) {
 			return;
 		}
+		// The bar crafts the target and recipe chosen now, whatever is selected when it fills.
+		HandbookTarget target = curHandbookTarget;
+		bool model_one = is_ModelOne;
 
 		GameObject obj_loadBar = Instantiate(Resources.Load("Prefabs/ItemPrefab/PropLoadingBar")) as GameObject;
 		string type = UIBagDirector.mInstance.AllItemDictionary [curHandbookTarget.ID].Type;
@@ -222,21 +227,25 @@ public class UIHandbookDirector : MonoBehaviour {
 		}else{
 			obj_loadBar.GetComponent<PropLoadingBar>().speed = 2f;
 		}
-		obj_loadBar.GetComponent<PropLoadingBar>().custom_event.AddListener(() => { WaitToSynthenis(); });//自定义回调事件（进度条满了之后操作）
+		obj_loadBar.GetComponent<PropLoadingBar>().custom_event.AddListener(() => { WaitToSynthenis(target, model_one); });//自定义回调事件（进度条满了之后操作）
 	}
 
 	//进度条满了之后的操作（点击合成按钮倒计时之后才开始）
-	public void WaitToSynthenis(){
+	public void WaitToSynthenis(HandbookTarget target, bool model_one){
 		// Ingredients are taken before the product is added; the listener runs when the bar fills,
-		// so the bag can have changed since Status was checked.
-		if (is_ModelOne) {
-			string[] targetlist = curHandbookTarget.OriginList.Split (';');
+		// so the bag can have changed since the press (a second press, a craft in between) and
+		// the recipe is checked again.
+		if (!CheckStatus (target.ID)) {
+			return;
+		}
+		if (model_one) {
+			string[] targetlist = target.OriginList.Split (';');
 			for (int i = 0; i < targetlist.Length - 1; i++) {
 				string[] targetlist_aaa = targetlist [i].Split (',');
 				UIBagDirector.mInstance.DestroyFormBag (targetlist_aaa [1], int.Parse(targetlist_aaa [0]));
 			}
 		} else {
-			switch (curHandbookTarget.ID) {
+			switch (target.ID) {
 			case "200407"://紫枫之力
 				UIBagDirector.mInstance.DestroyBerryFormBag (1, string.Empty);
 				UIBagDirector.mInstance.DestroyFormBag ("900302", 1);
@@ -245,11 +254,11 @@ public class UIHandbookDirector : MonoBehaviour {
 				break;
 			}
 		}
-		BagItem newItem = UIBagDirector.mInstance.CreateBagItemByID (curHandbookTarget.ID); //创建合成物
+		BagItem newItem = UIBagDirector.mInstance.CreateBagItemByID (target.ID); //创建合成物
 		UIBagDirector.mInstance.GetProps (newItem,6);//获得合成物
 
 		//重新刷新图鉴
-		id_lastSynthenis = curHandbookTarget.ID;
+		id_lastSynthenis = target.ID;
 		curHandbookTarget = null;
 		IntroClear ();
 		InitHandbookData ();
@@ -358,7 +367,7 @@ public class UIHandbookDirector : MonoBehaviour {
 		Init ();
 	}
 
-	void Ondestroy(){
+	void OnDestroy(){
 		mInstance = null;
 	}
 }

@@ -301,22 +301,28 @@ public class UINPCDirector : MonoBehaviour
             return;
         }
         GameObject go;
-        // Crafting runs after the loading bar fires its event. Status is checked only at click
-        // time, not again when the callback runs.
+        // Crafting runs after the loading bar fires its event, for the target chosen now; the
+        // materials are checked again then.
+        NPCHandbookTarget target = curNPChandbook_target;
         go = Instantiate(Resources.Load("Prefabs/ItemPrefab/PropLoadingBar")) as GameObject;
         PropLoadingBar script = go.GetComponent<PropLoadingBar>();
         script.speed = 0.5f;
-        script.custom_event.AddListener(() => { WaitToSynthenis(); });
+        script.custom_event.AddListener(() => { WaitToSynthenis(target); });
 
     }
 
 
 
-    private void WaitToSynthenis()
+    private void WaitToSynthenis(NPCHandbookTarget target)
     {
+        // A second press may find the materials used up by the first.
+        if (!CheckStaus(target.ID))
+        {
+            return;
+        }
         // Each material count is removed before the product is created. The product is then
         // granted through GetProps, tagged as a synthesis source.
-        string[] _stringList = curNPChandbook_target.OriginList.Split(';');
+        string[] _stringList = target.OriginList.Split(';');
 
         for (int i = 0; i < _stringList.Length-1; i++)
         {
@@ -325,7 +331,7 @@ public class UINPCDirector : MonoBehaviour
             UIBagDirector.mInstance.DestroyFormBag(values[1], int.Parse(values[0]));
         }
         //合成物品
-        BagItem Item=UIBagDirector.mInstance.CreateBagItemByID(curNPChandbook_target.ID);
+        BagItem Item=UIBagDirector.mInstance.CreateBagItemByID(target.ID);
 
         UIBagDirector.mInstance.GetProps(Item, (int)PropsType.Synthenis);
         RefreshNPCHandbook();

@@ -149,7 +149,11 @@ public class UIResolveDirector : MonoBehaviour {
 		// items give 7 rows, so 2 extra, adding 200.
 		int number=Mathf.Clamp(Mathf.CeilToInt(curResolveList.Count*1.0f/5)-5,0,99);
 		if(number==0)
+		{
+			rectTrans.sizeDelta=initSize;
+			rectTrans.anchoredPosition=initposition;
 			return;
+		}
 		rectTrans.sizeDelta = new Vector2(initSize.x,initSize.y+number*100);
 		rectTrans.anchoredPosition = new Vector2(initposition.x,initposition.y-(number*50));
 		if(is_start)
@@ -206,17 +210,23 @@ public class UIResolveDirector : MonoBehaviour {
 			ClearIntro();
 			return ;
 		}
+		// The bar breaks down the item chosen now, whatever is selected when it fills.
+		Resolve resolve=cur_resolve;
 		GameObject loadingbarGO=Instantiate( Resources.Load("Prefabs/ItemPrefab/PropLoadingBar") ) as GameObject;
 		loadingbarGO.GetComponent<PropLoadingBar>().speed=2f;
 		// The breakdown runs only after the loading bar finishes.
-		loadingbarGO.GetComponent<PropLoadingBar>().custom_event.AddListener(()=>{WaitToResolve();});
+		loadingbarGO.GetComponent<PropLoadingBar>().custom_event.AddListener(()=>{WaitToResolve(resolve);});
 	}
 
-	public void WaitToResolve()
+	public void WaitToResolve(Resolve resolve)
 	{
+		// The item may have left its slot while the bar filled (a second press, a breakdown before).
+		BagItem item=UIBagDirector.mInstance.curBagItemArray[resolve.Index];
+		if(item==null || item.ID!=resolve.ID)
+			return;
 		resolve_number=1;
-		UIBagDirector.mInstance.DestroyPropsformBag_resolve(cur_resolve.Index,resolve_number);
-		string originList=cur_resolve.OriginList;
+		UIBagDirector.mInstance.DestroyPropsformBag_resolve(resolve.Index,resolve_number);
+		string originList=resolve.OriginList;
 		string[] tempArr=originList.Split(';');
 		for(int i=0;i<tempArr.Length-1;i++)
 		{
@@ -237,7 +247,7 @@ public class UIResolveDirector : MonoBehaviour {
 			}
 		}
 		// Remembered so InitResolve can reselect this item after the rebuild.
-		id_lastResolve=cur_resolve.ID;
+		id_lastResolve=resolve.ID;
 		cur_resolve=null;
 		ClearIntro();
 		RefreshResolve();

@@ -114,7 +114,8 @@ namespace Tests
         }
 
         // Job 18: a bought hiking backpack is broken down into cloth and rope after its bar, and
-        // the guide then makes a sandbag of them.
+        // the guide then makes a sandbag of them; each button pressed twice, and another recipe
+        // chosen while the guide's bar fills, gives one of what was pressed.
         [Fact]
         public void ABackpackBrokenDownGivesTheClothAndRopeOfASandbag()
         {
@@ -122,9 +123,11 @@ namespace Tests
             string resolve = "Canvas/Canvas-bag/Intro/node-resolve/", handbook = "Canvas/Canvas-bag/Intro/node-handbookitem/";
             string output = Host.Run(save, NewGameWithPack(11, new[] { OpenBag, "click Canvas/Canvas-bag/Tabs/Toggle-resolve",
                 "click Canvas/Canvas-bag/Middle/scrollview-resolve/Grid/Hiking Backpack(Clone)", "show",
-                "click " + resolve + "ResolveBtn", "wait 1", "show", "wait 1.5", "show",
+                "click " + resolve + "ResolveBtn", "click " + resolve + "ResolveBtn", "wait 1", "show", "wait 1.5", "show",
                 "click Canvas/Canvas-bag/Tabs/Toggle-handbood", "click Canvas/Canvas-bag/Middle/scrollview-handbookItem/Grid/Sandbag(Clone)", "show",
-                "click " + handbook + "SynthesisBtn", "wait 2.5" }.Concat(Save).ToArray()));
+                "click " + handbook + "SynthesisBtn", "click " + handbook + "SynthesisBtn",
+                "click Canvas/Canvas-bag/Middle/scrollview-handbookItem/Grid/Bandage(Clone)", "wait 2.5" }.Concat(Save).ToArray()));
+            Assert.DoesNotContain("Exception", output);
             string[] screens = output.Split("== scene PlayerInfo");
             Assert.Contains(resolve + "Grid/Cloth(Clone)/Number: x 2", screens[1]);
             Assert.Contains(resolve + "Grid/Rope(Clone)/Number: x 1", screens[1]);

@@ -113,18 +113,19 @@ namespace Tests
             Assert.DoesNotContain("campfireOnIcon", again);
         }
 
-        // Job 18's campfire: the scene's own campfire cooks one raw meat per press.
+        // Job 18's campfire: the scene's own campfire cooks one raw meat per press; a third quick
+        // press, when its bar fills, finds none left.
         [Fact]
         public void StaticCampfireCooksRawMeat()
         {
             string save = Game(Saves.Point(-40, 21, 37), new[] { ("200401", 2) }, null);
+            string cook = "click Canvas/Canvas-campfire/CombinationBtn";
             string output = Run(save, new[] { "wait 1", FoodIcon, "wait 0.1", Release, "show", "click Canvas/Canvas-campfire/Grid/Raw Meat(Clone)",
-                "show", "click Canvas/Canvas-campfire/CombinationBtn", "wait 2.5", "send UIGameDirector ToMainView" }.Concat(Host.MenuSave).ToArray());
+                "show", cook, cook, cook, "wait 2.5", "send UIGameDirector ToMainView" }.Concat(Host.MenuSave).ToArray());
             Assert.Contains("Canvas/Canvas-campfire/Grid/Raw Meat(Clone)/Number: 2", output);
             Assert.Contains("Canvas/Canvas-campfire/Intro: Raw meat. Cook it on a campfire.", output);
-            List<BagItem> bag = BagOf(save);
-            Assert.Equal(1, bag.Single(b => b.ID == "200401").Number);
-            Assert.Equal(1, bag.Single(b => b.ID == "200402").Number);
+            Assert.DoesNotContain("Exception", output);
+            Assert.Equal("200402 2", string.Join(", ", BagOf(save).Select(b => b.ID + " " + b.Number)));
         }
 
         // Job 25 from the hand: a held campfire is installed by the HUD's button 2 ahead of the

@@ -18,6 +18,8 @@ public class UILockerDirector : MonoBehaviour {
 
 	int bagitemNumber;//背包格子上限数
 	int lockerNumber = 42;//储物箱格子上限
+	Vector2 bagitemGrid_size;
+	Vector2 bagitemGrid_anchor;
 
 	GameObject obj_target;
 	GameObject obj_old;
@@ -69,7 +71,7 @@ public class UILockerDirector : MonoBehaviour {
 			data.Durable = int.Parse (itemStr [5]);
 			data.Clip = int.Parse (itemStr [6]);
 			data.Fresh = int.Parse (itemStr [7]);
-			data.Weight = float.Parse (itemStr [8]);
+			data.Weight = float.Parse (itemStr [8], System.Globalization.CultureInfo.InvariantCulture);
 			curLockerItemList.Add (data);
 		}
 	}
@@ -97,13 +99,16 @@ public class UILockerDirector : MonoBehaviour {
 
 		//动态Grid Size
 		RectTransform rect = bagitemGrid.GetComponent<RectTransform> ();
-		Vector2 size_old = new Vector2 (rect.sizeDelta.x, rect.sizeDelta.y);
-		Vector2 pos_old = new Vector2 (rect.anchoredPosition.x, rect.anchoredPosition.y);
+		// Sized from the grid's first size, so each opening starts from it again.
+		Vector2 size_old = bagitemGrid_size;
+		Vector2 pos_old = bagitemGrid_anchor;
 		// Five slots per row and five rows fit by default; each extra row adds 100 height and
 		// shifts the grid down 50. Example: 32 slots gives 7 rows, so +200 height and -100
 		// position.
 		int dic = Mathf.Clamp (Mathf.CeilToInt (bagitemNumber / 5f) - 5, 0, 99);
 		if (dic == 0) {
+			rect.sizeDelta = size_old;
+			rect.anchoredPosition = pos_old;
 			return;
 		}
 		rect.sizeDelta = new Vector2 (size_old.x, size_old.y + dic * 100);
@@ -160,7 +165,7 @@ public class UILockerDirector : MonoBehaviour {
 		// Works on a deep copy so the bag item passed in is not changed.
 		BagItem info = GameDataKit.DeepCopy<BagItem> (data);
 		//取得数据中最顶层空格子位置
-		for (int i = 0; i < curlockerItemArray.Length; i++) {
+		for (int i = 0; i < lockerNumber; i++) {
 			if (curlockerItemArray [i] == null) {
 				index_empty = i;
 				break;
@@ -204,7 +209,7 @@ public class UILockerDirector : MonoBehaviour {
 			}
 		}
 		//储物箱有空格 加物品
-		if (index_empty < curlockerItemArray.Length) {
+		if (index_empty != -1) {
 			info.Index = index_empty;
 			info.Number = 1;
 			curLockerItemList.Add (info);
@@ -251,7 +256,7 @@ public class UILockerDirector : MonoBehaviour {
 			str = str + curLockerItemList [i].Durable + ",";
 			str = str + curLockerItemList [i].Clip + ",";
 			str = str + curLockerItemList [i].Fresh + ",";
-			str = str + curLockerItemList [i].Weight + ";";
+			str = str + curLockerItemList [i].Weight.ToString (System.Globalization.CultureInfo.InvariantCulture) + ";";
 		}
 		InstallSaveData.m_specialData.Data = str;
 
@@ -378,9 +383,11 @@ public class UILockerDirector : MonoBehaviour {
 
 	void Awake () {
 		mInstance = this;
+		bagitemGrid_size = bagitemGrid.GetComponent<RectTransform> ().sizeDelta;
+		bagitemGrid_anchor = bagitemGrid.GetComponent<RectTransform> ().anchoredPosition;
 	}
 
-	void Ondestroy(){
+	void OnDestroy(){
 		mInstance = null;
 	}
 }

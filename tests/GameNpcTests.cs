@@ -210,6 +210,15 @@ namespace Tests
             Assert.Contains("Canvas/Canvas-locker/LockerGridScroll/LockerGrid/Canned Beans(Clone)/Number: 2", Output(save));
             Assert.Equal("0,200101,Canned Beans,Food,1,999,0,80,0.5;1,100101,Bandage,Drug,1,999,0,999,0.2;", LockerOf(save));
             Assert.Equal("Canned Beans 1", BagOf(save));
+
+            // A locker with all its 42 slots taken keeps the bandage out.
+            string bats = string.Concat(Enumerable.Range(0, 42).Select(i => i + ",300101,Baseball Bat,Weapon,1,100,0,999,1;"));
+            string full = Continue(Saves.Camp, s => { MovePlayer(s, 0, 0); Bag(s, Bandage(1)); Locker(s, 0, 4, bats); },
+                new[] { "mouse 568 320 click", "wait 0.1", "mouse 568 320 up", "click Canvas/Canvas-locker/BagGridScroll/BagGrid/Bandage(Clone)", "wait 0.1",
+                "click Canvas/Canvas-locker/CloseBtn", "wait 0.1" }.Concat(Save).ToArray());
+            AssertNoErrors(Output(full));
+            Assert.Equal(bats, LockerOf(full));
+            Assert.Equal("Bandage 1", BagOf(full));
         }
 
         // One click moves one unit of a stack: put onto a stack the locker already held, and taken

@@ -290,7 +290,7 @@ public class CollectionManager : MonoBehaviour
     public void CutTree(Vector3 pos)
     {
         RaycastHit hit;
-        if (Physics.Raycast(m_camera.transform.position, m_camera.transform.forward * 5f, out hit))
+        if (Physics.Raycast(m_camera.transform.position, m_camera.transform.forward, out hit, cutTreeArea))
         {
             if (hit.collider.name.Contains("TreeTrigger"))
             {
@@ -357,7 +357,7 @@ public class CollectionManager : MonoBehaviour
     public void DigMineral(Vector3 pos) 
     {
         RaycastHit hit;
-        if (Physics.Raycast(m_camera.transform.position, m_camera.transform.forward * digMineralArea, out hit) && hit.collider.name.Contains("MineralTrigger"))
+        if (Physics.Raycast(m_camera.transform.position, m_camera.transform.forward, out hit, digMineralArea) && hit.collider.name.Contains("MineralTrigger"))
         {
             int indexFromTI = int.Parse(hit.collider.name.Split('_')[1]);
             if (!hitsDic.ContainsKey(indexFromTI))

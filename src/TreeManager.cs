@@ -68,7 +68,7 @@ public class TreeManager : MonoBehaviour
     public void CutTree(int damage)
     {
         RaycastHit hit;
-        if (Physics.Raycast(m_camera.transform.position, m_camera.transform.forward * 5, out hit) && hit.collider.CompareTag("Tree"))
+        if (Physics.Raycast(m_camera.transform.position, m_camera.transform.forward, out hit, 5) && hit.collider.CompareTag("Tree"))
         {
             GameObject obj = hit.collider.gameObject;
 
@@ -94,7 +94,7 @@ public class TreeManager : MonoBehaviour
     public void DigMineral(int damage)
     {
         RaycastHit hit;
-        if (Physics.Raycast(m_camera.transform.position, m_camera.transform.forward * 5, out hit) && hit.collider.CompareTag("Stone"))
+        if (Physics.Raycast(m_camera.transform.position, m_camera.transform.forward, out hit, 5) && hit.collider.CompareTag("Stone"))
         {
             GameObject obj = hit.collider.gameObject;
             int instanceID_mineral = obj.GetInstanceID();

@@ -28,6 +28,13 @@ namespace Tests
             return new EquipmentItem { Index = 7, ID = id, Name = name, Type = "Weapon", Durable = durable, Clip = clip, ShortCut = 6, Weight = 1 };
         }
 
+        // The key pressed `times` times, then a moment for the drops to land and the screen.
+        static string[] Press(string key, int times)
+        {
+            return Enumerable.Repeat(new[] { "key " + key + " down", "wait 0.1", "key " + key + " up", "wait 0.1" }, times)
+                .SelectMany(c => c).Concat(new[] { "wait 2", "show" }).ToArray();
+        }
+
         static EquipmentItem Equipped(string save)
         {
             return EquipmentItemColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "equipmentItem_1.dat"))).Unit.SingleOrDefault(e => e.Index == 7);
@@ -54,6 +61,24 @@ namespace Tests
             output = Play(save, 90, -215, Held("300202", "Fire Axe", 150, 0),
                 "send JoyStickManager OnJoystickMove 0,1", "wait 56.7", "send JoyStickManager OnJoystickMoveEnd", "wait 15");
             Assert.True(Saves.PlayerOf(save, 1).Health < 100, output);
+        }
+
+        // The terrain's trees are cut within reach only (5 units from the eye): three presses of E
+        // at the tree standing at (30, -10) drop its wood from 4 units away, and nothing from 10.
+        [Fact]
+        public void ATerrainTreeIsCutOnlyWithinReach()
+        {
+            Assert.Contains("pickupIcon", Play(Saves.Copy(), 30, -14, Held("300202", "Fire Axe", 150, 0), Press("E", 3)));
+            Assert.DoesNotContain("pickupIcon", Play(Saves.Copy(), 30, -20, Held("300202", "Fire Axe", 150, 0), Press("E", 3)));
+        }
+
+        // So is the terrain's mineral at (40, -20) dug: five presses of D from 4 units drop stones,
+        // from 10 nothing.
+        [Fact]
+        public void ATerrainMineralIsDugOnlyWithinReach()
+        {
+            Assert.Contains("pickupIcon", Play(Saves.Copy(), 40, -24, Held("300202", "Fire Axe", 150, 0), Press("D", 5)));
+            Assert.DoesNotContain("pickupIcon", Play(Saves.Copy(), 40, -30, Held("300202", "Fire Axe", 150, 0), Press("D", 5)));
         }
 
         // A pistol with 2 rounds fires twice at the guard 10 units away and then stops; the empty

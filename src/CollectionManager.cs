@@ -189,9 +189,9 @@ public class CollectionManager : MonoBehaviour
     //方法：删除原来地形上所有资源，重新置入
     IEnumerator ReFresh()
     {
-        yield return null;
-
         Is_refresh = true;
+
+        yield return null;
 
         //1.clean
         StartCoroutine(CleanAllOldTrigger());

@@ -153,6 +153,7 @@ public class TreeManager : MonoBehaviour
     public void Terrain_Refresh(){
         if (is_refresh) 
             return;
+        is_refresh = true;
         StartCoroutine(Init());
     }
     /// <summary>
@@ -218,8 +219,9 @@ public class TreeManager : MonoBehaviour
     void Update()
     {
         clock += Time.deltaTime;
-        // The area check runs every checkGap seconds instead of every frame.
-        if (clock > checkGap)
+        // The area check runs every checkGap seconds instead of every frame, and waits while a
+        // refresh has the area dictionaries cleared.
+        if (clock > checkGap && !is_refresh)
         {
             CalcPlayerArea();
 

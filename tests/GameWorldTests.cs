@@ -6,9 +6,9 @@ using Xunit;
 
 namespace Tests
 {
-    // The world's jobs: loot on the ground (17), moving about it (23) and a horror night's radiation
-    // (12). The player starts at (0, 21, 0) facing +z on ground whose top is y 20; a pond lies west,
-    // a ladder east and a radiation area south (stubs/Player/GameWorld.cs).
+    // The world's jobs: loot on the ground and the world refresh (17), moving about it (23) and a
+    // horror night's radiation (12). The player starts at (0, 21, 0) facing +z on ground whose top
+    // is y 20; a pond lies west, a ladder east and a radiation area south (stubs/Player/GameWorld.cs).
     public class GameWorldTests
     {
         static readonly string[] Save = Host.SaveAs("walker");
@@ -46,6 +46,17 @@ namespace Tests
             Assert.Contains(bag.Unit, b => b.ID == "500101" && b.Number == 1);
             items = SceneItemDataSaveColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "sceneItemDataSave_4.dat")));
             Assert.DoesNotContain(items.Unit, i => i.Id == 500101 && i.Pos.Z == 7);
+        }
+
+        // The tester panel's world refresh pressed again a moment later rebuilds the tree and stone
+        // areas once: the second finds the first still building them.
+        [Fact]
+        public void AWorldRefreshPressedTwiceBuildsTheAreasOnce()
+        {
+            string[] refresh = { "click GUIForTest/TestBtn", "click GUIForTest/Props/Level1/OtherBtn", "click GUIForTest/Props/Level3/RefreshBtn" };
+            string output = Host.Run(Saves.Copy(), Host.Continue.Append("wait 10").Concat(refresh).Append("wait 0.1").Concat(refresh).Append("wait 8").Append("show").ToArray());
+            Assert.Contains("== scene PlayerInfo", output);
+            Assert.DoesNotContain("Exception", output);
         }
 
         [Fact]

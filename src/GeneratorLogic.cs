@@ -28,7 +28,9 @@ public class GeneratorLogic : MonoBehaviour
             }
         }
         // The first tick comes after 30 s and then one tick each second. From durability 100, the
-        // lights go off after about 130 s.
+        // lights go off after about 130 s. A tick already scheduled (a restored generator) is
+        // replaced, not doubled.
+        base.CancelInvoke("LiveTime");
         base.InvokeRepeating("LiveTime", 30f, 1f);
     }
 
@@ -69,6 +71,7 @@ public class GeneratorLogic : MonoBehaviour
         num = Mathf.Min(num, 100);
         this.sceneItemControl.sceneItem.Property.durability = num;
         this.isStart = true;
+        base.CancelInvoke("LiveTime");
         base.InvokeRepeating("LiveTime", 30f, 1f);
         Collider[] array = Physics.OverlapSphere(base.transform.position, 4f);
         foreach (Collider collider in array)

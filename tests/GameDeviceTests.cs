@@ -181,6 +181,21 @@ namespace Tests
                 saved.Select(d => d.SpecialID + " " + d.Pos + " " + d.Data).OrderBy(x => x));
         }
 
+        // A generator saved running wears one durability a second from 30 s after it is back (about
+        // 3 s into the load's wait): with 20 left it still runs 44 s after, and has stopped at 56 s.
+        [Fact]
+        public void ARestoredGeneratorWearsOnePointASecond()
+        {
+            foreach ((int wait, string running) in new[] { (38, "1"), (50, "0") })
+            {
+                SpecialData generator = Device("500501_0001", Saves.Point(24, 20, 24), "1");
+                generator.Dur = 20;
+                string save = Game(Saves.Point(20, 21, 17), new (string, int)[0], null, generator);
+                Run(save, new[] { "wait " + wait }.Concat(Host.MenuSave).ToArray());
+                Assert.Equal(running, Assert.Single(DevicesOf(save)).Data);
+            }
+        }
+
         // A used Flint is gone: a second campfire in reach cannot be lit with it.
         [Fact]
         public void UsedFlintCannotLightASecondCampfire()

@@ -457,12 +457,12 @@ public class SceneItemInit : MonoBehaviour
                 carlists.Add(p);
         }
 
-        // For example, with AllCount_Car=10 and 4 intact cars, add_car is 0 to 5. The loop starts
-        // at 4, so it adds at most one car, and none if add_car is 4 or less. If the car count
-        // reaches or passes AllCount_Car, Range(0, n≤0) returns 0 and no cars are added.
+        // For example, with AllCount_Car=10 and 4 intact cars, add_car is 0 to 5 and that many cars
+        // are added. If the car count reaches or passes AllCount_Car, Range(0, n≤0) returns 0 and
+        // no cars are added.
         int add_car = UnityEngine.Random.Range(0, this.AllCount_Car - carlists.Count);
 
-        for (int i = carlists.Count; i < add_car; i++)
+        for (int i = 0; i < add_car; i++)
         {
             int count_position = this.carEditList.Count;
             // This picks a random car spawner, so two cars can land on the same spawner. If

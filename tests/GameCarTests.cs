@@ -161,6 +161,25 @@ namespace Tests
             Assert.DoesNotContain("ActionCar", output.Split("== scene PlayerInfo").Last());
         }
 
+        // A world refresh (the tester panel's) tops the intact cars up toward ten: it adds 0 to 9 less
+        // their number (the ones it adds count next time). With five saved a refresh adds none one
+        // time in five, so eight refreshes add some.
+        [Fact]
+        public void AWorldRefreshAddsCarsToTheSavedOnes()
+        {
+            string save = Game(null, "0,80,100", 100);
+            SpecialDataColl special = new SpecialDataColl();
+            for (int i = 1; i <= 5; i++)
+            {
+                special.Unit.Add(new SpecialData { SpecialID = "600101_000" + i, Pos = Saves.Point(i * 10 - 80, 20, 60), Rot = Saves.Point(0, 0, 0), Dur = 100, Data = "0,80,100" });
+            }
+            File.WriteAllBytes(Path.Combine(save, "specialData_1.dat"), special.ToByteArray());
+            string[] refresh = { "click GUIForTest/TestBtn", "click GUIForTest/Props/Level1/OtherBtn", "click GUIForTest/Props/Level3/RefreshBtn", "wait 6" };
+            Run(save, Enumerable.Repeat(refresh, 8).SelectMany(c => c).ToArray());
+            SpecialDataColl cars = SpecialDataColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "specialData_1.dat")));
+            Assert.True(cars.Unit.Count(d => d.SpecialID.StartsWith("6")) > 5, cars.ToString());
+        }
+
         // A crash that takes the last durability wrecks the car: the player is put out, and the
         // burning car is gone 30 s later.
         [Fact]

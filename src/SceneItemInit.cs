@@ -368,14 +368,14 @@ public class SceneItemInit : MonoBehaviour
                 float probability_type = data.typeProbability;
                 float probability_area = data.areaProbability;
                 // Random.Range with int arguments leaves out the upper bound, so the roll is 0.00
-                // to 0.99 in steps of 0.01. A probability of 1 always passes, and a probability of
-                // 0 passes only on a roll of exactly 0.
+                // to 0.99 in steps of 0.01 and passes when it is below the probability. A
+                // probability of 1 always passes, and a probability of 0 never does.
                 float _probability_0 = UnityEngine.Random.Range(0, 100) / 100f;
                 float _probability_1 = UnityEngine.Random.Range(0, 100) / 100f;
 
-                if (probability_type < _probability_0)
+                if (probability_type <= _probability_0)
                     continue;
-                if (probability_area < _probability_1)
+                if (probability_area <= _probability_1)
                     continue;
 
                 // The integer Range leaves out numberMax, so numberMin=1 and numberMax=3 gives 1
@@ -420,9 +420,9 @@ public class SceneItemInit : MonoBehaviour
                 float _probability_0 = UnityEngine.Random.Range(0, 100) / 100f;
                 float _probability_1 = UnityEngine.Random.Range(0, 100) / 100f;
 
-                if (probability_type < _probability_0)
+                if (probability_type <= _probability_0)
                     continue;
-                if (probability_area < _probability_1)
+                if (probability_area <= _probability_1)
                     continue;
 
                 int number_init = UnityEngine.Random.Range(data.numberMin, data.numberMax);

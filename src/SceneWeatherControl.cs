@@ -492,10 +492,9 @@ public class SceneWeatherControl : MonoBehaviour {
 			cam.farClipPlane = Mathf.Lerp(cam.farClipPlane, farClipPlane_Temp, 0.6f * Time.deltaTime);
 		if (Current_Day % horror_Circle == 0 && Current_Day != 0 && horrorTime != 0)
 		{
-			// The window is one frame wide, from horrorTime to horrorTime plus deltaTime, so the
-			// warning fires once. A frame that jumps past the window, or a load with time already
-			// past it, skips it.
-			if (Current_Time > horrorTime && Current_Time <= horrorTime + Time.deltaTime)
+			// The window is one frame wide, from horrorTime to horrorTime plus this frame's clock
+			// step, so the warning fires once. A load with time already past it skips it.
+			if (Current_Time > horrorTime && Current_Time <= horrorTime + 0.02f * SPEED * Time.deltaTime)
 			{
 				UIGameDirector.mInstance.ActiveTipInGame(LanguageSeting.GetString(20102));
 				cam.transform.GetComponent<NoiseAndGrain>().enabled = true;

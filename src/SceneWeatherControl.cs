@@ -319,8 +319,8 @@ public class SceneWeatherControl : MonoBehaviour {
 		{
 			if (!mCharacterMotor.UnderWater && !isHorrorTime)
 				cam.clearFlags = CameraClearFlags.Skybox;
-			// Only steps 3 and 4 use a skybox. Step 5 also has Sky_1719 set, so it keeps whichever
-			// skybox material was last assigned.
+			// Only steps 3 and 4 assign a skybox. Step 5 also has Sky_1719 set, so it keeps whichever
+			// skybox material was last assigned, and its shadow is set here.
 			if (step == 3)
 			{
 				RenderSettings.skybox = skyMaterial_0710;
@@ -331,6 +331,8 @@ public class SceneWeatherControl : MonoBehaviour {
 				RenderSettings.skybox = skyMaterial_1017;
 				light.shadowStrength = 0.8f * RainIntensity;
 			}
+			else if (step == 5)
+				light.shadowStrength = 0.5f * RainIntensity;
 		}
 		else
 		{
@@ -366,16 +368,14 @@ public class SceneWeatherControl : MonoBehaviour {
 		Current_Time += 0.02f * SPEED*Time.deltaTime;
 		if (Current_Time >= 24)
 		{
-			// The wrap resets to exactly 0 and drops any overshoot. The range checks below are
-			// half-open, so a time of exactly 0 or 1 matches no branch and keeps the previous step
-			// until it passes 1.
+			// The wrap resets to exactly 0 and drops any overshoot.
 			Current_Time = 0;
 			Current_Day++;
 		}
-		// Step 0 covers 23..24 only. From 0 to 1 nothing changes, so the 23..01 look carries on
-		// through midnight. Night starts here: isDay flips once, weather and cold_night are
-		// rolled, and hostile spawning begins.
-		if (Current_Time > 23 && Current_Time <= 24)
+		// Step 0 covers 23..01, through midnight, so a game loaded between 0 and 1 gets its look
+		// too. Night starts here: isDay flips once, weather and cold_night are rolled, and hostile
+		// spawning begins.
+		if (Current_Time > 23 || Current_Time <= 1)
 		{
 			if (isDay)
 			{
@@ -586,8 +586,7 @@ public class SceneWeatherControl : MonoBehaviour {
 		}
 		else
 			cam.clearFlags = CameraClearFlags.Color;
-		// curStep must already be 0..6 here. At -1, before the first Update has picked a step,
-		// this index would throw.
+		// curStep is 0..6 here: every hour falls in a step, and Update picks it before this runs.
 		FogIntensity_Temp = FogIntensity[curStep];
 		isHorrorTime = false;
 		// The counter is reset here so the next horror night starts with the full 240 seconds.

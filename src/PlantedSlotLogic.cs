@@ -23,8 +23,8 @@ public class PlantedSlotLogic : MonoBehaviour
     {
         for (int i = 0; i < this.seedType.Length; i++)
         {
-            // The seed goes into the first slot whose seedType is 0 and is parented to that slot.
-            // If no entry is 0, nothing is planted.
+            // The seed goes into the first slot whose seedType is 0 and is parented to that slot,
+            // which then holds the seed's id. If no entry is 0, nothing is planted.
             if (this.seedType[i] == 0)
             {
                 SceneItem sceneItem = new SeedItem(seedId);
@@ -36,6 +36,7 @@ public class PlantedSlotLogic : MonoBehaviour
                     component.SetSceneItemProperty(sceneItem.Id, sceneItem.Type, seedProperty, 1);
                     gameObject.AddComponent<SeedLogic>();
                     gameObject.transform.parent = this.Positions[i];
+                    this.seedType[i] = seedId;
                 }
                 break;
             }

@@ -13,9 +13,10 @@ public abstract class SceneObserver
     }
 
     /// <summary>
-    /// A plain method, not a Unity callback, since this class is not a MonoBehaviour.
+    /// A plain method, not a Unity callback, since this class is not a MonoBehaviour. Virtual, so
+    /// that a kind of observer reacts in its own override when called through this base.
     /// </summary>
-    public void Update()
+    public virtual void Update()
     {
     }
 }

@@ -122,6 +122,8 @@ public class SceneItemControl : MonoBehaviour {
 		default:
 			break;
 		}
+		// A drop or throw carries its count, which pickup gives to the bag.
+		sceneItem.Property.num = s.num;
 	}
 
 	/// <summary>

@@ -101,7 +101,8 @@ namespace Tests
             Assert.Equal(3, BagOf(save)[0].Number);
         }
 
-        // One can thrown from the bag lands in front of the player, and its icon picks it up again.
+        // One can thrown from a stack of four lands in front of the player, and its icon picks that
+        // one up again: the bag holds four, not the stack and three.
         [Fact]
         public void AThrownCanIsPickedUpByItsIcon()
         {
@@ -182,7 +183,7 @@ namespace Tests
         }
 
         // A hiking backpack gives 15 slots; taken off, the bag is 10 again and the rest is dropped,
-        // also from a bag holding fewer items than 10.
+        // also from a bag holding fewer items than 10; a dropped stack is picked up whole.
         [Fact]
         public void TakingOffABackpackShrinksTheBagAndDropsTheSurplus()
         {
@@ -196,9 +197,9 @@ namespace Tests
             BagItem beans = Item("200101", "Canned Beans", "Food", 2, 80);
             beans.Index = 12;
             string few = Play(new[] { Item("900101", "Cloth", "Staff", 1), beans }, new[] { Worn(4, "400120", "Hiking Backpack") },
-                OpenBag, takeOff, Use, "wait 0.1", OpenBag, "wait 2", "show");
+                OpenBag, takeOff, Use, "wait 0.1", OpenBag, "wait 2", "show", "mouse 568 219 down", "wait 0.1", "mouse 568 219 up", "wait 0.5");
             Assert.Contains("pickupIcon", Output(few));
-            Assert.Equal("Cloth 1 Hiking Backpack 1", Names(BagOf(few)));
+            Assert.Equal("Cloth 1 Hiking Backpack 1 Canned Beans 2", Names(BagOf(few)));
         }
 
         // Moving an item down the quick bar leaves the other slots in place: a stack used up then

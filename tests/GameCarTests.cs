@@ -174,7 +174,7 @@ namespace Tests
                 special.Unit.Add(new SpecialData { SpecialID = "600101_000" + i, Pos = Saves.Point(i * 10 - 80, 20, 60), Rot = Saves.Point(0, 0, 0), Dur = 100, Data = "0,80,100" });
             }
             File.WriteAllBytes(Path.Combine(save, "specialData_1.dat"), special.ToByteArray());
-            string[] refresh = { "click GUIForTest/TestBtn", "click GUIForTest/Props/Level1/OtherBtn", "click GUIForTest/Props/Level3/RefreshBtn", "wait 6" };
+            string[] refresh = Host.Refresh.Append("wait 6").ToArray();
             Run(save, Enumerable.Repeat(refresh, 8).SelectMany(c => c).ToArray());
             SpecialDataColl cars = SpecialDataColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "specialData_1.dat")));
             Assert.True(cars.Unit.Count(d => d.SpecialID.StartsWith("6")) > 5, cars.ToString());

@@ -169,8 +169,7 @@ namespace Tests
                 Device("500608_0005", Saves.Point(12, 20, 30), ""), Device("500602_0006", Saves.Point(16, 20, 30), "1"),
             };
             string save = Game(Saves.Point(20, 21, 17), new (string, int)[0], null, devices);
-            string output = Run(save, new[] { "wait 5", "click GUIForTest/TestBtn", "click GUIForTest/Props/Level1/OtherBtn",
-                "click GUIForTest/Props/Level3/RefreshBtn", "wait 6" }.Concat(Host.MenuSave).ToArray());
+            string output = Run(save, new[] { "wait 5" }.Concat(Host.Refresh).Append("wait 6").Concat(Host.MenuSave).ToArray());
             Assert.DoesNotContain("Exception", output);
             SceneItemDataSaveColl loot = SceneItemDataSaveColl.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(save, "sceneItemDataSave_1.dat")));
             Assert.NotEmpty(loot.Unit);

@@ -53,8 +53,7 @@ namespace Tests
         [Fact]
         public void AWorldRefreshPressedTwiceBuildsTheAreasOnce()
         {
-            string[] refresh = { "click GUIForTest/TestBtn", "click GUIForTest/Props/Level1/OtherBtn", "click GUIForTest/Props/Level3/RefreshBtn" };
-            string output = Host.Run(Saves.Copy(), Host.Continue.Append("wait 10").Concat(refresh).Append("wait 0.1").Concat(refresh).Append("wait 8").Append("show").ToArray());
+            string output = Host.Run(Saves.Copy(), Host.Continue.Append("wait 10").Concat(Host.Refresh).Append("wait 0.1").Concat(Host.Refresh).Append("wait 8").Append("show").ToArray());
             Assert.Contains("== scene PlayerInfo", output);
             Assert.DoesNotContain("Exception", output);
         }

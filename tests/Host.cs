@@ -11,6 +11,9 @@ namespace Tests
         public static readonly string[] NewGame = { "wait 1", "send UIStartDirector OnNewGameBtnPressed",
             "click Canvas-store/StartBtn", "click Canvas-store/NoSelectTip/YesBtn", "wait 19" };
 
+        // The tester panel's world refresh (GUIForTest); the caller waits for it.
+        public static readonly string[] Refresh = { "click GUIForTest/TestBtn", "click GUIForTest/Props/Level1/OtherBtn", "click GUIForTest/Props/Level3/RefreshBtn" };
+
         // The menu save of a continued game.
         public static readonly string[] MenuSave = { "click Canvas/Canvas-main/MenuBtn", "click Canvas/Canvas-menu/Menu/SaveBtn", "wait 6" };
 

@@ -839,13 +839,14 @@ public class UIBagDirector : MonoBehaviour {
     public void BagToShortCut(GameObject obj, int index_empty) //经过编辑水平 bag--shortcut
     {
         ProtoData.BagItem _data = obj.GetComponent<BagItemPrefab>().curdata_bagitem;
-        // An item already on a later quick-bar slot is moved down. The old slot is cleared and
-        // gets an empty cell.
-        if (_data.ShortCut > index_empty && _data.ShortCut < 6)
+        // An item already on another quick-bar slot is moved. The old slot is cleared and gets
+        // an empty cell at once, so GetChild(index_empty) below finds the right cell.
+        if (_data.ShortCut != index_empty && _data.ShortCut < 6)
         {
             curShortCutArray[_data.ShortCut] = null; //清除
+            curShortCutMapArray[_data.ShortCut] = 0;
             GameObject obj_old = shortCutGrid.transform.GetChild(_data.ShortCut).gameObject;
-            Destroy(obj_old);
+            DestroyImmediate(obj_old);
             obj_target = Instantiate(bagItemPrefab_empty);
             InitChildForGrid(obj_target, shortCutGrid, BagItemPrefabType.shortCut, null, _data.ShortCut);
         }

@@ -153,8 +153,8 @@ public class CarBaseLogic : MonoBehaviour
                                         if (PlayerInfo.mInstance.tmp != null && PlayerInfo.mInstance.tmp.Name == "Gas")
                                         {
                                             isTouched = true;
-                                            GameObject g = Instantiate(Resources.Load("Prefabs/ItemPrefab/PropLoadingBar")) as GameObject;
-                                            g.GetComponent<PropLoadingBar>().speed = 4;
+                                            GameObject loadingBar = Instantiate(Resources.Load("Prefabs/ItemPrefab/PropLoadingBar")) as GameObject;
+                                            loadingBar.GetComponent<PropLoadingBar>().speed = 4;
 
                                             Invoke("CarAddOil", 4);
                                             PlayerInfo.mInstance.AttackFPSUseView();
@@ -172,8 +172,8 @@ public class CarBaseLogic : MonoBehaviour
                                         if (PlayerInfo.mInstance.tmp != null && PlayerInfo.mInstance.tmp.Name == "Jack")
                                         {
                                             isTouched = true;
-                                            GameObject g = Instantiate(Resources.Load("Prefabs/ItemPrefab/PropLoadingBar")) as GameObject;
-                                            g.GetComponent<PropLoadingBar>().speed = 4;
+                                            GameObject loadingBar = Instantiate(Resources.Load("Prefabs/ItemPrefab/PropLoadingBar")) as GameObject;
+                                            loadingBar.GetComponent<PropLoadingBar>().speed = 4;
 
                                             Invoke("CarRepair", 4);
                                             PlayerInfo.mInstance.AttackFPSUseView();
@@ -661,11 +661,11 @@ public class CarBaseLogic : MonoBehaviour
         {
             CancelInvoke("CarExplosion");
 
-            GameObject final = gameObject.GetComponentInChildren<ParticleSystem>().gameObject;
+            GameObject fire = gameObject.GetComponentInChildren<ParticleSystem>().gameObject;
         
-            if (final != null)
+            if (fire != null)
             {
-                DestroyImmediate(final);
+                DestroyImmediate(fire);
             }
         }
         transform.localEulerAngles = new Vector3(0,transform.localEulerAngles.y,0);
@@ -764,11 +764,11 @@ public class CarBaseLogic : MonoBehaviour
             return;
         }
         Vector3 pos = new Vector3(transform.position.x, transform.position.y + 0.5f, transform.position.z);
-        Vector2 temp = cam.WorldToScreenPoint(pos);
+        Vector2 screenPos = cam.WorldToScreenPoint(pos);
         // GUI space has y pointing down, so the screen y from WorldToScreenPoint is flipped.
-        temp = new Vector2(temp.x, Screen.height - temp.y);
+        screenPos = new Vector2(screenPos.x, Screen.height - screenPos.y);
 
-        GUI.DrawTexture(new Rect(temp.x - Screen.width * 0.03f, temp.y - Screen.width * 0.06f, Screen.width * 0.06f, Screen.width * 0.06f), carTriggerStateIcon);
+        GUI.DrawTexture(new Rect(screenPos.x - Screen.width * 0.03f, screenPos.y - Screen.width * 0.06f, Screen.width * 0.06f, Screen.width * 0.06f), carTriggerStateIcon);
 
 
     }

@@ -109,13 +109,13 @@ public class CarSaveDataControl : MonoBehaviour
         while (true)
         {
             int rand = Random.Range(0, 9999);
-            int temp = rand;
-            int size = 1;
-            while ((temp = temp / 10) != 0)
+            int rest = rand;
+            int digits = 1;
+            while ((rest = rest / 10) != 0)
             {
-                size++;
+                digits++;
             }
-            for (int i = 0; i < 4 - size; i++)
+            for (int i = 0; i < 4 - digits; i++)
             {
                 surfix += "0";
             }

@@ -8,41 +8,41 @@ public class ChainsawGoAttack : MonoBehaviour
 
     private void Update()
     {
-        if (this.isCrawling)
+        if (this.isMoving)
         {
             // Each frame closes 3·deltaTime of the remaining gap, so the motion eases in and stops
             // within 0.01 units.
-            base.transform.localPosition = Vector3.Lerp(base.transform.localPosition, this.crawldownPosition, 3f * Time.deltaTime);
-            if (Vector3.Distance(base.transform.localPosition, this.crawldownPosition) < 0.01f)
+            base.transform.localPosition = Vector3.Lerp(base.transform.localPosition, this.targetPosition, 3f * Time.deltaTime);
+            if (Vector3.Distance(base.transform.localPosition, this.targetPosition) < 0.01f)
             {
-                this.isCrawling = false;
+                this.isMoving = false;
             }
         }
     }
 
     public void ChainGo()
     {
-        this.isCrawling = true;
+        this.isMoving = true;
         // When the weapon is not firing, movement resumes toward the previous target.
         if (this.chainsawWeapon.isfire)
         {
-            this.crawldownPosition = this.end.localPosition;
+            this.targetPosition = this.end.localPosition;
         }
     }
 
     public void ChainBack()
     {
-        this.isCrawling = true;
-        this.crawldownPosition = this.start.localPosition;
+        this.isMoving = true;
+        this.targetPosition = this.start.localPosition;
     }
 
-    private bool isCrawling;
+    private bool isMoving;
 
     public Transform start;
 
     public Transform end;
 
-    private Vector3 crawldownPosition;
+    private Vector3 targetPosition;
 
     public Weapon chainsawWeapon;
 }

@@ -78,7 +78,7 @@ public class DeBuffControl : MonoBehaviour {
 				cur_debuffList.Add(DebuffType.Bleed);
 				UIGameDirector.mInstance.Add_oneDebuff(DebuffType.Bleed);
 		}
-		bleedTime = PlayerPrefs.GetFloat("bleedTime_"+curInd, 100f);
+		bleedTime = PlayerPrefs.GetFloat("bleedTime_"+curInd, bleedTime_max);
 		
 		if(PlayerPrefs.GetInt("fractureHurt_"+curInd, 0) == 0){
 				fractureHurt = false;
@@ -87,7 +87,7 @@ public class DeBuffControl : MonoBehaviour {
 				cur_debuffList.Add(DebuffType.Fracture);
 				UIGameDirector.mInstance.Add_oneDebuff(DebuffType.Fracture);
 		}
-		fractureTime = PlayerPrefs.GetFloat("fractureTime_"+curInd, 100f);
+		fractureTime = PlayerPrefs.GetFloat("fractureTime_"+curInd, fractureTime_max);
 		
 		if(PlayerPrefs.GetInt("diseaseHurt_"+curInd, 0) == 0){
 				diseaseHurt = false;
@@ -97,7 +97,7 @@ public class DeBuffControl : MonoBehaviour {
 				cur_debuffList.Add(DebuffType.Disease);
 				UIGameDirector.mInstance.Add_oneDebuff(DebuffType.Disease);
 		}
-		diseaseTime = PlayerPrefs.GetFloat("diseaseTime_"+curInd, 100f);
+		diseaseTime = PlayerPrefs.GetFloat("diseaseTime_"+curInd, diseaseTime_max);
 		coldTime = PlayerPrefs.GetFloat("coldTime_"+curInd, 100f);
 		
 		if(PlayerPrefs.GetInt("breathHurt_"+curInd, 0) == 0){
@@ -118,7 +118,7 @@ public class DeBuffControl : MonoBehaviour {
 		  cur_debuffList.Add(DebuffType.Breath);
 		  UIGameDirector.mInstance.Add_oneDebuff(DebuffType.Breath);
 		}
-		breathTime = PlayerPrefs.GetFloat("breathTime_"+curInd, 100f);
+		breathTime = PlayerPrefs.GetFloat("breathTime_"+curInd, breathTime_max);
 	}
 	
 	public void Save(){
@@ -164,8 +164,7 @@ public class DeBuffControl : MonoBehaviour {
 		PlayerPrefs.SetFloat("breathTime_"+curInd, breathTime);
 
 		// Cold flags are not stored. Update rebuilds them from coldTime and the weather.
-		bool b = mCharacterMotor.UnderWater;
-		PlayerPrefs.SetInt("UnderWater_"+curInd, b?1:0);
+		PlayerPrefs.SetInt("UnderWater_"+curInd, mCharacterMotor.UnderWater?1:0);
 	}
 	
 	
@@ -335,7 +334,7 @@ public class DeBuffControl : MonoBehaviour {
 	public void BleedDamageRemove(){
 		CancelInvoke("BleedHurt");
 		bleedHurt = false;
-		bleedTime = 100f;
+		bleedTime = bleedTime_max;
 		
 		// The index is read before removal so the UI drops the slot at the same position.
 		// FindIndex gives -1 when the type is absent.
@@ -346,7 +345,7 @@ public class DeBuffControl : MonoBehaviour {
 	
 	public void FractureDamageRemove(){
 		fractureHurt = false;
-		fractureTime = 100f;
+		fractureTime = fractureTime_max;
 		
 		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType obj) {return obj == DebuffType.Fracture;});
 		cur_debuffList.Remove(DebuffType.Fracture);
@@ -356,7 +355,7 @@ public class DeBuffControl : MonoBehaviour {
 	public void DiseaseDamageRemove(){
 		CancelInvoke("DiseaseHurt");
 		diseaseHurt = false;
-		diseaseTime = 100f;
+		diseaseTime = diseaseTime_max;
 		cur_foodDiseaseAccrueValue = 0;
 		
 		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType obj) {return obj == DebuffType.Disease;});
@@ -376,7 +375,7 @@ public class DeBuffControl : MonoBehaviour {
 		breathDebuff=false;
 		CancelInvoke("BreathHurt");
 		breathHurt=false;
-		breathTime = 100f;
+		breathTime = breathTime_max;
 		
 		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType obj) {return obj == DebuffType.Breath;});
 		cur_debuffList.Remove(DebuffType.Breath);

@@ -226,27 +226,27 @@ public class Health : MonoBehaviour
                 if(OtherDropList != null && OtherDropList.Count > 0)
                 {
                     int dropID = OtherDropList[UnityEngine.Random.Range(0, OtherDropList.Count)];
-                    SceneItemType st = SceneItemType.other;
+                    SceneItemType itemType = SceneItemType.other;
                     // The category comes from the ID range, with exclusive bounds. IDs outside
                     // these ranges, such as exactly 400000 or anything from 600000 to 900000, stay
                     // SceneItemType.other.
                     if(dropID>300000 && dropID < 400000)
                     {
-                        st = SceneItemType.weapon;
+                        itemType = SceneItemType.weapon;
                     }
                     else if(dropID > 400000 && dropID < 500000)
                     {
-                        st = SceneItemType.armor;
+                        itemType = SceneItemType.armor;
                     }
                     else if (dropID > 500000 && dropID < 600000)
                     {
-                        st = SceneItemType.tool;
+                        itemType = SceneItemType.tool;
                     }
                     else if(dropID > 900000)
                     {
-                        st = SceneItemType.staff;
+                        itemType = SceneItemType.staff;
                     }
-                    SceneItemDropOut.mInstance.ItemDrop(dropID, st, 1, new BagItem(), transform.position);
+                    SceneItemDropOut.mInstance.ItemDrop(dropID, itemType, 1, new BagItem(), transform.position);
                 }
             }
         }

@@ -195,14 +195,14 @@ public class PlayerInfo : MonoBehaviour
         }
         else
         {
-            TPlayer _temp = GameDataKit.GetPlayer();
+            TPlayer savedPlayer = GameDataKit.GetPlayer();
 
             //基础属性值
-            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.hp = _temp.Health;
-            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.hunger = _temp.Hunger;
-            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.drink = _temp.Thirst;
-            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.immunity = _temp.Immunity;
-            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.vit = _temp.Manual;
+            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.hp = savedPlayer.Health;
+            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.hunger = savedPlayer.Hunger;
+            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.drink = savedPlayer.Thirst;
+            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.immunity = savedPlayer.Immunity;
+            AttributesManager.mInstance.roleAttributes.calcer.baseAttributes.vit = savedPlayer.Manual;
         }
     }
     #endregion
@@ -291,8 +291,7 @@ public class PlayerInfo : MonoBehaviour
         {
             m_characterGlobleInfo.cur_carObj.GetComponent<CarBaseLogic>().EndDrive();
         }
-        DeBuffControl temp = GetComponent<DeBuffControl>();
-        temp.AllRemoveDebuff();
+        GetComponent<DeBuffControl>().AllRemoveDebuff();
         GetComponentInChildren<Weapon>().isfire = false;
         GetComponent<Reminder>().CancelReminder();
         UIDieDirector.mInstance.PlayerDie();
@@ -391,11 +390,11 @@ public class PlayerInfo : MonoBehaviour
             quaternion.eulerAngles += weaponsView.RotationOffset;
             // The prefab path is built from the item name, so every equippable item needs a prefab
             // with that exact name, plus WeaponsAnimation and Weapon components.
-            GameObject obj = GameObject.Instantiate(Resources.Load("Prefabs/PlayerWeapons/" + data.Name), Vector3.zero, Quaternion.identity) as GameObject;
-            obj.transform.parent = weaponsView.gameObject.transform;
-            obj.transform.localPosition = obj.GetComponent<WeaponsAnimation>().myVector;
-            obj.transform.localEulerAngles = obj.GetComponent<WeaponsAnimation>().myrotation;
-            obj.GetComponent<Weapon>().currentAmmo = tmp.Clip;
+            GameObject weaponObj = GameObject.Instantiate(Resources.Load("Prefabs/PlayerWeapons/" + data.Name), Vector3.zero, Quaternion.identity) as GameObject;
+            weaponObj.transform.parent = weaponsView.gameObject.transform;
+            weaponObj.transform.localPosition = weaponObj.GetComponent<WeaponsAnimation>().myVector;
+            weaponObj.transform.localEulerAngles = weaponObj.GetComponent<WeaponsAnimation>().myrotation;
+            weaponObj.GetComponent<Weapon>().currentAmmo = tmp.Clip;
         }
         //卸下武器使用手部
         else
@@ -409,10 +408,10 @@ public class PlayerInfo : MonoBehaviour
         UIBagDirector.mInstance.DestroyFormHangHeld(tmp);
         tmp = null;
 
-        Weapon[] weapon = weaponsView.GetComponentsInChildren<Weapon>();
-        foreach (Weapon obj in weapon)
+        Weapon[] weapons = weaponsView.GetComponentsInChildren<Weapon>();
+        foreach (Weapon weapon in weapons)
         {
-            GameObject.Destroy(obj.gameObject);
+            GameObject.Destroy(weapon.gameObject);
         }
         Quaternion quaternion = axe.rotation;
         quaternion.eulerAngles += weaponsView.RotationOffset;
@@ -420,10 +419,10 @@ public class PlayerInfo : MonoBehaviour
         // the crawl hand state alone.
         if (useCount % 2 == 0)
         {
-            GameObject obj = GameObject.Instantiate(Resources.Load("Prefabs/PlayerWeapons/Hand"), Vector3.zero, Quaternion.identity) as GameObject;
-            obj.transform.parent = weaponsView.gameObject.transform;
-            obj.transform.localPosition = obj.GetComponent<WeaponsAnimation>().myVector;
-            obj.transform.localEulerAngles = obj.GetComponent<WeaponsAnimation>().myrotation;
+            GameObject weaponObj = GameObject.Instantiate(Resources.Load("Prefabs/PlayerWeapons/Hand"), Vector3.zero, Quaternion.identity) as GameObject;
+            weaponObj.transform.parent = weaponsView.gameObject.transform;
+            weaponObj.transform.localPosition = weaponObj.GetComponent<WeaponsAnimation>().myVector;
+            weaponObj.transform.localEulerAngles = weaponObj.GetComponent<WeaponsAnimation>().myrotation;
         }
     }
 
@@ -486,10 +485,10 @@ public class PlayerInfo : MonoBehaviour
 
         Quaternion quaternion = axe.rotation;
         quaternion.eulerAngles += weaponsView.RotationOffset;
-        GameObject obj = GameObject.Instantiate(Resources.Load("Prefabs/PlayerWeapons/Hand_crawl"), Vector3.zero, Quaternion.identity) as GameObject;
-        obj.transform.parent = weaponsView.gameObject.transform;
-        obj.transform.localPosition = obj.GetComponent<WeaponsAnimation>().myVector;
-        obj.transform.localEulerAngles = obj.GetComponent<WeaponsAnimation>().myrotation;
+        GameObject weaponObj = GameObject.Instantiate(Resources.Load("Prefabs/PlayerWeapons/Hand_crawl"), Vector3.zero, Quaternion.identity) as GameObject;
+        weaponObj.transform.parent = weaponsView.gameObject.transform;
+        weaponObj.transform.localPosition = weaponObj.GetComponent<WeaponsAnimation>().myVector;
+        weaponObj.transform.localEulerAngles = weaponObj.GetComponent<WeaponsAnimation>().myrotation;
     }
     /// <summary>
     /// 进入回复区域脱装备方法

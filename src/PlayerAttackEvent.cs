@@ -28,7 +28,7 @@ public class PlayerAttackEvent : MonoBehaviour {
     {
         // Invoked by an animation event through its method name. GetComponentInParent searches
         // this object and then its parents, and a Weapon must exist there.
-        Weapon m_weaponScript = GetComponentInParent<Weapon>();     //找到挂载武器脚本
-        m_weaponScript.AttackEventAction();         //动画帧编辑器动画进行伤害
+        Weapon weapon = GetComponentInParent<Weapon>();     //找到挂载武器脚本
+        weapon.AttackEventAction();         //动画帧编辑器动画进行伤害
     }
 }

@@ -116,10 +116,8 @@ public class AttributesXmlReader :MonoBehaviour
 
 
 
-            RoleEquipment tempEquipment = new RoleEquipment(tempData.id, tempData.EquipmentType, tempData.BasicType, tempData.SpecialType, tempData.BasicValue, tempData.SpecialValue);
-
             // Add throws on a duplicate id, so every id in the table must be unique.
-            dic.Add(tempData.id, tempEquipment);
+            dic.Add(tempData.id, new RoleEquipment(tempData.id, tempData.EquipmentType, tempData.BasicType, tempData.SpecialType, tempData.BasicValue, tempData.SpecialValue));
 
         }
 

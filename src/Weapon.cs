@@ -163,17 +163,17 @@ public class Weapon : MonoBehaviour
         RaycastHit hit;
         if (Look(out hit))
         {
-            Collider c = hit.collider;
-            Health health = c.GetComponentInParent<Health>();
+            Collider target = hit.collider;
+            Health health = target.GetComponentInParent<Health>();
             if (health)
             {
                 int damage = data != null ? data.Damage : (int)AttributesManager.mInstance.GetBasicRoleAttributes().attack;
                 health.ChangeHealth(-damage, 1);
             }
-            else if (c.CompareTag("Tree"))
+            else if (target.CompareTag("Tree"))
             {
                 float wood = AttributesManager.mInstance.GetSpecialRoleAttributes().woodGather;
-                TreeLogic tree = c.GetComponentInParent<TreeLogic>();
+                TreeLogic tree = target.GetComponentInParent<TreeLogic>();
                 if (wood > 0 && tree)
                 {
                     tree.Damaged(wood);
@@ -183,10 +183,10 @@ public class Weapon : MonoBehaviour
                     TreeManager.mInstance.CutTree((int)wood);
                 }
             }
-            else if (c.CompareTag("Stone"))
+            else if (target.CompareTag("Stone"))
             {
                 float stone = AttributesManager.mInstance.GetSpecialRoleAttributes().stoneGather;
-                RockLogic rock = c.GetComponentInParent<RockLogic>();
+                RockLogic rock = target.GetComponentInParent<RockLogic>();
                 if (stone > 0 && rock)
                 {
                     rock.Damaged(stone);

@@ -35,9 +35,9 @@ public class PigAndSheepAI : MonoBehaviour
         to.y = 0;
         if (to.magnitude < 0.5f)
         {
-            Vector3 r = Random.insideUnitSphere * distance;
-            r.y = 0;
-            target = home + r;
+            Vector3 offset = Random.insideUnitSphere * distance;
+            offset.y = 0;
+            target = home + offset;
         }
         agent.speed = speed;
         agent.SetDestination(target);

@@ -54,9 +54,9 @@ public class WanderAI : MonoBehaviour
             case PatrolType.FourPiont:
                 return home + new Vector3(i / 2 % 2, 0, (i + 1) / 2 % 2) * distance;
             default:
-                Vector3 r = Random.insideUnitSphere * distance;
-                r.y = 0;
-                return home + r;
+                Vector3 offset = Random.insideUnitSphere * distance;
+                offset.y = 0;
+                return home + offset;
         }
     }
 }

@@ -2,8 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Flashes a stat icon while its stat is in the warning state. hp warns on STATE.SLIGHT and the
-/// others on ATTRIBUTE_STATE.LOW.
+/// Flashes a stat icon while its stat is in the warning state, PlayerAttributeStatus.low.
 /// </summary>
 public class UIPropertyFade : MonoBehaviour {
 

@@ -338,7 +338,7 @@ public class DeBuffControl : MonoBehaviour {
 		
 		// The index is read before removal so the UI drops the slot at the same position.
 		// FindIndex gives -1 when the type is absent.
-		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType obj) {return obj == DebuffType.Bleed;});
+		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType debuff) {return debuff == DebuffType.Bleed;});
 		cur_debuffList.Remove(DebuffType.Bleed);
 		UIGameDirector.mInstance.Remove_oneDebuff(debuffInd);
 	}
@@ -347,7 +347,7 @@ public class DeBuffControl : MonoBehaviour {
 		fractureHurt = false;
 		fractureTime = fractureTime_max;
 		
-		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType obj) {return obj == DebuffType.Fracture;});
+		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType debuff) {return debuff == DebuffType.Fracture;});
 		cur_debuffList.Remove(DebuffType.Fracture);
 		UIGameDirector.mInstance.Remove_oneDebuff(debuffInd);
 	}	
@@ -358,7 +358,7 @@ public class DeBuffControl : MonoBehaviour {
 		diseaseTime = diseaseTime_max;
 		cur_foodDiseaseAccrueValue = 0;
 		
-		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType obj) {return obj == DebuffType.Disease;});
+		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType debuff) {return debuff == DebuffType.Disease;});
 		cur_debuffList.Remove(DebuffType.Disease);
 		UIGameDirector.mInstance.Remove_oneDebuff(debuffInd);
 	}
@@ -366,7 +366,7 @@ public class DeBuffControl : MonoBehaviour {
 	public void ColdDebuffRemove(){
 		coldDebuffShow = false;
 		
-		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType obj) {return obj == DebuffType.Cold;});
+		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType debuff) {return debuff == DebuffType.Cold;});
 		cur_debuffList.Remove(DebuffType.Cold);
 		UIGameDirector.mInstance.Remove_oneDebuff(debuffInd);
 	}
@@ -377,7 +377,7 @@ public class DeBuffControl : MonoBehaviour {
 		breathHurt=false;
 		breathTime = breathTime_max;
 		
-		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType obj) {return obj == DebuffType.Breath;});
+		int debuffInd = cur_debuffList.FindIndex(delegate (DebuffType debuff) {return debuff == DebuffType.Breath;});
 		cur_debuffList.Remove(DebuffType.Breath);
 		UIGameDirector.mInstance.Remove_oneDebuff(debuffInd);
 	}

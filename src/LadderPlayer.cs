@@ -125,13 +125,13 @@ public class LadderPlayer : MonoBehaviour
     void RaycastCheck()
     {
         RaycastHit hit;
-        CharacterController c = GetComponent<CharacterController>();
+        CharacterController capsule = GetComponent<CharacterController>();
         // p1 is the bottom of the controller and p2 the top. With center y 1 and height 2, they
         // sit at y 0 and y 2.
-        Vector3 p1 = transform.position + c.center + Vector3.up * -c.height * 0.5F;
-        Vector3 p2 = p1 + Vector3.up * c.height;
+        Vector3 p1 = transform.position + capsule.center + Vector3.up * -capsule.height * 0.5F;
+        Vector3 p2 = p1 + Vector3.up * capsule.height;
         // Casts forward one radius. If nothing is in front, the player is detached.
-        if (Physics.CapsuleCast(p1, p2, c.radius, transform.forward, out hit, c.radius)  )
+        if (Physics.CapsuleCast(p1, p2, capsule.radius, transform.forward, out hit, capsule.radius)  )
         {
         }
         else

@@ -30,14 +30,14 @@ public class RockLogic : MonoBehaviour
     private void RockStaffDrop()
     {
         // The int upper bound is exclusive, so 1 to 3 of this staff item drop.
-        int num = UnityEngine.Random.Range(1, 4);
-        for (int i = 0; i < num; i++)
+        int count = UnityEngine.Random.Range(1, 4);
+        for (int i = 0; i < count; i++)
         {
             SceneItemThrowout.mInstance.ItemThrow(900302, SceneItemType.staff, 1, new BagItem());
         }
-        int num2 = UnityEngine.Random.Range(0, 3);
+        int roll = UnityEngine.Random.Range(0, 3);
         // Only 2 of {0, 1, 2} passes, a one-in-three chance for the tool.
-        if (num2 > 1)
+        if (roll > 1)
         {
             SceneItemThrowout.mInstance.ItemThrow(500606, SceneItemType.tool, 1, new BagItem());
         }

@@ -48,8 +48,8 @@ public class TreeLogic : MonoBehaviour
     void TreeStaffDrop()
     {
         // Random.Range with int bounds excludes the upper one, so 1 to 3 wood items drop.
-        int num = Random.Range(1, 4);
-        for (int i = 0; i < num; i++)
+        int count = Random.Range(1, 4);
+        for (int i = 0; i < count; i++)
         {
             SceneItemThrowout.mInstance.ItemThrow(900301, SceneItemType.staff, 1, new ProtoData.BagItem());
         }

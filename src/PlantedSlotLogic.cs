@@ -8,8 +8,8 @@ public class PlantedSlotLogic : MonoBehaviour
     {
         // Child order sets slot order. Positions[i] pairs with seedType[i], so PositionList needs
         // at least as many children as seedType has entries.
-        this.T = base.transform.Find("PositionList");
-        foreach (Transform item in this.T)
+        this.positionList = base.transform.Find("PositionList");
+        foreach (Transform item in this.positionList)
         {
             this.Positions.Add(item);
         }
@@ -29,13 +29,13 @@ public class PlantedSlotLogic : MonoBehaviour
             {
                 SceneItem sceneItem = new SeedItem(seedId);
                 SeedProperty seedProperty = (SeedProperty)sceneItem.GetProperty();
-                GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(Resources.Load("Prefabs/ItemPrefab/Seed/" + seedProperty.name) as GameObject, this.Positions[i].position, Quaternion.Euler(new Vector3(0f, UnityEngine.Random.Range(0f, 360f), 0f)));
-                if (gameObject != null)
+                GameObject seed = UnityEngine.Object.Instantiate<GameObject>(Resources.Load("Prefabs/ItemPrefab/Seed/" + seedProperty.name) as GameObject, this.Positions[i].position, Quaternion.Euler(new Vector3(0f, UnityEngine.Random.Range(0f, 360f), 0f)));
+                if (seed != null)
                 {
-                    SceneItemControl component = gameObject.GetComponent<SceneItemControl>();
-                    component.SetSceneItemProperty(sceneItem.Id, sceneItem.Type, seedProperty, 1);
-                    gameObject.AddComponent<SeedLogic>();
-                    gameObject.transform.parent = this.Positions[i];
+                    SceneItemControl sceneItemControl = seed.GetComponent<SceneItemControl>();
+                    sceneItemControl.SetSceneItemProperty(sceneItem.Id, sceneItem.Type, seedProperty, 1);
+                    seed.AddComponent<SeedLogic>();
+                    seed.transform.parent = this.Positions[i];
                     this.seedType[i] = seedId;
                 }
                 break;
@@ -47,7 +47,7 @@ public class PlantedSlotLogic : MonoBehaviour
     {
     }
 
-    private Transform T;
+    private Transform positionList;
 
     public int[] seedType = new int[0];
 

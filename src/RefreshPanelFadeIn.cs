@@ -6,7 +6,7 @@ public class RefreshPanelFadeIn : MonoBehaviour
 {
 	public static RefreshPanelFadeIn mInstance = null;
 	private Image mImage = null;
-	private float a = 0.0f;
+	private float alpha = 0.0f;
 	private float speed = 0.3f;
 
 	void Awake()
@@ -29,20 +29,20 @@ public class RefreshPanelFadeIn : MonoBehaviour
 	void Update()
 	{
         // Alpha rises 0.3 per second, so the image is fully opaque after about 3.3 seconds.
-        if (a <= 1)
-			a += speed * Time.deltaTime;
+        if (alpha <= 1)
+			alpha += speed * Time.deltaTime;
 
         // Each frame closes 0.5 × deltaTime of the remaining gap, darkening the tint toward black.
-        c = Mathf.Lerp(c, 0, Time.deltaTime * 0.5f);
+        tint = Mathf.Lerp(tint, 0, Time.deltaTime * 0.5f);
 
 
-		mImage.color = new Color(c, c, c, a);
+		mImage.color = new Color(tint, tint, tint, alpha);
 	}
 
 	private void OnEnable()
 	{
-        a = 0;
-        c = 1.0f;
+        alpha = 0;
+        tint = 1.0f;
 		T.text = "";
 
 		// Closes 7 seconds after enabling, 3 seconds after the message appears.
@@ -52,7 +52,7 @@ public class RefreshPanelFadeIn : MonoBehaviour
 	}
 
     public Text T;
-    float c = 1.0f;
+    float tint = 1.0f;
     private void ChangeText()
     {
         T.text = LanguageSeting.GetString(20122);

@@ -43,7 +43,7 @@ public class SceneItemIconShow : MonoBehaviour {
 			istrigger = false;
 		}
 		if(istrigger){
-			Vector2 screenPos = (Vector2)camera.WorldToScreenPoint (transform.position + new Vector3 (0, 0.5f, 0));
+			Vector2 screenPos = camera.WorldToScreenPoint (transform.position + new Vector3 (0, 0.5f, 0));
 				
 			if (Input.GetMouseButtonDown (0)) {
 				// The click box is 6% of screen width across and 12% tall, centred half a unit
@@ -71,12 +71,12 @@ public class SceneItemIconShow : MonoBehaviour {
 			return;
 		}
 		//物品名字绘制
-		Vector3 temp=new Vector3(transform.position.x,transform.position.y + 0.5f, transform.position.z);
-		Vector2 temp1=(Vector2)camera.WorldToScreenPoint(temp);
+		Vector3 iconPos=new Vector3(transform.position.x,transform.position.y + 0.5f, transform.position.z);
+		Vector2 screenPos=camera.WorldToScreenPoint(iconPos);
 		// GUI coordinates count y from the top, so the screen y is flipped. This draws a 6% by 6%
 		// square whose top edge sits 6% above the point.
-		temp1=new Vector2(temp1.x, Screen.height - temp1.y);
-		GUI.DrawTexture (new Rect(temp1.x - Screen.width * 0.03f, temp1.y - Screen.width * 0.06f, Screen.width * 0.06f, Screen.width * 0.06f),pickUpIcon);
+		screenPos=new Vector2(screenPos.x, Screen.height - screenPos.y);
+		GUI.DrawTexture (new Rect(screenPos.x - Screen.width * 0.03f, screenPos.y - Screen.width * 0.06f, Screen.width * 0.06f, Screen.width * 0.06f),pickUpIcon);
 
 	}
 }

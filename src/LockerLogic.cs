@@ -22,18 +22,18 @@ public class LockerLogic : MonoBehaviour
     {
         if (this.istrigger)
         {
-            Vector2 vector = this.cam.WorldToScreenPoint(base.transform.position + new Vector3(0f, 1f, 0f));
+            Vector2 screenPos = this.cam.WorldToScreenPoint(base.transform.position + new Vector3(0f, 1f, 0f));
             if (Input.GetMouseButtonDown(0))
             {
                 // Same click box as the icon: ±3% of screen width across and ±6% of screen width
                 // vertically, centred 1 unit above the locker.
-                if (Input.mousePosition.x > vector.x - (float)Screen.width * 0.03f)
+                if (Input.mousePosition.x > screenPos.x - Screen.width * 0.03f)
                 {
-                    if (Input.mousePosition.x < vector.x + (float)Screen.width * 0.03f)
+                    if (Input.mousePosition.x < screenPos.x + Screen.width * 0.03f)
                     {
-                        if (Input.mousePosition.y > vector.y - (float)Screen.width * 0.06f)
+                        if (Input.mousePosition.y > screenPos.y - Screen.width * 0.06f)
                         {
-                            if (Input.mousePosition.y < vector.y + (float)Screen.width * 0.06f)
+                            if (Input.mousePosition.y < screenPos.y + Screen.width * 0.06f)
                             {
                                 this.CallbackForRay();
                             }
@@ -88,10 +88,10 @@ public class LockerLogic : MonoBehaviour
             return;
         }
         Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-        Vector2 vector = this.cam.WorldToScreenPoint(position);
+        Vector2 screenPos = this.cam.WorldToScreenPoint(position);
         // The y value is flipped because GUI coordinates count from the top.
-        vector = new Vector2(vector.x, (float)Screen.height - vector.y);
-        GUI.DrawTexture(new Rect(vector.x - (float)Screen.width * 0.03f, vector.y - (float)Screen.width * 0.06f, (float)Screen.width * 0.06f, (float)Screen.width * 0.06f), this.openLockerIcon);
+        screenPos = new Vector2(screenPos.x, Screen.height - screenPos.y);
+        GUI.DrawTexture(new Rect(screenPos.x - Screen.width * 0.03f, screenPos.y - Screen.width * 0.06f, Screen.width * 0.06f, Screen.width * 0.06f), this.openLockerIcon);
     }
 
     public void CallbackForRay()

@@ -35,19 +35,19 @@ public class CampfireLogic : MonoBehaviour
     {
         if (this.istrigger && !this.isFlame)
         {
-            Vector2 vector = this.cam.WorldToScreenPoint(base.transform.position + new Vector3(0f, 1f, 0f));
+            Vector2 lightScreenPos = this.cam.WorldToScreenPoint(base.transform.position + new Vector3(0f, 1f, 0f));
             if (Input.GetMouseButtonDown(0))
             {
                 // The click box is centred 1 unit above the campfire and is sized in screen widths
                 // on both axes: ±3% across and ±6% up and down. On a 1920-pixel-wide screen that
                 // is about ±58 by ±115 pixels.
-                if (Input.mousePosition.x > vector.x - (float)Screen.width * 0.03f)
+                if (Input.mousePosition.x > lightScreenPos.x - Screen.width * 0.03f)
                 {
-                    if (Input.mousePosition.x < vector.x + (float)Screen.width * 0.03f)
+                    if (Input.mousePosition.x < lightScreenPos.x + Screen.width * 0.03f)
                     {
-                        if (Input.mousePosition.y > vector.y - (float)Screen.width * 0.06f)
+                        if (Input.mousePosition.y > lightScreenPos.y - Screen.width * 0.06f)
                         {
-                            if (Input.mousePosition.y < vector.y + (float)Screen.width * 0.06f)
+                            if (Input.mousePosition.y < lightScreenPos.y + Screen.width * 0.06f)
                             {
                                 // isTouched blocks more clicks during the 2-second wait.
                                 // CampfireOn clears it.
@@ -78,16 +78,16 @@ public class CampfireLogic : MonoBehaviour
         {
             // The food icon sits 1.7 units up, above the lighting icon at 1 unit. Clicking it
             // opens the campfire view.
-            Vector2 vector2 = this.cam.WorldToScreenPoint(base.transform.position + new Vector3(0f, 1.7f, 0f));
+            Vector2 foodScreenPos = this.cam.WorldToScreenPoint(base.transform.position + new Vector3(0f, 1.7f, 0f));
             if (Input.GetMouseButtonDown(0))
             {
-                if (Input.mousePosition.x > vector2.x - (float)Screen.width * 0.03f)
+                if (Input.mousePosition.x > foodScreenPos.x - Screen.width * 0.03f)
                 {
-                    if (Input.mousePosition.x < vector2.x + (float)Screen.width * 0.03f)
+                    if (Input.mousePosition.x < foodScreenPos.x + Screen.width * 0.03f)
                     {
-                        if (Input.mousePosition.y > vector2.y - (float)Screen.width * 0.06f)
+                        if (Input.mousePosition.y > foodScreenPos.y - Screen.width * 0.06f)
                         {
-                            if (Input.mousePosition.y < vector2.y + (float)Screen.width * 0.06f)
+                            if (Input.mousePosition.y < foodScreenPos.y + Screen.width * 0.06f)
                             {
                                 UIGameDirector.mInstance.ToCampfireView();
                             }
@@ -105,9 +105,9 @@ public class CampfireLogic : MonoBehaviour
         // it goes 100, 97, …, 1, -2.
         if (this.sceneItemControl.sceneItem.Property.durability > 0)
         {
-            int num = (!SceneWeatherControl.mInstance.isRain) ? 2 : 3;
-            this.sceneItemControl.sceneItem.Property.durability -= num;
-            this.durTotal += num;
+            int burn = (!SceneWeatherControl.mInstance.isRain) ? 2 : 3;
+            this.sceneItemControl.sceneItem.Property.durability -= burn;
+            this.durTotal += burn;
             return;
         }
         // The burn-out branch runs on the first tick that finds durability at or below 0.
@@ -116,8 +116,8 @@ public class CampfireLogic : MonoBehaviour
         base.CancelInvoke("LiveTime");
         this.effect.SetActive(false);
         // closeCampfire is cleared only if the player is inside the same 5-unit reach that set it.
-        Collider[] array = Physics.OverlapSphere(base.transform.position, 5f);
-        foreach (Collider collider in array)
+        Collider[] colliders = Physics.OverlapSphere(base.transform.position, 5f);
+        foreach (Collider collider in colliders)
         {
             if (collider.gameObject.CompareTag("Player"))
             {
@@ -145,10 +145,10 @@ public class CampfireLogic : MonoBehaviour
         }
         // Durability gets +100, capped at 100. A fire that went out at -2 in rain relights at 98,
         // and one that went out at 0 relights at 100.
-        int num = this.sceneItemControl.sceneItem.Property.durability;
-        num += 100;
-        num = Mathf.Min(num, 100);
-        this.sceneItemControl.sceneItem.Property.durability = num;
+        int durability = this.sceneItemControl.sceneItem.Property.durability;
+        durability += 100;
+        durability = Mathf.Min(durability, 100);
+        this.sceneItemControl.sceneItem.Property.durability = durability;
         this.isFlame = true;
         base.InvokeRepeating("LiveTime", 8.4f, 8.4f);
         // effect is otherwise set only in Start, so it is looked up here in case this runs first.
@@ -158,8 +158,8 @@ public class CampfireLogic : MonoBehaviour
         }
         this.effect.SetActive(true);
         UIGameDirector.mInstance.ActiveTipInGame(LanguageSeting.GetString(20113));
-        Collider[] array = Physics.OverlapSphere(base.transform.position, 5f);
-        foreach (Collider collider in array)
+        Collider[] colliders = Physics.OverlapSphere(base.transform.position, 5f);
+        foreach (Collider collider in colliders)
         {
             if (collider.gameObject.CompareTag("Player"))
             {
@@ -185,10 +185,10 @@ public class CampfireLogic : MonoBehaviour
             {
                 this.sceneItemControl = base.GetComponent<SceneItemControl>();
             }
-            int num = this.sceneItemControl.sceneItem.Property.durability;
-            num += 100;
-            num = Mathf.Min(num, 100);
-            this.sceneItemControl.sceneItem.Property.durability = num;
+            int durability = this.sceneItemControl.sceneItem.Property.durability;
+            durability += 100;
+            durability = Mathf.Min(durability, 100);
+            this.sceneItemControl.sceneItem.Property.durability = durability;
             this.isFlame = true;
             base.InvokeRepeating("LiveTime", 8.4f, 8.4f);
             if (!this.effect)
@@ -197,8 +197,8 @@ public class CampfireLogic : MonoBehaviour
             }
             this.effect.SetActive(true);
             base.GetComponent<InstallSaveDataControl>().m_specialData.Data = "1";
-            Collider[] array = Physics.OverlapSphere(base.transform.position, 5f);
-            foreach (Collider collider in array)
+            Collider[] colliders = Physics.OverlapSphere(base.transform.position, 5f);
+            foreach (Collider collider in colliders)
             {
                 if (collider.gameObject.CompareTag("Player"))
                 {
@@ -296,23 +296,23 @@ public class CampfireLogic : MonoBehaviour
         }
         if (this.isFlame && this.canFireFood)
         {
-            Vector3 position = new Vector3(base.transform.position.x, base.transform.position.y + 1.7f, base.transform.position.z);
-            Vector2 vector = this.cam.WorldToScreenPoint(position);
+            Vector3 foodIconPos = new Vector3(base.transform.position.x, base.transform.position.y + 1.7f, base.transform.position.z);
+            Vector2 foodScreenPos = this.cam.WorldToScreenPoint(foodIconPos);
             // WorldToScreenPoint counts y from the bottom and GUI counts it from the top, so y is
             // flipped before drawing.
-            vector = new Vector2(vector.x, (float)Screen.height - vector.y);
+            foodScreenPos = new Vector2(foodScreenPos.x, Screen.height - foodScreenPos.y);
             // The icon is a square 6% of screen width on each side. It is centred horizontally on
             // the anchor and extends upward from it.
-            GUI.DrawTexture(new Rect(vector.x - (float)Screen.width * 0.03f, vector.y - (float)Screen.width * 0.06f, (float)Screen.width * 0.06f, (float)Screen.width * 0.06f), this.fireFood);
+            GUI.DrawTexture(new Rect(foodScreenPos.x - Screen.width * 0.03f, foodScreenPos.y - Screen.width * 0.06f, Screen.width * 0.06f, Screen.width * 0.06f), this.fireFood);
         }
         if (!this.istrigger || this.isFlame)
         {
             return;
         }
-        Vector3 position2 = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
-        Vector2 vector2 = this.cam.WorldToScreenPoint(position2);
-        vector2 = new Vector2(vector2.x, (float)Screen.height - vector2.y);
-        GUI.DrawTexture(new Rect(vector2.x - (float)Screen.width * 0.03f, vector2.y - (float)Screen.width * 0.06f, (float)Screen.width * 0.06f, (float)Screen.width * 0.06f), this.campfireOnIcon);
+        Vector3 lightIconPos = new Vector3(base.transform.position.x, base.transform.position.y + 1f, base.transform.position.z);
+        Vector2 lightScreenPos = this.cam.WorldToScreenPoint(lightIconPos);
+        lightScreenPos = new Vector2(lightScreenPos.x, Screen.height - lightScreenPos.y);
+        GUI.DrawTexture(new Rect(lightScreenPos.x - Screen.width * 0.03f, lightScreenPos.y - Screen.width * 0.06f, Screen.width * 0.06f, Screen.width * 0.06f), this.campfireOnIcon);
     }
 
     private SceneItemControl sceneItemControl;

@@ -17,8 +17,8 @@ public class GeneratorLogic : MonoBehaviour
         // Start always turns the generator on and writes "1", whatever the save held.
         this.isStart = true;
         base.GetComponent<InstallSaveDataControl>().m_specialData.Data = "1";
-        Collider[] array = Physics.OverlapSphere(base.transform.position, 4f);
-        foreach (Collider collider in array)
+        Collider[] colliders = Physics.OverlapSphere(base.transform.position, 4f);
+        foreach (Collider collider in colliders)
         {
             // Every collider whose name contains "Spotlight" must carry SpotlightLogic, or this
             // call throws.
@@ -47,8 +47,8 @@ public class GeneratorLogic : MonoBehaviour
         else
         {
             this.isStart = false;
-            Collider[] array = Physics.OverlapSphere(base.transform.position, 4f);
-            foreach (Collider collider in array)
+            Collider[] colliders = Physics.OverlapSphere(base.transform.position, 4f);
+            foreach (Collider collider in colliders)
             {
                 if (collider.gameObject.name.Contains("Spotlight"))
                 {
@@ -66,15 +66,15 @@ public class GeneratorLogic : MonoBehaviour
         {
             this.sceneItemControl = base.GetComponent<SceneItemControl>();
         }
-        int num = this.sceneItemControl.sceneItem.Property.durability;
-        num += 100;
-        num = Mathf.Min(num, 100);
-        this.sceneItemControl.sceneItem.Property.durability = num;
+        int durability = this.sceneItemControl.sceneItem.Property.durability;
+        durability += 100;
+        durability = Mathf.Min(durability, 100);
+        this.sceneItemControl.sceneItem.Property.durability = durability;
         this.isStart = true;
         base.CancelInvoke("LiveTime");
         base.InvokeRepeating("LiveTime", 30f, 1f);
-        Collider[] array = Physics.OverlapSphere(base.transform.position, 4f);
-        foreach (Collider collider in array)
+        Collider[] colliders = Physics.OverlapSphere(base.transform.position, 4f);
+        foreach (Collider collider in colliders)
         {
             if (collider.gameObject.name.Contains("Spotlight"))
             {

@@ -12,9 +12,9 @@ public class BarbedWireLogic : MonoBehaviour
         // it.
         sceneItemControl = GetComponent<SceneItemControl>();
         //用一个半径为30的球来扫描碰撞体
-        Collider[] cs = Physics.OverlapSphere(transform.position, 30.0f);
+        Collider[] colliders = Physics.OverlapSphere(transform.position, 30.0f);
         //遍历扫描到的碰撞体数组
-        foreach (Collider c in cs)
+        foreach (Collider c in colliders)
         {
             //找到游戏物体在场景中的跟节点
             if (c.transform.root.CompareTag("Zombie"))//如果是则表示为僵尸
@@ -78,8 +78,8 @@ public class BarbedWireLogic : MonoBehaviour
 
             // Random.Range with ints excludes the maximum, giving 0–99, so a value below 30 is a
             // 30% chance of bleeding.
-            int tempCountZombieStrong = Random.Range(0, 100);//产生一个随机整数
-            if (tempCountZombieStrong < 30)//如果随机整数<30
+            int bleedRoll = Random.Range(0, 100);//产生一个随机整数
+            if (bleedRoll < 30)//如果随机整数<30
             {
                 // DeBuffControl must be on the object of the collider that entered.
                 DeBuffControl m_DebuffControlUnit = other.GetComponent<DeBuffControl>();//获取角色的DeBuffControl组件

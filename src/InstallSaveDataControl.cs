@@ -86,34 +86,34 @@ public class InstallSaveDataControl : MonoBehaviour
 
     private void GetspecialID()
     {
-        string text = this.id + "_";
-        string text2 = string.Empty;
-        int num;
+        string prefix = this.id + "_";
+        string suffix = string.Empty;
+        int roll;
         for (; ; )
         {
             // The int upper bound is exclusive, giving 0–9998. The number is zero-padded to 4
             // digits, so id "17" with 42 gives "17_0042". The loop retries until the key is
             // unused, and there are only 9999 suffixes per id.
-            num = UnityEngine.Random.Range(0, 9999);
-            int num2 = num;
-            int num3 = 1;
-            // Counts the digits of num, with 0 counting as one digit.
-            while ((num2 /= 10) != 0)
+            roll = UnityEngine.Random.Range(0, 9999);
+            int rest = roll;
+            int digits = 1;
+            // Counts the digits of roll, with 0 counting as one digit.
+            while ((rest /= 10) != 0)
             {
-                num3++;
+                digits++;
             }
-            for (int i = 0; i < 4 - num3; i++)
+            for (int i = 0; i < 4 - digits; i++)
             {
-                text2 += "0";
+                suffix += "0";
             }
-            text2 += num.ToString();
-            if (!GameSaveDirector.save_SpecialDic.ContainsKey(text + text2))
+            suffix += roll.ToString();
+            if (!GameSaveDirector.save_SpecialDic.ContainsKey(prefix + suffix))
             {
                 break;
             }
-            text2 = string.Empty;
+            suffix = string.Empty;
         }
-        this.m_specialData.SpecialID = text + text2;
+        this.m_specialData.SpecialID = prefix + suffix;
     }
 
     private void OnDestroy()

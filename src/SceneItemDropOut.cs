@@ -50,13 +50,12 @@ public class SceneItemDropOut : MonoBehaviour {
 		// the fresh or clip value is taken from the bag item.
 		p = SceneItemInit.mInstance.DrugItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
-		Vector3 pos = position;
 		// The prefab is looked up by item name, so if no prefab has that name the item is silently
 		// not spawned.
 		if (Resources.Load("Prefabs/ItemPrefab/Drug/" + p.name)!=null) {
 			// Gives a random tilt of up to about 20 degrees on each axis, combined with this
 			// object's rotation.
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Drug/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Drug/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
 			if (tempObj != null) {
 				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
 				// InitType 2 keeps dropped items out of the manager lists, so they are neither
@@ -79,9 +78,8 @@ public class SceneItemDropOut : MonoBehaviour {
 		p = SceneItemInit.mInstance.FoodItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
 		p.fresh=bagItem.Fresh;
-		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Food/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Food/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Food/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
 			if (tempObj != null) {
 				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
@@ -99,9 +97,8 @@ public class SceneItemDropOut : MonoBehaviour {
 		p = SceneItemInit.mInstance.WeaponItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
 		p.clip=bagItem.Clip;
-		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Weapon/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Weapon/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Weapon/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
 			if (tempObj != null) {
 				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
@@ -117,9 +114,8 @@ public class SceneItemDropOut : MonoBehaviour {
 		ArmorProperty p = (ArmorProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.ArmorItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
-		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Armor/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Armor/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Armor/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
 			if (tempObj != null) {
 				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
@@ -136,9 +132,8 @@ public class SceneItemDropOut : MonoBehaviour {
 		ToolProperty p = (ToolProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.ToolItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
-		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Tool/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Tool/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Tool/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
 			if (tempObj != null) {
 				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
@@ -155,9 +150,8 @@ public class SceneItemDropOut : MonoBehaviour {
 		CarProperty p = (CarProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.CarItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
-		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Car/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Car/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Car/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
 			if (tempObj != null) {
 				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
@@ -174,9 +168,8 @@ public class SceneItemDropOut : MonoBehaviour {
 		StaffProperty p = (StaffProperty)si.GetProperty ();
 		p = SceneItemInit.mInstance.StaffItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
-		Vector3 pos = position;
 		if (Resources.Load("Prefabs/ItemPrefab/Staff/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Staff/"+p.name)as GameObject, pos, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Staff/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
 			if (tempObj != null) {
 				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);

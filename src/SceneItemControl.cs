@@ -48,10 +48,10 @@ public class SceneItemControl : MonoBehaviour {
 	/// <summary>
 	/// InitType is set after InitItem, so it overrides whatever value the prefab carried.
 	/// </summary>
-	public void SetSceneItemProperty(int id,SceneItemType type,SceneItemProperty s,int T)
+	public void SetSceneItemProperty(int id,SceneItemType type,SceneItemProperty property,int initType)
 	{
-		InitItem (id, type, s);
-		InitType = T;
+		InitItem (id, type, property);
+		InitType = initType;
 	}
 
 	//物品初始化

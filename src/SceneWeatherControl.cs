@@ -211,20 +211,20 @@ public class SceneWeatherControl : MonoBehaviour {
 			// from step 3, the 07..10 entry.
 			Current_Time=CURRENT_TIME;
 			dryFactor = 0;
-			int i = 3;
-			RenderSettings.fogColor = Fog_Color[i];
-			RenderSettings.ambientLight = Ambient_Color[i];
-			RenderSettings.fogDensity = FogIntensity[i];
+			int step = 3;
+			RenderSettings.fogColor = Fog_Color[step];
+			RenderSettings.ambientLight = Ambient_Color[step];
+			RenderSettings.fogDensity = FogIntensity[step];
 		}
 		else
 		{
 			// All saved keys carry the slot index as a suffix, so each save slot keeps its own
 			// weather state. Save writes the same keys.
-			int i = UserDataControl.mInstance.mGameSystem.CurrentIndex;
-			Current_Day = PlayerPrefs.GetInt("CurDay_" + i.ToString(), 0);
-			Current_Time = PlayerPrefs.GetFloat("CurTime_" + i.ToString(), 0);
-			dryFactor = PlayerPrefs.GetFloat("DryFactor_" + i.ToString(), 0);
-			if (PlayerPrefs.GetInt("isDay_" + i.ToString(), 0) == 0)
+			int slot = UserDataControl.mInstance.mGameSystem.CurrentIndex;
+			Current_Day = PlayerPrefs.GetInt("CurDay_" + slot.ToString(), 0);
+			Current_Time = PlayerPrefs.GetFloat("CurTime_" + slot.ToString(), 0);
+			dryFactor = PlayerPrefs.GetFloat("DryFactor_" + slot.ToString(), 0);
+			if (PlayerPrefs.GetInt("isDay_" + slot.ToString(), 0) == 0)
 			{
 				isDay = false;
 				// Loading at night restarts night spawning, because the isDay transition in Update
@@ -251,12 +251,12 @@ public class SceneWeatherControl : MonoBehaviour {
 				EnviromentSoundManager.mInstance.sound_Night.SetActive(false);
 				EnviromentSoundManager.mInstance.sound_DeepNight.SetActive(true);
 			}
-			if (PlayerPrefs.GetInt("isRain_" + i.ToString(), 0) == 0)
+			if (PlayerPrefs.GetInt("isRain_" + slot.ToString(), 0) == 0)
 				isRain = false;
 			else
 				isRain = true;
-			horrorTime = PlayerPrefs.GetFloat("horrorTime_" + i.ToString(), 0);
-			if (PlayerPrefs.GetInt("isHorrorTime_" + i.ToString(), 0) == 0)
+			horrorTime = PlayerPrefs.GetFloat("horrorTime_" + slot.ToString(), 0);
+			if (PlayerPrefs.GetInt("isHorrorTime_" + slot.ToString(), 0) == 0)
 				isHorrorTime = false;
 			else
 			{
@@ -266,31 +266,31 @@ public class SceneWeatherControl : MonoBehaviour {
 				Invoke("HorrorEvent", 5);
 			}
 			// The default of 240 matches a fresh horror period when the key is missing.
-			HorrorTimeCount = PlayerPrefs.GetFloat("HorrorTimeCount_" + i.ToString(), 240f);
-			cold_night = PlayerPrefs.GetInt("cold_night_" + i.ToString(), 0);
+			HorrorTimeCount = PlayerPrefs.GetFloat("HorrorTimeCount_" + slot.ToString(), 240f);
+			cold_night = PlayerPrefs.GetInt("cold_night_" + slot.ToString(), 0);
 		}
 	}
 	public void Save()
 	{
-		int i = UserDataControl.mInstance.mGameSystem.CurrentIndex;
-		PlayerPrefs.SetInt("CurDay_" + i.ToString(), Current_Day);
-		PlayerPrefs.SetFloat("CurTime_" + i.ToString(), Current_Time);
-		PlayerPrefs.SetFloat("DryFactor_" + i.ToString(), dryFactor);
+		int slot = UserDataControl.mInstance.mGameSystem.CurrentIndex;
+		PlayerPrefs.SetInt("CurDay_" + slot.ToString(), Current_Day);
+		PlayerPrefs.SetFloat("CurTime_" + slot.ToString(), Current_Time);
+		PlayerPrefs.SetFloat("DryFactor_" + slot.ToString(), dryFactor);
 		if (!isDay)
-			PlayerPrefs.SetInt("isDay_" + i.ToString(), 0);
+			PlayerPrefs.SetInt("isDay_" + slot.ToString(), 0);
 		else
-			PlayerPrefs.SetInt("isDay_" + i.ToString(), 1);
+			PlayerPrefs.SetInt("isDay_" + slot.ToString(), 1);
 		if (!isRain)
-			PlayerPrefs.SetInt("isRain_" + i.ToString(), 0);
+			PlayerPrefs.SetInt("isRain_" + slot.ToString(), 0);
 		else
-			PlayerPrefs.SetInt("isRain_" + i.ToString(), 1);
-		PlayerPrefs.SetFloat("horrorTime_" + i.ToString(), horrorTime);
+			PlayerPrefs.SetInt("isRain_" + slot.ToString(), 1);
+		PlayerPrefs.SetFloat("horrorTime_" + slot.ToString(), horrorTime);
 		if (!isHorrorTime)
-			PlayerPrefs.SetInt("isHorrorTime_" + i.ToString(), 0);
+			PlayerPrefs.SetInt("isHorrorTime_" + slot.ToString(), 0);
 		else
-			PlayerPrefs.SetInt("isHorrorTime_" + i.ToString(), 1);
-		PlayerPrefs.SetFloat("HorrorTimeCount_" + i.ToString(), HorrorTimeCount);
-		PlayerPrefs.SetInt("cold_night_" + i.ToString(), cold_night);
+			PlayerPrefs.SetInt("isHorrorTime_" + slot.ToString(), 1);
+		PlayerPrefs.SetFloat("HorrorTimeCount_" + slot.ToString(), HorrorTimeCount);
+		PlayerPrefs.SetInt("cold_night_" + slot.ToString(), cold_night);
 	}
 	void ClearData()
 	{
@@ -356,7 +356,7 @@ public class SceneWeatherControl : MonoBehaviour {
 	public List<float> farClipPlane = new List<float>();
 	float LightDirection_T = 15;
 
-	Color tmpFogColor = new Color(39f / 255f, 61f / 255f, 69f / 255, 1);
+	Color curFogColor = new Color(39f / 255f, 61f / 255f, 69f / 255, 1);
 	Color waterColor_Day = new Color(0.075555556f, 93f / 255f, 146f / 255, 1);
 	Color waterColor_Night = new Color(10f / 255f, 30f / 255f, 45f / 255, 1);
 	public float HorrorTimeCount = 240;
@@ -469,9 +469,9 @@ public class SceneWeatherControl : MonoBehaviour {
 		// gap.
 		light.color = Color.Lerp(light.color, Light_Color_Temp, 0.1f * Time.deltaTime);
 		if(!isHorrorTime)
-			tmpFogColor = Color.Lerp(tmpFogColor, Fog_Color_Temp, 0.1f * Time.deltaTime);
+			curFogColor = Color.Lerp(curFogColor, Fog_Color_Temp, 0.1f * Time.deltaTime);
 		else
-			tmpFogColor = Color.Lerp(tmpFogColor, Fog_Baodong, 0.1f * Time.deltaTime);
+			curFogColor = Color.Lerp(curFogColor, Fog_Baodong, 0.1f * Time.deltaTime);
 		// Ambient light is left alone while night vision is on, so that effect can set its own
 		// ambient value.
 		if(!mNightVisionEffect.enabled)
@@ -599,10 +599,10 @@ public class SceneWeatherControl : MonoBehaviour {
 	{
 		if(!mCharacterMotor.UnderWater)
 		{
-			if (RenderSettings.fogColor != tmpFogColor)
-				RenderSettings.fogColor = tmpFogColor;
-			if (cam.backgroundColor != tmpFogColor)
-				cam.backgroundColor = tmpFogColor;
+			if (RenderSettings.fogColor != curFogColor)
+				RenderSettings.fogColor = curFogColor;
+			if (cam.backgroundColor != curFogColor)
+				cam.backgroundColor = curFogColor;
 		}
 		else
 		{
@@ -688,12 +688,12 @@ public class SceneWeatherControl : MonoBehaviour {
 		}
 		WeatherRandom(dryFactor);
 	}
-	void WeatherRandom(float F)
+	void WeatherRandom(float dryness)
 	{
-		// The dryness is scaled by a factor chosen by band. F=40 gives 40 × 0.7 = 28, so about a
-		// 27% chance of the heavy branch. F below 30 scales by 0.3, and a negative F can never
-		// pass the roll.
-		float df = F * (F < 30 ? 0.3f : F < 50 ? 0.7f : F < 80 ? 0.75f : 0.9f);
+		// The dryness is scaled by a factor chosen by band. A dryness of 40 gives 40 × 0.7 = 28, so
+		// about a 27% chance of the heavy branch. Below 30 it scales by 0.3, and a negative dryness
+		// can never pass the roll.
+		float df = dryness * (dryness < 30 ? 0.3f : dryness < 50 ? 0.7f : dryness < 80 ? 0.75f : 0.9f);
 		if (UnityEngine.Random.Range(1f, 100f) < df)
 		{
 			if (UnityEngine.Random.Range(1f, 100f) < 20)
@@ -732,12 +732,12 @@ public class SceneWeatherControl : MonoBehaviour {
 				UIGameDirector.mInstance.ActiveTipInGame(LanguageSeting.GetString(20104));
 		}
 	}
-	void WeatherColorWithType(WeatherType W)
+	void WeatherColorWithType(WeatherType weather)
 	{
 		// The index i is set but never read. Only the rain object's active state comes out of this
 		// switch.
 		int i = 0;
-		switch (W)
+		switch (weather)
 		{
 			case WeatherType.sunny:
 				i = 0;

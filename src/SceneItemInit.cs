@@ -370,12 +370,12 @@ public class SceneItemInit : MonoBehaviour
                 // Random.Range with int arguments leaves out the upper bound, so the roll is 0.00
                 // to 0.99 in steps of 0.01 and passes when it is below the probability. A
                 // probability of 1 always passes, and a probability of 0 never does.
-                float _probability_0 = UnityEngine.Random.Range(0, 100) / 100f;
-                float _probability_1 = UnityEngine.Random.Range(0, 100) / 100f;
+                float typeRoll = UnityEngine.Random.Range(0, 100) / 100f;
+                float areaRoll = UnityEngine.Random.Range(0, 100) / 100f;
 
-                if (probability_type <= _probability_0)
+                if (probability_type <= typeRoll)
                     continue;
-                if (probability_area <= _probability_1)
+                if (probability_area <= areaRoll)
                     continue;
 
                 // The integer Range leaves out numberMax, so numberMin=1 and numberMax=3 gives 1
@@ -417,12 +417,12 @@ public class SceneItemInit : MonoBehaviour
                 SceneItemSpawnerEditor data = allEditList[i][j];
                 float probability_type = data.typeProbability;
                 float probability_area = data.areaProbability;
-                float _probability_0 = UnityEngine.Random.Range(0, 100) / 100f;
-                float _probability_1 = UnityEngine.Random.Range(0, 100) / 100f;
+                float typeRoll = UnityEngine.Random.Range(0, 100) / 100f;
+                float areaRoll = UnityEngine.Random.Range(0, 100) / 100f;
 
-                if (probability_type <= _probability_0)
+                if (probability_type <= typeRoll)
                     continue;
-                if (probability_area <= _probability_1)
+                if (probability_area <= areaRoll)
                     continue;
 
                 int number_init = UnityEngine.Random.Range(data.numberMin, data.numberMax);
@@ -464,11 +464,9 @@ public class SceneItemInit : MonoBehaviour
 
         for (int i = 0; i < add_car; i++)
         {
-            int count_position = this.carEditList.Count;
             // This picks a random car spawner, so two cars can land on the same spawner. If
             // carEditList is empty, the index throws.
-            SceneItemSpawnerEditor bData = carEditList[UnityEngine.Random.Range(0, count_position)];
-            ItemInitByType(bData);
+            ItemInitByType(carEditList[UnityEngine.Random.Range(0, this.carEditList.Count)]);
         }
 
         yield return null;
@@ -498,7 +496,7 @@ public class SceneItemInit : MonoBehaviour
 			// The item type is the id's leading digit. For example, 500601 / 100000 gives 5. Going
 			// through float can lose precision, but with six-digit ids the result truncates to the
 			// right digit.
-			int type = (int)((float)id / 100000f);
+			int type = (int)(id / 100000f);
 			switch (type) 
 			{
 				case (int)SceneItemType.drug:
@@ -547,7 +545,7 @@ public class SceneItemInit : MonoBehaviour
 			Vector3 spawnRot = new Vector3 (sceneItemDic[i].Rot.X, sceneItemDic[i].Rot.Y, sceneItemDic[i].Rot.Z);
 			int dur = sceneItemDic [i].Dur;
 			string specialID = sceneItemDic[i].SpecialID;
-			int type = (int)((float)id / 100000f);
+			int type = (int)(id / 100000f);
 			switch (type) 
 			{
 				case (int)SceneItemType.drug:
@@ -804,9 +802,9 @@ public class SceneItemInit : MonoBehaviour
 	/// </summary>
 	private void ItemInitByType(SceneItemSpawnerEditor data)
 	{
-		float _v0 = data.transform.localScale.x / 2;
-		float _v1 = data.transform.localScale.z / 2;
-		Vector3 spawnPoint = data.transform.position + new Vector3 (UnityEngine.Random.Range (-_v0, _v0), 0, UnityEngine.Random.Range (-_v1, _v1));
+		float halfX = data.transform.localScale.x / 2;
+		float halfZ = data.transform.localScale.z / 2;
+		Vector3 spawnPoint = data.transform.position + new Vector3 (UnityEngine.Random.Range (-halfX, halfX), 0, UnityEngine.Random.Range (-halfZ, halfZ));
 		
 		switch (data.type) {
 		case ItemType.drug:

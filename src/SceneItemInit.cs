@@ -813,45 +813,45 @@ public class SceneItemInit : MonoBehaviour
 			// map, or the lookup throws.
 			string pre = "10" + data.drugArea.ToString ().Split (new char[]{ '_' })[1];
 			int count = this.DrugAreaPreIDDic [pre].Count;
-			string index = this.DrugAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
-			this.DrugItemInitByArea (int.Parse (index), spawnPoint);
+			string id = this.DrugAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
+			this.DrugItemInitByArea (int.Parse (id), spawnPoint);
 			break;
 		case ItemType.food:
 			pre = "20" + data.foodArea.ToString ().Split (new char[]{ '_' })[1];
 			count = this.FoodAreaPreIDDic [pre].Count;
-			index = this.FoodAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
-			this.FoodItemInitByArea (int.Parse (index), spawnPoint);
+			id = this.FoodAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
+			this.FoodItemInitByArea (int.Parse (id), spawnPoint);
 			break;
 		case ItemType.weapon:
 			pre = "30" + data.weaponArea.ToString ().Split (new char[]{ '_' })[1];
 			count = this.WeaponAreaPreIDDic [pre].Count;
-			index = this.WeaponAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
-			this.WeaponItemInitByArea (int.Parse (index), spawnPoint);
+			id = this.WeaponAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
+			this.WeaponItemInitByArea (int.Parse (id), spawnPoint);
 			break;
 		case ItemType.armor:
 			pre = "40" + data.armorArea.ToString ().Split (new char[]{ '_' })[1];
 			count = this.ArmorAreaPreIDDic [pre].Count;
-			index = this.ArmorAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
-			this.ArmorItemInitByArea (int.Parse (index), spawnPoint);
+			id = this.ArmorAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
+			this.ArmorItemInitByArea (int.Parse (id), spawnPoint);
 			break;
 		case ItemType.tool:
 			pre = "50" + data.toolArea.ToString ().Split (new char[]{ '_' })[1];
 			count = this.ToolAreaPreIDDic [pre].Count;
-			index = this.ToolAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
-			this.ToolItemInitByArea (int.Parse (index), spawnPoint);
+			id = this.ToolAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
+			this.ToolItemInitByArea (int.Parse (id), spawnPoint);
 			break;
 		case ItemType.car:
 			pre = "60" + data.carArea.ToString ().Split (new char[]{ '_' })[1];
 			count = this.CarAreaPreIDDic [pre].Count;
-			index = this.CarAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
-			this.CarItemInitByArea (int.Parse (index), spawnPoint);
+			id = this.CarAreaPreIDDic [pre] [UnityEngine.Random.Range (0, count)];
+			this.CarItemInitByArea (int.Parse (id), spawnPoint);
 			break;
 		case ItemType.staff:
             // Staff ids use the type prefix "90", not the enum value of the type.
             pre = "90" + data.staffArea.ToString().Split(new char[] { '_' })[1];
             count = this.StaffAreaPreIDDic [pre].Count;
-            index = this.StaffAreaPreIDDic[pre][UnityEngine.Random.Range (0, count)];
-            this.StaffItemInitByArea(int.Parse (index), spawnPoint);
+            id = this.StaffAreaPreIDDic[pre][UnityEngine.Random.Range (0, count)];
+            this.StaffItemInitByArea(int.Parse (id), spawnPoint);
 			break;
 		default:
 			break;
@@ -862,11 +862,11 @@ public class SceneItemInit : MonoBehaviour
 	/// The *ItemInitByArea methods drop the item onto the ground with a random yaw. If no prefab is
 	/// found for the name, nothing is spawned.
 	/// </summary>
-	private void DrugItemInitByArea(int index, Vector3 pos)
+	private void DrugItemInitByArea(int id, Vector3 pos)
 	{
-		SceneItem sItem = new DrugItem (index);
+		SceneItem sItem = new DrugItem (id);
 		DrugProperty dProperty = (DrugProperty)sItem.GetProperty ();
-		dProperty = DrugItemPropertyInit (index, dProperty);
+		dProperty = DrugItemPropertyInit (id, dProperty);
 
 		Vector3 spawnPoint = DetectGround (pos);
 		if (Resources.Load ("Prefabs/ItemPrefab/Drug/" + dProperty.name) != null) 
@@ -882,11 +882,11 @@ public class SceneItemInit : MonoBehaviour
 		}
 	}
 
-	private void FoodItemInitByArea(int index, Vector3 pos)
+	private void FoodItemInitByArea(int id, Vector3 pos)
 	{
-		SceneItem sItem = new FoodItem (index);
+		SceneItem sItem = new FoodItem (id);
 		FoodProperty fProperty = (FoodProperty)sItem.GetProperty ();
-		fProperty = FoodItemPropertyInit (index, fProperty);
+		fProperty = FoodItemPropertyInit (id, fProperty);
 
 		Vector3 spawnPoint = DetectGround (pos);
 		if (Resources.Load ("Prefabs/ItemPrefab/Food/" + fProperty.name) != null) 
@@ -902,11 +902,11 @@ public class SceneItemInit : MonoBehaviour
 		}
 	}
 
-	private void WeaponItemInitByArea(int index, Vector3 pos)
+	private void WeaponItemInitByArea(int id, Vector3 pos)
 	{
-		SceneItem sItem = new WeaponItem (index);
+		SceneItem sItem = new WeaponItem (id);
 		WeaponProperty wProperty = (WeaponProperty)sItem.GetProperty ();
-		wProperty = WeaponItemPropertyInit (index, wProperty);
+		wProperty = WeaponItemPropertyInit (id, wProperty);
 
 		Vector3 spawnPoint = DetectGround (pos);
 		if (Resources.Load ("Prefabs/ItemPrefab/Weapon/" + wProperty.name) != null) 
@@ -922,11 +922,11 @@ public class SceneItemInit : MonoBehaviour
 		}
 	}
 	
-	private void ArmorItemInitByArea(int index, Vector3 pos)
+	private void ArmorItemInitByArea(int id, Vector3 pos)
 	{
-		SceneItem sItem = new ArmorItem (index);
+		SceneItem sItem = new ArmorItem (id);
 		ArmorProperty aProperty = (ArmorProperty)sItem.GetProperty ();
-		aProperty = ArmorItemPropertyInit (index, aProperty);
+		aProperty = ArmorItemPropertyInit (id, aProperty);
 		
 		Vector3 spawnPoint = DetectGround (pos);
 		if (Resources.Load ("Prefabs/ItemPrefab/Armor/" + aProperty.name) != null) 
@@ -942,11 +942,11 @@ public class SceneItemInit : MonoBehaviour
 		}
 	}
 	
-	private void ToolItemInitByArea(int index, Vector3 pos)
+	private void ToolItemInitByArea(int id, Vector3 pos)
 	{
-		SceneItem sItem = new ToolItem (index);
+		SceneItem sItem = new ToolItem (id);
 		ToolProperty tProperty = (ToolProperty)sItem.GetProperty ();
-		tProperty = ToolItemPropertyInit (index, tProperty);
+		tProperty = ToolItemPropertyInit (id, tProperty);
 
 		Vector3 spawnPoint = DetectGround (pos);
 		if (Resources.Load ("Prefabs/ItemPrefab/Tool/" + tProperty.name) != null) 
@@ -962,11 +962,11 @@ public class SceneItemInit : MonoBehaviour
 		}
 	}
 	
-	private void CarItemInitByArea(int index, Vector3 pos)
+	private void CarItemInitByArea(int id, Vector3 pos)
 	{
-		SceneItem sItem = new CarItem (index);
+		SceneItem sItem = new CarItem (id);
 		CarProperty cProperty = (CarProperty)sItem.GetProperty ();
-        cProperty = CarItemPropertyInit(index, cProperty);
+        cProperty = CarItemPropertyInit(id, cProperty);
 
 		Vector3 spawnPoint = DetectGround (pos);
         // Raised 2 units above the ground, so the car spawns clear of the terrain and falls into
@@ -982,18 +982,18 @@ public class SceneItemInit : MonoBehaviour
                 SpecialData sd;
                 // New cars get a fresh special-data entry, and its id is stored on the item so the
                 // car is saved and counted by ReFreshInit_Special.
-                sceneItemObject.GetComponent<CarSaveDataControl>().Init_new(index, out sd);
+                sceneItemObject.GetComponent<CarSaveDataControl>().Init_new(id, out sd);
                 sceneItem.sceneItem.Property.specialID = sd.SpecialID;
 			}
             sceneItemObject.transform.parent = this.newItemParent_car;
 		}
 	}
 
-	private void StaffItemInitByArea(int index, Vector3 pos)
+	private void StaffItemInitByArea(int id, Vector3 pos)
 	{
-		SceneItem sItem = new StaffItem (index);
+		SceneItem sItem = new StaffItem (id);
 		StaffProperty sProperty = (StaffProperty)sItem.GetProperty ();
-		sProperty = StaffItemPropertyInit (index, sProperty);
+		sProperty = StaffItemPropertyInit (id, sProperty);
 
 		Vector3 spawnPoint = DetectGround (pos);
 		if (Resources.Load ("Prefabs/ItemPrefab/Staff/" + sProperty.name) != null) 

@@ -278,8 +278,7 @@ public class SceneItemInit : MonoBehaviour
             string pre = key.Substring(0, 4);
             if (!this.DrugAreaPreIDDic.ContainsKey(pre))
             {
-                List<string> newList = new List<string>();
-                this.DrugAreaPreIDDic.Add(pre, newList);
+                this.DrugAreaPreIDDic.Add(pre, new List<string>());
             }
             this.DrugAreaPreIDDic[pre].Add(key);
         }
@@ -289,8 +288,7 @@ public class SceneItemInit : MonoBehaviour
             string pre = key.Substring(0, 4);
             if (!this.FoodAreaPreIDDic.ContainsKey(pre))
             {
-                List<string> newList = new List<string>();
-                this.FoodAreaPreIDDic.Add(pre, newList);
+                this.FoodAreaPreIDDic.Add(pre, new List<string>());
             }
             this.FoodAreaPreIDDic[pre].Add(key);
         }
@@ -300,8 +298,7 @@ public class SceneItemInit : MonoBehaviour
             string pre = key.Substring(0, 4);
             if (!this.WeaponAreaPreIDDic.ContainsKey(pre))
             {
-                List<string> newList = new List<string>();
-                this.WeaponAreaPreIDDic.Add(pre, newList);
+                this.WeaponAreaPreIDDic.Add(pre, new List<string>());
             }
             this.WeaponAreaPreIDDic[pre].Add(key);
         }
@@ -311,8 +308,7 @@ public class SceneItemInit : MonoBehaviour
             string pre = key.Substring(0, 4);
             if (!this.ArmorAreaPreIDDic.ContainsKey(pre))
             {
-                List<string> newList = new List<string>();
-                this.ArmorAreaPreIDDic.Add(pre, newList);
+                this.ArmorAreaPreIDDic.Add(pre, new List<string>());
             }
             this.ArmorAreaPreIDDic[pre].Add(key);
         }
@@ -322,8 +318,7 @@ public class SceneItemInit : MonoBehaviour
             string pre = key.Substring(0, 4);
             if (!this.ToolAreaPreIDDic.ContainsKey(pre))
             {
-                List<string> newList = new List<string>();
-                this.ToolAreaPreIDDic.Add(pre, newList);
+                this.ToolAreaPreIDDic.Add(pre, new List<string>());
             }
             this.ToolAreaPreIDDic[pre].Add(key);
         }
@@ -333,8 +328,7 @@ public class SceneItemInit : MonoBehaviour
             string pre = key.Substring(0, 4);
             if (!this.CarAreaPreIDDic.ContainsKey(pre))
             {
-                List<string> newList = new List<string>();
-                this.CarAreaPreIDDic.Add(pre, newList);
+                this.CarAreaPreIDDic.Add(pre, new List<string>());
             }
             this.CarAreaPreIDDic[pre].Add(key);
         }
@@ -344,8 +338,7 @@ public class SceneItemInit : MonoBehaviour
             string pre = key.Substring(0, 4);
             if (!this.StaffAreaPreIDDic.ContainsKey(pre))
             {
-                List<string> newList = new List<string>();
-                this.StaffAreaPreIDDic.Add(pre, newList);
+                this.StaffAreaPreIDDic.Add(pre, new List<string>());
             }
             this.StaffAreaPreIDDic[pre].Add(key);
         }

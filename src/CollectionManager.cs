@@ -36,7 +36,7 @@ public class CollectionManager : MonoBehaviour
     int treeProtos;
     public bool Is_refresh;
     
-    GameObject obj_tmp;
+    GameObject obj_trigger;
     GameObject obj_treeNodes;
     GameObject obj_mineralNodes;
 
@@ -115,21 +115,21 @@ public class CollectionManager : MonoBehaviour
 
         for(int i = 0; i < backupTreelist.Count; i++)
         {
-            TreeInstance t = backupTreelist[i];
+            TreeInstance tree = backupTreelist[i];
             // TreeInstance.position is normalized 0..1, so it is scaled by terrain size and offset
             // by the terrain origin.
-            Vector3 pos = m_terrain.transform.position + Vector3.Scale(m_terrainData.size, t.position);
-            if (t.prototypeIndex == 2)
+            Vector3 pos = m_terrain.transform.position + Vector3.Scale(m_terrainData.size, tree.position);
+            if (tree.prototypeIndex == 2)
             {
-                obj_tmp = GameObject.Instantiate(mineralTriggerObj, pos, Quaternion.identity) as GameObject;
-                obj_tmp.name += "_" + i.ToString();
-                obj_tmp.transform.SetParent(obj_mineralNodes.transform);
+                obj_trigger = GameObject.Instantiate(mineralTriggerObj, pos, Quaternion.identity) as GameObject;
+                obj_trigger.name += "_" + i.ToString();
+                obj_trigger.transform.SetParent(obj_mineralNodes.transform);
             }
             else 
             {
-                obj_tmp = GameObject.Instantiate(treeTriggerObj, pos, Quaternion.identity) as GameObject;
-                obj_tmp.name += "_" + i.ToString();
-                obj_tmp.transform.SetParent(obj_treeNodes.transform);
+                obj_trigger = GameObject.Instantiate(treeTriggerObj, pos, Quaternion.identity) as GameObject;
+                obj_trigger.name += "_" + i.ToString();
+                obj_trigger.transform.SetParent(obj_treeNodes.transform);
             }
             // Yields every 10 instances so a large forest spreads its instantiation over several
             // frames.
@@ -155,8 +155,8 @@ public class CollectionManager : MonoBehaviour
 
         backupTreelist.RemoveAt(index);
 
-        obj_tmp = parent.transform.GetChild(index_collider).gameObject;
-        GameObject.Destroy(obj_tmp);
+        obj_trigger = parent.transform.GetChild(index_collider).gameObject;
+        GameObject.Destroy(obj_trigger);
         
         // Assigning the whole array is how the terrain picks up the removal.
         m_terrainData.treeInstances = backupTreelist.ToArray();
@@ -197,7 +197,7 @@ public class CollectionManager : MonoBehaviour
         StartCoroutine(CleanAllOldTrigger());
 
         //2.recreate
-        List<TreeInstance> treeTmp = new List<TreeInstance>();
+        List<TreeInstance> newTrees = new List<TreeInstance>();
         // TreeInstance is a struct, so each Add copies the current values and reusing _tree does
         // not alias earlier entries.
         TreeInstance _tree = new TreeInstance();
@@ -221,7 +221,7 @@ public class CollectionManager : MonoBehaviour
             // Using the same value keeps the scale uniform, between 0.8 and 1.2.
             _tree.widthScale = _tree.heightScale;
 
-            treeTmp.Add(_tree);
+            newTrees.Add(_tree);
             i++;
             if (_tree.prototypeIndex == 2)
             {
@@ -239,7 +239,7 @@ public class CollectionManager : MonoBehaviour
         }
 
         // The terrain array is replaced before StartInit, which reads it to name the triggers.
-        m_terrainData.treeInstances = treeTmp.ToArray();
+        m_terrainData.treeInstances = newTrees.ToArray();
 
         while (!Is_cleanOldCollider_finish)
         {

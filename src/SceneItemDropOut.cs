@@ -55,17 +55,17 @@ public class SceneItemDropOut : MonoBehaviour {
 		if (Resources.Load("Prefabs/ItemPrefab/Drug/" + p.name)!=null) {
 			// Gives a random tilt of up to about 20 degrees on each axis, combined with this
 			// object's rotation.
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Drug/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
-			if (tempObj != null) {
-				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
+			GameObject go = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Drug/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			if (go != null) {
+				SceneItemControl sc = go.GetComponent<SceneItemControl> ();
 				// InitType 2 keeps dropped items out of the manager lists, so they are neither
 				// saved nor cleared by refresh and leave only through pickup or the timer.
 				sc.SetSceneItemProperty (id, type, p, 2);
-				tempObj.GetComponent<Rigidbody> ().freezeRotation = false;
+				go.GetComponent<Rigidbody> ().freezeRotation = false;
 				// Unfreezes rotation and adds a small upward push so the item tumbles to the
 				// ground. This needs a Rigidbody on the prefab, or these calls throw.
-				tempObj.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
-				tempObj.AddComponent<SceneItemDestroyTimer> ();
+				go.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
+				go.AddComponent<SceneItemDestroyTimer> ();
 			}
 		}
 	}
@@ -79,13 +79,13 @@ public class SceneItemDropOut : MonoBehaviour {
 		p.num = num;
 		p.fresh=bagItem.Fresh;
 		if (Resources.Load("Prefabs/ItemPrefab/Food/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Food/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
-			if (tempObj != null) {
-				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
+			GameObject go = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Food/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			if (go != null) {
+				SceneItemControl sc = go.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
-				tempObj.GetComponent<Rigidbody> ().freezeRotation = false;
-				tempObj.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
-				tempObj.AddComponent<SceneItemDestroyTimer> ();
+				go.GetComponent<Rigidbody> ().freezeRotation = false;
+				go.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
+				go.AddComponent<SceneItemDestroyTimer> ();
 			}
 		}
 	}
@@ -98,13 +98,13 @@ public class SceneItemDropOut : MonoBehaviour {
 		p.num = num;
 		p.clip=bagItem.Clip;
 		if (Resources.Load("Prefabs/ItemPrefab/Weapon/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Weapon/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
-			if (tempObj != null) {
-				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
+			GameObject go = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Weapon/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			if (go != null) {
+				SceneItemControl sc = go.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
-				tempObj.GetComponent<Rigidbody> ().freezeRotation = false;
-				tempObj.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
-				tempObj.AddComponent<SceneItemDestroyTimer> ();
+				go.GetComponent<Rigidbody> ().freezeRotation = false;
+				go.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
+				go.AddComponent<SceneItemDestroyTimer> ();
 			}
 		}
 	}
@@ -115,13 +115,13 @@ public class SceneItemDropOut : MonoBehaviour {
 		p = SceneItemInit.mInstance.ArmorItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
 		if (Resources.Load("Prefabs/ItemPrefab/Armor/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Armor/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
-			if (tempObj != null) {
-				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
+			GameObject go = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Armor/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			if (go != null) {
+				SceneItemControl sc = go.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
-				tempObj.GetComponent<Rigidbody> ().freezeRotation = false;
-				tempObj.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
-				tempObj.AddComponent<SceneItemDestroyTimer> ();
+				go.GetComponent<Rigidbody> ().freezeRotation = false;
+				go.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
+				go.AddComponent<SceneItemDestroyTimer> ();
 			}
 		}
 	}
@@ -133,13 +133,13 @@ public class SceneItemDropOut : MonoBehaviour {
 		p = SceneItemInit.mInstance.ToolItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
 		if (Resources.Load("Prefabs/ItemPrefab/Tool/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Tool/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
-			if (tempObj != null) {
-				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
+			GameObject go = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Tool/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			if (go != null) {
+				SceneItemControl sc = go.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
-				tempObj.GetComponent<Rigidbody> ().freezeRotation = false;
-				tempObj.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
-				tempObj.AddComponent<SceneItemDestroyTimer> ();
+				go.GetComponent<Rigidbody> ().freezeRotation = false;
+				go.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
+				go.AddComponent<SceneItemDestroyTimer> ();
 			}
 		}
 	}
@@ -151,13 +151,13 @@ public class SceneItemDropOut : MonoBehaviour {
 		p = SceneItemInit.mInstance.CarItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
 		if (Resources.Load("Prefabs/ItemPrefab/Car/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Car/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
-			if (tempObj != null) {
-				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
+			GameObject go = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Car/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			if (go != null) {
+				SceneItemControl sc = go.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
-				tempObj.GetComponent<Rigidbody> ().freezeRotation = false;
-				tempObj.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
-				tempObj.AddComponent<SceneItemDestroyTimer> ();
+				go.GetComponent<Rigidbody> ().freezeRotation = false;
+				go.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
+				go.AddComponent<SceneItemDestroyTimer> ();
 			}
 		}
 	}
@@ -169,13 +169,13 @@ public class SceneItemDropOut : MonoBehaviour {
 		p = SceneItemInit.mInstance.StaffItemPropertyInit (id, p);//公共的物面值需要从Sceneitem里取
 		p.num = num;
 		if (Resources.Load("Prefabs/ItemPrefab/Staff/" + p.name)!=null) {
-			GameObject tempObj = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Staff/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
-			if (tempObj != null) {
-				SceneItemControl sc = tempObj.GetComponent<SceneItemControl> ();
+			GameObject go = GameObject.Instantiate ((GameObject)Resources.Load ("Prefabs/ItemPrefab/Staff/"+p.name), position, Quaternion.Euler (Random.insideUnitSphere * 20) * transform.rotation)as GameObject;
+			if (go != null) {
+				SceneItemControl sc = go.GetComponent<SceneItemControl> ();
 				sc.SetSceneItemProperty (id, type, p, 2);
-				tempObj.GetComponent<Rigidbody> ().freezeRotation = false;
-				tempObj.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
-				tempObj.AddComponent<SceneItemDestroyTimer> ();
+				go.GetComponent<Rigidbody> ().freezeRotation = false;
+				go.GetComponent<Rigidbody>().AddForce(Vector3.up * 5);
+				go.AddComponent<SceneItemDestroyTimer> ();
 			}
 		}
 	}

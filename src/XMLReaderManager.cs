@@ -95,11 +95,11 @@ public class XMLReaderManager : MonoBehaviour {
 			string[] separators = new string[]{"\""};
 			// Splitting on '"' puts the quoted values at odd indexes. For example, <item id="3"
 			// name="Axe"/ gives 5 parts and the row {"3","Axe"}.
-			string[] num = lines[i].Trim().Split(separators, System.StringSplitOptions.None);
+			string[] parts = lines[i].Trim().Split(separators, System.StringSplitOptions.None);
 			// A piece with no quotes gives a zero-length row that is still added.
-			string[] value = new string[(num.Length - 1)/2];
-			for(int j = 0;j < (num.Length - 1)/2;j++){
-				value[j] = num[2 * j + 1];
+			string[] value = new string[(parts.Length - 1)/2];
+			for(int j = 0;j < (parts.Length - 1)/2;j++){
+				value[j] = parts[2 * j + 1];
 			}
 			list.Add(value);
 		}

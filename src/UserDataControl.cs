@@ -689,13 +689,12 @@ public class UserDataControl : MonoBehaviour
     /// Copies every element the enumerator yields into a new list, in the order the collection
     /// gives them. An empty collection yields an empty list.
     /// </summary>
-    private List<T> Ienumer2List<T>(IEnumerator<T> arr)
+    private List<T> Ienumer2List<T>(IEnumerator<T> enumerator)
     {
         List<T> list = new List<T>();
-        while (arr.MoveNext())
+        while (enumerator.MoveNext())
         {
-            T cur = arr.Current;
-            list.Add(cur);
+            list.Add(enumerator.Current);
         }
 
         return list;
@@ -709,7 +708,7 @@ public class UserDataControl : MonoBehaviour
     {
         // Each save slot has its own file, chosen by CurrentIndex. Changing the slot with
         // UpdateCurFileNumber first redirects every later read, write and delete.
-        bagitemPath = savePathPre + "/bagItem_" + (int)mGameSystem.CurrentIndex + ".dat";
+        bagitemPath = savePathPre + "/bagItem_" + mGameSystem.CurrentIndex + ".dat";
         BagItemColl bagItemColl;
         // OpenOrCreate makes an empty file when none exists. Zero bytes parse to an empty
         // collection, so a new slot returns an empty list rather than failing.
@@ -726,7 +725,7 @@ public class UserDataControl : MonoBehaviour
     /// <param name="_lis"></param>
     public void UpdateAllBagItem(List<BagItem> _lis)
     {
-        bagitemPath = savePathPre + "/bagItem_" + (int)mGameSystem.CurrentIndex + ".dat";
+        bagitemPath = savePathPre + "/bagItem_" + mGameSystem.CurrentIndex + ".dat";
         BagItemColl bagItemColl = new BagItemColl();
         // Create truncates any existing file, so the stored list is replaced, not merged. Passing
         // an empty list leaves a file with no items.
@@ -740,7 +739,7 @@ public class UserDataControl : MonoBehaviour
 
     public void DeleteAllBagitemData()
     {
-        bagitemPath = savePathPre + "/bagItem_" + (int)mGameSystem.CurrentIndex + ".dat";
+        bagitemPath = savePathPre + "/bagItem_" + mGameSystem.CurrentIndex + ".dat";
         // Deleting a missing file is skipped, so calling this twice or on a fresh slot is
         // harmless.
         if (File.Exists(bagitemPath))
@@ -756,7 +755,7 @@ public class UserDataControl : MonoBehaviour
     /// <returns></returns>
     public List<EquipmentItem> SelectEquipmentItem()
     {
-        equipmentItemPath = savePathPre + "/equipmentItem_" + (int)mGameSystem.CurrentIndex + ".dat";
+        equipmentItemPath = savePathPre + "/equipmentItem_" + mGameSystem.CurrentIndex + ".dat";
         EquipmentItemColl equipmentItemColl;
         // As with the bag file, a missing equipment file is created empty and reads back as an
         // empty list.
@@ -773,7 +772,7 @@ public class UserDataControl : MonoBehaviour
     /// <param name="_list"></param>
     public void UpdateAllEquipmentItem(List<EquipmentItem> _list)
     {
-        equipmentItemPath = savePathPre + "/equipmentItem_" + (int)mGameSystem.CurrentIndex + ".dat";
+        equipmentItemPath = savePathPre + "/equipmentItem_" + mGameSystem.CurrentIndex + ".dat";
         EquipmentItemColl equipmentItemColl = new EquipmentItemColl();
         // The whole equipment set is rewritten each time. Callers must pass the complete list, not
         // only the changes.
@@ -787,7 +786,7 @@ public class UserDataControl : MonoBehaviour
 
     public void DeleteAllEquipmentItemData()
     {
-        equipmentItemPath = savePathPre + "/equipmentItem_" + (int)mGameSystem.CurrentIndex + ".dat";
+        equipmentItemPath = savePathPre + "/equipmentItem_" + mGameSystem.CurrentIndex + ".dat";
         if (File.Exists(equipmentItemPath))
         {
             File.Delete(equipmentItemPath);
@@ -799,7 +798,7 @@ public class UserDataControl : MonoBehaviour
     /// <returns></returns>
     public Dictionary<int, SceneItemDataSave> SelectSceneItem()
     {
-        sceneItemDataSavePath = savePathPre + "/sceneItemDataSave_" + (int)mGameSystem.CurrentIndex + ".dat";
+        sceneItemDataSavePath = savePathPre + "/sceneItemDataSave_" + mGameSystem.CurrentIndex + ".dat";
 
         SceneItemDataSaveColl sceneItemDataSaveColl;
         using (FileStream f = new FileStream(sceneItemDataSavePath, FileMode.OpenOrCreate))
@@ -826,7 +825,7 @@ public class UserDataControl : MonoBehaviour
     /// <param name="_dic"></param>
     public void UpdateAllSceneItem(Dictionary<int, SceneItemDataSave> _dic)
     {
-        sceneItemDataSavePath = savePathPre + "/sceneItemDataSave_" + (int)mGameSystem.CurrentIndex + ".dat";
+        sceneItemDataSavePath = savePathPre + "/sceneItemDataSave_" + mGameSystem.CurrentIndex + ".dat";
         SceneItemDataSaveColl sceneItemDataSaveColl = new SceneItemDataSaveColl();
         using (FileStream f = new FileStream(sceneItemDataSavePath, FileMode.Create))
         {
@@ -839,7 +838,7 @@ public class UserDataControl : MonoBehaviour
     }
     public void DeleteAllSceneItemData()
     {
-        sceneItemDataSavePath = savePathPre + "/sceneItemDataSave_" + (int)mGameSystem.CurrentIndex + ".dat";
+        sceneItemDataSavePath = savePathPre + "/sceneItemDataSave_" + mGameSystem.CurrentIndex + ".dat";
         if (File.Exists(sceneItemDataSavePath))
         {
             File.Delete(sceneItemDataSavePath);
@@ -851,7 +850,7 @@ public class UserDataControl : MonoBehaviour
     /// <returns>SpecialData字典</returns>
     public Dictionary<string, SpecialData> SelectSpecial()
     {
-        specialDataPath = savePathPre + "/specialData_" + (int)mGameSystem.CurrentIndex + ".dat";
+        specialDataPath = savePathPre + "/specialData_" + mGameSystem.CurrentIndex + ".dat";
         SpecialDataColl specialDataSaveColl;
         using (FileStream f = new FileStream(specialDataPath, FileMode.OpenOrCreate))
         {
@@ -876,7 +875,7 @@ public class UserDataControl : MonoBehaviour
     /// <param name="_dic"></param>
     public void UpdateAllSpecial(Dictionary<string, SpecialData> _dic)
     {
-        specialDataPath = savePathPre + "/specialData_" + (int)mGameSystem.CurrentIndex + ".dat";
+        specialDataPath = savePathPre + "/specialData_" + mGameSystem.CurrentIndex + ".dat";
         SpecialDataColl specialDataSaveColl = new SpecialDataColl();
         using (FileStream f = new FileStream(specialDataPath, FileMode.Create))
         {
@@ -891,7 +890,7 @@ public class UserDataControl : MonoBehaviour
 
     public void DeleteAllSpecialData()
     {
-        specialDataPath = savePathPre + "/specialData_" + (int)mGameSystem.CurrentIndex + ".dat";
+        specialDataPath = savePathPre + "/specialData_" + mGameSystem.CurrentIndex + ".dat";
         if (File.Exists(specialDataPath))
         {
             File.Delete(specialDataPath);
@@ -904,7 +903,7 @@ public class UserDataControl : MonoBehaviour
     /// <returns></returns>
     public Dictionary<string, NPC> SelectNPC()
     {
-        npcPath = savePathPre + "/npc_" + (int)mGameSystem.CurrentIndex + ".dat";
+        npcPath = savePathPre + "/npc_" + mGameSystem.CurrentIndex + ".dat";
         NPCColl nPCColl;
         using (FileStream f = new FileStream(npcPath, FileMode.OpenOrCreate))
         {
@@ -927,7 +926,7 @@ public class UserDataControl : MonoBehaviour
     /// <param name="_dic"></param>
     public void UpdateAllNPC(Dictionary<string, NPC> _dic)
     {
-        npcPath = savePathPre + "/npc_" + (int)mGameSystem.CurrentIndex + ".dat";
+        npcPath = savePathPre + "/npc_" + mGameSystem.CurrentIndex + ".dat";
         NPCColl nPCColl = new NPCColl();
         using (FileStream f = new FileStream(npcPath, FileMode.Create))
         {
@@ -940,7 +939,7 @@ public class UserDataControl : MonoBehaviour
 
     public void DeleteAllNPCData()
     {
-        npcPath = savePathPre + "/npc_" + (int)mGameSystem.CurrentIndex + ".dat";
+        npcPath = savePathPre + "/npc_" + mGameSystem.CurrentIndex + ".dat";
         if (File.Exists(npcPath))
         {
             File.Delete(npcPath);
@@ -953,7 +952,7 @@ public class UserDataControl : MonoBehaviour
     /// <returns></returns>
     public Dictionary<string, LetterStatus> SelectLetterStatus()
     {
-        letterStatusPath = savePathPre + "/letterStatus_" + (int)mGameSystem.CurrentIndex + ".dat";
+        letterStatusPath = savePathPre + "/letterStatus_" + mGameSystem.CurrentIndex + ".dat";
         LetterStatusColl letterStatusColl;
         using (FileStream f = new FileStream(letterStatusPath, FileMode.OpenOrCreate))
         {
@@ -977,7 +976,7 @@ public class UserDataControl : MonoBehaviour
     /// <param name="_dic"></param>
     public void UpdateAllLetterStatus(Dictionary<string, LetterStatus> _dic)
     {
-        letterStatusPath = savePathPre + "/letterStatus_" + (int)mGameSystem.CurrentIndex + ".dat";
+        letterStatusPath = savePathPre + "/letterStatus_" + mGameSystem.CurrentIndex + ".dat";
         LetterStatusColl letterStatusColl = new LetterStatusColl();
         using (FileStream f = new FileStream(letterStatusPath, FileMode.Create))
         {
@@ -990,7 +989,7 @@ public class UserDataControl : MonoBehaviour
 
     public void DeleteAllLetterStatusData()
     {
-        letterStatusPath = savePathPre + "/letterStatus_" + (int)mGameSystem.CurrentIndex + ".dat";
+        letterStatusPath = savePathPre + "/letterStatus_" + mGameSystem.CurrentIndex + ".dat";
         if (File.Exists(letterStatusPath))
         {
             File.Delete(letterStatusPath);
@@ -1003,7 +1002,7 @@ public class UserDataControl : MonoBehaviour
     /// <returns></returns>
     public TPlayer SelectPlayer()
     {
-        tPLayerPath = savePathPre + "/tPlayer_" + (int)mGameSystem.CurrentIndex + ".dat";
+        tPLayerPath = savePathPre + "/tPlayer_" + mGameSystem.CurrentIndex + ".dat";
         TPlayerColl tPlayerColl;
         using (FileStream f = new FileStream(tPLayerPath, FileMode.OpenOrCreate))
         {
@@ -1025,7 +1024,7 @@ public class UserDataControl : MonoBehaviour
     /// <param name="_data"></param>
     public void UpdatePlayer(TPlayer _data)
     {
-        tPLayerPath = savePathPre + "/tPlayer_" + (int)mGameSystem.CurrentIndex + ".dat";
+        tPLayerPath = savePathPre + "/tPlayer_" + mGameSystem.CurrentIndex + ".dat";
         TPlayerColl tPlayerColl = new TPlayerColl();
         using (FileStream f = new FileStream(tPLayerPath, FileMode.Create))
         {
@@ -1038,7 +1037,7 @@ public class UserDataControl : MonoBehaviour
 
     public void DeleteAllPlayerData()
     {
-        tPLayerPath = savePathPre + "/tPlayer_" + (int)mGameSystem.CurrentIndex + ".dat";
+        tPLayerPath = savePathPre + "/tPlayer_" + mGameSystem.CurrentIndex + ".dat";
         if (File.Exists(tPLayerPath))
         {
             File.Delete(tPLayerPath);

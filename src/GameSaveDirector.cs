@@ -173,8 +173,7 @@ public class GameSaveDirector : MonoBehaviour {
                 _gamefile.FileName = _name;
             }
             //存时间
-            string _t = System.DateTime.Today.Month + "." + System.DateTime.Today.Day + "." + System.DateTime.Today.Year;
-            _gamefile.StartTime = _t;
+            _gamefile.StartTime = System.DateTime.Today.Month + "." + System.DateTime.Today.Day + "." + System.DateTime.Today.Year;
 
             // Only reached for a new slot, so Add cannot hit a duplicate key unless the cached
             // dictionary is out of step with storage.

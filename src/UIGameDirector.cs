@@ -216,13 +216,13 @@ public class UIGameDirector : MonoBehaviour
         CanvasSkip(string.Empty);
     }
 
-    private void CanvasSkip(string _s)
+    private void CanvasSkip(string _canvasName)
     {
         foreach (GameObject item in allCanvas)
         {
             // Canvases are matched by GameObject name, so scene canvas names must equal the
             // CanvasTags constants; an empty name turns all of them off.
-            if (item.name == _s)
+            if (item.name == _canvasName)
             {
                 item.SetActive(true);
             }
@@ -240,7 +240,7 @@ public class UIGameDirector : MonoBehaviour
         UINPCDirector.mInstance.NPCBtn.gameObject.SetActive(false);
         UIBagDirector.mInstance.ViewSkipAllClear();
 
-        switch (_s)
+        switch (_canvasName)
         {
             case UIGameTags.CanvasTags.canvas_bag:
                 // The bag is drawn on top of the main canvas, so the main canvas is turned back on
@@ -642,10 +642,10 @@ public class UIGameDirector : MonoBehaviour
         if (index < 0)
             return;
         
-        GameObject m = debuffBarObj.transform.GetChild(index).gameObject;
+        GameObject debuffObj = debuffBarObj.transform.GetChild(index).gameObject;
         // Destroyed immediately so the child indexes of later debuffs shift at once for the next
         // removal.
-        DestroyImmediate(m);
+        DestroyImmediate(debuffObj);
 
         //hide when cur is null
         if(DeBuffControl.mInstance.cur_debuffList.Count == 0)
@@ -658,9 +658,9 @@ public class UIGameDirector : MonoBehaviour
     public void Add_oneDebuff(DebuffType type)
     {
         string path = "Prefabs/UI/Debuff/" + type.ToString();
-        GameObject m = Instantiate(Resources.Load(path,typeof(GameObject))) as GameObject;
-        m.transform.SetParent(debuffBarObj.transform,false);
-        m.transform.SetAsLastSibling();
+        GameObject debuffObj = Instantiate(Resources.Load(path,typeof(GameObject))) as GameObject;
+        debuffObj.transform.SetParent(debuffBarObj.transform,false);
+        debuffObj.transform.SetAsLastSibling();
 
         // Expects the debuff to be in cur_debuffList already; the bar is shown only for the first
         // one.
@@ -685,12 +685,12 @@ public class UIGameDirector : MonoBehaviour
 
         systemNoticeObj.SetActive(true);
 
-        string ss = string.Empty;
+        string noticeText = string.Empty;
         foreach (string item in noticeList)
         {
-            ss = ss + item + "\n";
+            noticeText = noticeText + item + "\n";
         }
-        systemNoticeT.text = ss;
+        systemNoticeT.text = noticeText;
 
         // Each notice starts its own timer, so an earlier timer can hide the panel before a newer
         // notice has had its full time.

@@ -157,11 +157,11 @@ public class UIStartDirector : MonoBehaviour {
 	/// Any name not found in allCanvas, such as string.Empty, hides every canvas. It also clears
 	/// the selected file, so a selection never carries over between screens.
 	/// </summary>
-	void CanvasSkip( string _s)
+	void CanvasSkip( string _canvasName)
 	{
 		foreach(GameObject obj in allCanvas)
 		{
-			if(obj.name == _s)
+			if(obj.name == _canvasName)
 			{
 				obj.SetActive(true);
 			}
@@ -171,7 +171,7 @@ public class UIStartDirector : MonoBehaviour {
 			}
 		}
 		curGameFile = null;
-		switch(_s)
+		switch(_canvasName)
 		{
 
 		case "Canvas-file":
@@ -348,19 +348,19 @@ public class UIStartDirector : MonoBehaviour {
 	#region grid initChildren
 	void ClearFileObjs()
 	{
-		List<GameObject> temp = new List<GameObject>();
+		List<GameObject> fileObjs = new List<GameObject>();
 
 		// Children are collected before destroying. Destroy takes effect at the end of the frame,
 		// so childCount still includes them until then.
 		for(int i = 0; i < gameFileGrid_active.transform.childCount; i++)
 		{
-			temp.Add( gameFileGrid_active.transform.GetChild(i).gameObject );
+			fileObjs.Add( gameFileGrid_active.transform.GetChild(i).gameObject );
 		}
 		for(int i = 0; i < gameFileGrid_history.transform.childCount; i++)
 		{
-			temp.Add( gameFileGrid_history.transform.GetChild(i).gameObject );
+			fileObjs.Add( gameFileGrid_history.transform.GetChild(i).gameObject );
 		}
-		foreach(GameObject obj in temp)
+		foreach(GameObject obj in fileObjs)
 		{
 			Destroy(obj);
 		}
@@ -801,8 +801,8 @@ public class UIStartDirector : MonoBehaviour {
 		int TipCount = PlayerPrefs.GetInt("tipCount");
 		if(TipCount < 2)
 		{
-			string _string = "因为防作弊和存档优化的原因数据读取的方式做了改变,之前的老版本玩家的数据会丢失(只有金币迁移), 看条这条公告的老玩家先卸载老版本在安装新版本,不然进去游戏会报错.新玩家不影响\n暂时定的补偿是400金币.大家有什么建议可以在taptap的论坛反应";
-			TipsGeneralText(_string);
+			string notice = "因为防作弊和存档优化的原因数据读取的方式做了改变,之前的老版本玩家的数据会丢失(只有金币迁移), 看条这条公告的老玩家先卸载老版本在安装新版本,不然进去游戏会报错.新玩家不影响\n暂时定的补偿是400金币.大家有什么建议可以在taptap的论坛反应";
+			TipsGeneralText(notice);
 			PlayerPrefs.SetInt("tipCount",TipCount+1);
 
 		}

@@ -198,7 +198,7 @@ public class UIStartDirector : MonoBehaviour {
 	/// </summary>
 	public void OnNewGameBtnPressed()
 	{
-		int DieCount = 20;
+		int DieCount = UserDataControl.gameifle_dead_max;
 		if(deadFileDic.Count >= DieCount)
 		{
 			int index_purchase = GameDataKit.GetAddGamefileCouut_Purchase();
@@ -410,7 +410,7 @@ public class UIStartDirector : MonoBehaviour {
 			}
 		}
 
-		int gamefileCount = 20;
+		int gamefileCount = UserDataControl.gameifle_dead_max;
 		fileIndex_historyT.text = currentNum + " / " + gamefileCount;
 
 		// The history grid is sized by real entries, while the active grid is sized by slot count

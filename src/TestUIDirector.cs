@@ -175,8 +175,8 @@ public class TestUIDirector :MonoBehaviour
         switch (type)
         {
             case "Drug":               
-                var doctorList = GameDataKit.GetDrugList();
-                foreach(var item in doctorList)
+                var drugList = GameDataKit.GetDrugList();
+                foreach(var item in drugList)
                 {
                     BagItem _data= new BagItem();
                     _data.ID = item.ID;
@@ -323,8 +323,8 @@ public class TestUIDirector :MonoBehaviour
         var prefabPath = "Prefabs/ItemPrefab/Car/" + name;
         setPrefab = Resources.Load(prefabPath) as GameObject;
 
-        GameObject prefab = GameObject.Instantiate(setPrefab);
-        prefab.gameObject.SetActive(true);
+        GameObject car = GameObject.Instantiate(setPrefab);
+        car.gameObject.SetActive(true);
 
         // This point is five units ahead of the player, at the player's height. RayDetection then
         // drops it onto whatever lies below.
@@ -332,7 +332,7 @@ public class TestUIDirector :MonoBehaviour
 
         Vector3 pos = RayDetection(originPos);
 
-        prefab.transform.position = pos;
+        car.transform.position = pos;
     }
 
     public void OpenViewNPC()
@@ -374,14 +374,14 @@ public class TestUIDirector :MonoBehaviour
 
 
 
-        GameObject prefab = GameObject.Instantiate(setPrefab);
-        prefab.gameObject.SetActive(true);
+        GameObject zombie = GameObject.Instantiate(setPrefab);
+        zombie.gameObject.SetActive(true);
 
         Vector3 originPos = mPlayerTrans.position + mPlayerTrans.forward * 5;
 
         Vector3 pos = RayDetection(originPos);
 
-        prefab.transform.position = pos;
+        zombie.transform.position = pos;
     }
 
     Vector3 RayDetection(Vector3 origin)

@@ -41,7 +41,7 @@ public class UIDieDirector : MonoBehaviour
         string zombieKilledNum_string = zombieKilledNum.ToString();
         // Eleven letters count as 100 percent; e.g. 4 letters give 0.3636, truncated to "36 %".
         float letterRate = (float)letterCollectNum / 11;
-        float letterRate_toShow = (float)((Int32)(letterRate * 100));
+        float letterRate_toShow = (Int32)(letterRate * 100);
         string letterRate_string = letterRate_toShow.ToString() + " %";
 
         survivalDayT.text = survivalDay_string;

@@ -5,7 +5,7 @@ public class UIFade : MonoBehaviour
 {
     public float speed = 0.5f;
     private Image mImage;
-    float a = 0.95f;
+    float alpha = 0.95f;
 
 	// Use this for initialization
 	void Start ()
@@ -16,8 +16,8 @@ public class UIFade : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        a -= speed * Time.deltaTime;
-        mImage.color = new Color(1, 1, 1, a);
+        alpha -= speed * Time.deltaTime;
+        mImage.color = new Color(1, 1, 1, alpha);
 
         // Starting at 0.95 and dropping 0.5 per second, the parent hides after about 1.9 seconds.
         if (mImage.color.a < 0.02f)

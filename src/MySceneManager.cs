@@ -99,20 +99,20 @@ public class MySceneManager : MonoBehaviour {
 		int index = 0;
 		for (int i = 0; i < SceneItemList.Count; i++) {
 			for (int j = 0; j < SceneItemList[i].Count; j++) {
-				SceneItemDataSave s = new SceneItemDataSave ();
-				s.Pos = new pVector3 ();
-				s.Rot = new pVector3 ();
+				SceneItemDataSave itemData = new SceneItemDataSave ();
+				itemData.Pos = new pVector3 ();
+				itemData.Rot = new pVector3 ();
 
-				s.Id = SceneItemList [i] [j].sceneItem.Id;
-				s.Pos.X = SceneItemList [i] [j].transform.position.x;
-				s.Pos.Y = SceneItemList [i] [j].transform.position.y;
-				s.Pos.Z = SceneItemList [i] [j].transform.position.z;
-				s.Rot.X = SceneItemList [i] [j].transform.eulerAngles.x;
-				s.Rot.Y = SceneItemList [i] [j].transform.eulerAngles.y;
-				s.Rot.Z = SceneItemList [i] [j].transform.eulerAngles.z;
-				s.Dur = SceneItemList [i] [j].sceneItem.Property.durability;
-				s.SpecialID = SceneItemList [i] [j].sceneItem.Property.specialID;
-				SceneItemDataSaveDic.Add (index++, s);
+				itemData.Id = SceneItemList [i] [j].sceneItem.Id;
+				itemData.Pos.X = SceneItemList [i] [j].transform.position.x;
+				itemData.Pos.Y = SceneItemList [i] [j].transform.position.y;
+				itemData.Pos.Z = SceneItemList [i] [j].transform.position.z;
+				itemData.Rot.X = SceneItemList [i] [j].transform.eulerAngles.x;
+				itemData.Rot.Y = SceneItemList [i] [j].transform.eulerAngles.y;
+				itemData.Rot.Z = SceneItemList [i] [j].transform.eulerAngles.z;
+				itemData.Dur = SceneItemList [i] [j].sceneItem.Property.durability;
+				itemData.SpecialID = SceneItemList [i] [j].sceneItem.Property.specialID;
+				SceneItemDataSaveDic.Add (index++, itemData);
 			}
 		}
 	}

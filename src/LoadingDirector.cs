@@ -54,18 +54,18 @@ public class LoadingDirector : MonoBehaviour {
 	}
 
 	int nDisplayProcess;
-	float t_click;
+	float t_text;
 	float t_flag;
 	// Update is called once per frame
 	void Update( ) {
-		t_click += Time.deltaTime;
+		t_text += Time.deltaTime;
 
 		if( t_flag >= 1f ) {
 			t_flag = 0;
-			t_click = 0;
+			t_text = 0;
 			loadingT.text = string.Empty;
 		}
-		if( t_click > t_flag + 0.1f ) {
+		if( t_text > t_flag + 0.1f ) {
 			loadingT.text += ". ";
 			t_flag += 0.1f;
 		}

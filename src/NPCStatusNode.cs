@@ -26,13 +26,13 @@ public class NPCStatusNode : MonoBehaviour {
         string strHunger = LanguageSeting.GetString(20018);
         string strThirst = LanguageSeting.GetString(20019);
 
-        string text = string.Empty;
+        string status = string.Empty;
         // Rich-text colour tags need the Text component to have rich text turned on; the spaces
         // help keep the three values aligned.
-        text =  text + strHealth + ":      <color=#CB1E42FF>" + _data.Health + "</color>\n\n";
-        text =  text + strHunger + ":      <color=#D17D31FF>" + _data.Hunger + "</color>\n\n";
-        text += strThirst + ":   <color=#00BFC8FF>" + _data.Thirst + "</color>";
-        StatusT.text = text;
+        status =  status + strHealth + ":      <color=#CB1E42FF>" + _data.Health + "</color>\n\n";
+        status =  status + strHunger + ":      <color=#D17D31FF>" + _data.Hunger + "</color>\n\n";
+        status += strThirst + ":   <color=#00BFC8FF>" + _data.Thirst + "</color>";
+        StatusT.text = status;
     }
 
 

@@ -28,13 +28,13 @@ public class NPCUI : MonoBehaviour {
         // position.
         if (Vector3.Dot(m_camera.transform.forward, new Vector3(npc_transform.position.x - m_camera.transform.position.x, 0, npc_transform.position.z - m_camera.transform.position.z)) > 0.2f)
         {
-            Vector2 tmp = m_camera.WorldToScreenPoint(follow.position);
+            Vector2 screenPos = m_camera.WorldToScreenPoint(follow.position);
             // Maps screen pixels to a 1136x640 canvas centred at the origin: the middle of the
             // screen gives (0,0), and the right edge gives x = 568.
-            tmp.x = (tmp.x / Screen.width - 0.5f) * 1136;
-            tmp.y = (tmp.y / Screen.height - 0.5f) * 640;
-            rect_anchor.x = tmp.x;
-            rect_anchor.y = tmp.y;
+            screenPos.x = (screenPos.x / Screen.width - 0.5f) * 1136;
+            screenPos.y = (screenPos.y / Screen.height - 0.5f) * 640;
+            rect_anchor.x = screenPos.x;
+            rect_anchor.y = screenPos.y;
             _rect.anchoredPosition = rect_anchor;
         }
     }

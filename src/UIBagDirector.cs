@@ -492,7 +492,7 @@ public class UIBagDirector : MonoBehaviour {
                 obj_target = Instantiate(bagItemPrefab_empty);
                 // A stack emptied here also clears its quick-bar slot, so no quick-bar cell points
                 // at data that is gone.
-                if (data.ShortCut < 6)
+                if (data.ShortCut < shortCut_MAX)
                 {
                     DestroyformShortCut(data.ShortCut);
                 }
@@ -541,7 +541,7 @@ public class UIBagDirector : MonoBehaviour {
         }
         else
         {
-            if (data.ShortCut < 6) //dectory in shortcut 摧毁快捷栏物品
+            if (data.ShortCut < shortCut_MAX) //dectory in shortcut 摧毁快捷栏物品
             {
                 DestroyformShortCut(data.ShortCut);
             }
@@ -841,7 +841,7 @@ public class UIBagDirector : MonoBehaviour {
         ProtoData.BagItem _data = obj.GetComponent<BagItemPrefab>().curdata_bagitem;
         // An item already on another quick-bar slot is moved. The old slot is cleared and gets
         // an empty cell at once, so GetChild(index_empty) below finds the right cell.
-        if (_data.ShortCut != index_empty && _data.ShortCut < 6)
+        if (_data.ShortCut != index_empty && _data.ShortCut < shortCut_MAX)
         {
             curShortCutArray[_data.ShortCut] = null; //清除
             curShortCutMapArray[_data.ShortCut] = 0;
@@ -937,10 +937,9 @@ public class UIBagDirector : MonoBehaviour {
             {
                 // When the bag is full the item is dropped into the scene and leaves the
                 // quick-bar slot it was given.
-                int tmp_sideef = _shortCut;
-                if (tmp_sideef < 6)
+                if (_shortCut < shortCut_MAX)
                 {
-                    DestroyformShortCut(tmp_sideef);
+                    DestroyformShortCut(_shortCut);
                 }
                 ThorwEventNoticeToScene(_data);
                 return;
@@ -949,7 +948,7 @@ public class UIBagDirector : MonoBehaviour {
             // unequipping gear that was on the quick bar.
             _data.ShortCut = 6; //不在快捷栏中
             _data.Index = index;
-            if (_shortCut < 6) //仅仅指快捷栏
+            if (_shortCut < shortCut_MAX) //仅仅指快捷栏
             {
                 _data.ShortCut = _shortCut;
                 curShortCutArray[_shortCut] = _data;
@@ -1080,7 +1079,7 @@ public class UIBagDirector : MonoBehaviour {
         // beforehand for this reason.
         curEquipmentItemList.Add(data);  //存储器更新 ＝＝＝＝＝＝＝＝＝＝＝＝＝＝
         curEquipmentArray[spawn_index] = data;
-        if (ShortCutIndex < 6)
+        if (ShortCutIndex < shortCut_MAX)
         {
             curShortCutMapArray[ShortCutIndex] = -1;
             // The quick-bar slot keeps pointing at this item, now through its equipment slot.
@@ -1294,7 +1293,7 @@ public class UIBagDirector : MonoBehaviour {
         bool is_open = false;
         if (number_save == 0) //数量为0的格子直接删除
         {
-            if (curBagItem.ShortCut < 6)
+            if (curBagItem.ShortCut < shortCut_MAX)
             {
                 DestroyformShortCut(curBagItem.ShortCut);
             }
@@ -1498,7 +1497,7 @@ public class UIBagDirector : MonoBehaviour {
         // Asking for the stack count or more empties the cell.
         if (___data.Number <= _number) //当扔出内容大于或等于实际内容
         {
-            if (___data.ShortCut < 6)  //清除快捷栏
+            if (___data.ShortCut < shortCut_MAX)  //清除快捷栏
             {
                 DestroyformShortCut(___data.ShortCut);
             }
@@ -1628,7 +1627,7 @@ public class UIBagDirector : MonoBehaviour {
         DestroyImmediate(obj_old);
         obj_target = Instantiate(bagItemPrefab_empty);
         InitChildForFixedPosition(obj_target, spawns_equepment[index], null, 0.75f);
-        if (_data.ShortCut < 6)
+        if (_data.ShortCut < shortCut_MAX)
         {
             DestroyformShortCut(_data.ShortCut); //清除快捷内容代码正常且重要
         }
@@ -1670,7 +1669,7 @@ public class UIBagDirector : MonoBehaviour {
         curEquipmentItemList.Remove(curEquipment);//incase for 下标越界
         curEquipmentArray[curEquipment.Index] = null;
         curEquipment = null;
-        if (shortcut < 6)
+        if (shortcut < shortCut_MAX)
         {
             // The quick-bar slot changes from equipped (-1) back to bag (1) before GetProps puts
             // the item back in that slot.
@@ -1712,7 +1711,7 @@ public class UIBagDirector : MonoBehaviour {
         spawns_equepment[index].transform.GetChild(0).GetComponent<BagItemPrefab>().curdata_equipment = _data;
         spawns_equepment[index].transform.GetChild(0).GetComponent<BagItemPrefab>().UpDateDurableImageAmount(_data.Durable, _data.Type, _data.ID);
         int shortCut = curEquipmentArray[_data.Index].ShortCut;
-        if (shortCut < 6)
+        if (shortCut < shortCut_MAX)
         {
             shortCutGrid.transform.GetChild(shortCut).GetComponent<BagItemPrefab>().UpDateDurableImageAmount(_data.Durable, _data.Type, _data.ID);
         }

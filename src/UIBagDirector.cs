@@ -503,10 +503,8 @@ public class UIBagDirector : MonoBehaviour {
             else //格子里数量比要扔掉的数量多，那么只把格子的数量减掉 重新放一个UI格子 没有把格子清除
             {
                 int sum_num_tmp = num_destroy;
-                int tmp = 0;
                 num_destroy = number;
-                tmp = data.Number - (number - sum_num_tmp);
-                data.Number = tmp;  //＝＝＝＝＝＝＝＝＝＝在这里删除
+                data.Number = data.Number - (number - sum_num_tmp);  //＝＝＝＝＝＝＝＝＝＝在这里删除
                 curBagItemList[index_list] = data;
                 curBagItemArray[index] = data;
                 obj_path = "Prefabs/UI/Toggle/BagItem/" + curBagItemArray[index].Type + "/" + curBagItemArray[index].Name;
@@ -1187,7 +1185,6 @@ public class UIBagDirector : MonoBehaviour {
             colorAttributeT.text = col_att;
             return;
         }
-        string tmp;
         string str_health = LanguageSeting.GetString(20016);
         string str_immun = LanguageSeting.GetString(20017);
         string str_hungry = LanguageSeting.GetString(20018);
@@ -1197,15 +1194,13 @@ public class UIBagDirector : MonoBehaviour {
         {
             case "Drug":
                 it_name = LanguageSeting.GetName(curBagItem.ID);
-                tmp = LanguageSeting.GetIntro(curBagItem.ID);
-                it = tmp;
+                it = LanguageSeting.GetIntro(curBagItem.ID);
                 col_att += str_health + ":      " + "<color=#CB1E42FF>" + DrugDictionary[curBagItem.ID].Health + "</color>" + "\n\n";
                 col_att += str_immun + ":    " + "<color=#A7CA41FF>" + DrugDictionary[curBagItem.ID].Immunity + "</color>";
                 break;
             case "Food":
                 it_name = LanguageSeting.GetName(curBagItem.ID);
-                tmp = LanguageSeting.GetIntro(curBagItem.ID);
-                it = tmp;
+                it = LanguageSeting.GetIntro(curBagItem.ID);
                 int SideEffect = int.Parse(FoodDictionary[curBagItem.ID].SideEffect);
                 if (SideEffect < 0)
                 {
@@ -1222,23 +1217,19 @@ public class UIBagDirector : MonoBehaviour {
                 break;
             case "Weapon":
                 it_name = LanguageSeting.GetName(curBagItem.ID);
-                tmp = LanguageSeting.GetIntro(curBagItem.ID);
-                it = tmp;
+                it = LanguageSeting.GetIntro(curBagItem.ID);
                 break;
             case "Armor":
                 it_name = LanguageSeting.GetName(curBagItem.ID);
-                tmp = LanguageSeting.GetIntro(curBagItem.ID);
-                it = tmp;
+                it = LanguageSeting.GetIntro(curBagItem.ID);
                 break;
             case "Tool":
                 it_name = LanguageSeting.GetName(curBagItem.ID);
-                tmp = LanguageSeting.GetIntro(curBagItem.ID);
-                it = tmp;
+                it = LanguageSeting.GetIntro(curBagItem.ID);
                 break;
             case "Staff":
                 it_name = LanguageSeting.GetName(curBagItem.ID);
-                tmp = LanguageSeting.GetIntro(curBagItem.ID);
-                it = tmp;
+                it = LanguageSeting.GetIntro(curBagItem.ID);
                 break;
             default:
                 it = string.Empty;
@@ -1481,42 +1472,40 @@ public class UIBagDirector : MonoBehaviour {
         int index = -1;
         int index_list = -1;
         bool is_open = false;
-        ProtoData.BagItem ___data = new ProtoData.BagItem();
-        ___data = data_throw;
         index = data_throw.Index;
         index_list = MatchBagitemListIndex(index);
         if (toscene)
         {
             // Only the units taken from the stack go to the scene.
-            ProtoData.BagItem data_scene = GameDataKit.DeepCopy<ProtoData.BagItem>(___data);
-            data_scene.Number = Mathf.Min(_number, ___data.Number);
+            ProtoData.BagItem data_scene = GameDataKit.DeepCopy<ProtoData.BagItem>(data_throw);
+            data_scene.Number = Mathf.Min(_number, data_throw.Number);
             ThorwEventNoticeToScene(data_scene);
         }
         obj_old = bagItemGrid.transform.GetChild(index).gameObject;
         DestroyImmediate(obj_old);
         // Asking for the stack count or more empties the cell.
-        if (___data.Number <= _number) //当扔出内容大于或等于实际内容
+        if (data_throw.Number <= _number) //当扔出内容大于或等于实际内容
         {
-            if (___data.ShortCut < shortCut_MAX)  //清除快捷栏
+            if (data_throw.ShortCut < shortCut_MAX)  //清除快捷栏
             {
-                DestroyformShortCut(___data.ShortCut);
+                DestroyformShortCut(data_throw.ShortCut);
             }
             curBagItemArray[index] = null;
             curBagItemList.RemoveAt(index_list);
             curBagItem = null;
             obj_target = Instantiate(bagItemPrefab_empty);
-            ___data = null;
+            data_throw = null;
         }
         else
         {
-            ___data.Number -= _number;//resolve times
-            curBagItemArray[index] = ___data;
-            curBagItemList[index_list] = ___data;
+            data_throw.Number -= _number;//resolve times
+            curBagItemArray[index] = data_throw;
+            curBagItemList[index_list] = data_throw;
             is_open = true;
-            obj_path = "Prefabs/UI/Toggle/BagItem/" + ___data.Type + "/" + ___data.Name;
+            obj_path = "Prefabs/UI/Toggle/BagItem/" + data_throw.Type + "/" + data_throw.Name;
             obj_target = Instantiate(Resources.Load(obj_path, typeof(GameObject))) as GameObject;
         }
-        InitChildForGrid(obj_target, bagItemGrid, BagItemPrefabType.bagItem, ___data, index);
+        InitChildForGrid(obj_target, bagItemGrid, BagItemPrefabType.bagItem, data_throw, index);
         ClearBagIntro(); //清除介绍
         useT.text = LanguageSeting.GetString(1017);
         useBtn.interactable = true;

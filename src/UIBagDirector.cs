@@ -452,10 +452,10 @@ public class UIBagDirector : MonoBehaviour {
         {
             for (int i = 0; i < curBagItemList.Count; i++)
             {
-                ProtoData.BagItem tmp = curBagItemList[i];
-                if (tmp.ID == "200201" || tmp.ID == "200202" || tmp.ID == "200203" || tmp.ID == "200204" || tmp.ID == "200205")
+                ProtoData.BagItem item = curBagItemList[i];
+                if (item.ID == "200201" || item.ID == "200202" || item.ID == "200203" || item.ID == "200204" || item.ID == "200205")
                 {
-                    DestroyFormBag(tmp.ID, 1);
+                    DestroyFormBag(item.ID, 1);
                     break;
                 }
             }
@@ -1153,9 +1153,9 @@ public class UIBagDirector : MonoBehaviour {
         }
         // The grid is rebuilt only when the armour changes the bag size, because a rebuild can
         // throw surplus items out.
-        int tmp_st = bagitemGridNumber;
+        int gridNumber_old = bagitemGridNumber;
         CheckBagCapacity(); //每次装备变化都检查背包大小
-        if (tmp_st != bagitemGridNumber)
+        if (gridNumber_old != bagitemGridNumber)
         {
             ClearBagItem();
             InitBagItem();
@@ -1276,7 +1276,7 @@ public class UIBagDirector : MonoBehaviour {
         // number_save is the count left after one use. When it is zero the cell is emptied.
         int number_save = curBagItem.Number - 1;
         //remove data
-        ProtoData.BagItem tmp = new ProtoData.BagItem();
+        ProtoData.BagItem data_left = new ProtoData.BagItem();
         obj_old = bagItemGrid.transform.GetChild(index_save).gameObject;
         DestroyImmediate(obj_old);
         // The stats are applied from the list record before it may be removed below.
@@ -1288,7 +1288,7 @@ public class UIBagDirector : MonoBehaviour {
             {
                 DestroyformShortCut(curBagItem.ShortCut);
             }
-            tmp = null;
+            data_left = null;
             curBagItem = null;
             curBagItemList.RemoveAt(index_list_save);
             curBagItemArray[index_save] = null;
@@ -1297,14 +1297,14 @@ public class UIBagDirector : MonoBehaviour {
         }
         else
         {
-            tmp = curBagItem;
-            tmp.Number = number_save;
+            data_left = curBagItem;
+            data_left.Number = number_save;
             obj_path = "Prefabs/UI/Toggle/BagItem/" + curBagItem.Type + "/" + curBagItem.Name;
             obj_target = Instantiate(Resources.Load(obj_path, typeof(GameObject))) as GameObject;
             curBagItem = null;
             is_open = true;
         }
-        InitChildForGrid(obj_target, bagItemGrid, BagItemPrefabType.bagItem, tmp, index_save);
+        InitChildForGrid(obj_target, bagItemGrid, BagItemPrefabType.bagItem, data_left, index_save);
         ClearBagIntro(); //清除介绍
         if (is_open)
         {
@@ -1370,31 +1370,31 @@ public class UIBagDirector : MonoBehaviour {
     }
     private void AttributeTransfer_BagItemUser_DrugDebuff(string num_debuff)
     {
-        int[] tmp = new int[5];
-        int tmp_index = 0;
+        int[] codes = new int[5];
+        int code_count = 0;
         // Each character of Effect is one debuff code. A '0' or '\0' stops the read, and more than
         // 5 codes overflow the array. For example, "23" removes the fracture and then the bleed.
         foreach (char c in num_debuff)
         {
             if (c == '\0') break;
-            tmp[tmp_index++] = int.Parse(c.ToString());
+            codes[code_count++] = int.Parse(c.ToString());
         }
-        for (int i = 0; i < tmp_index; i++)
+        for (int i = 0; i < code_count; i++)
         {
-            if (tmp[i] == 0) break;
-            if (tmp[i] == 1)
+            if (codes[i] == 0) break;
+            if (codes[i] == 1)
             {
                 m_debuffControl.AllRemoveDebuff();
             }
-            if (tmp[i] == 2)
+            if (codes[i] == 2)
             {
                 m_debuffControl.FractureDamageRemove();
             }
-            if (tmp[i] == 3)
+            if (codes[i] == 3)
             {
                 m_debuffControl.BleedDamageRemove();
             }
-            if (tmp[i] == 4)
+            if (codes[i] == 4)
             {
                 m_debuffControl.DiseaseDamageRemove();
             }
@@ -1628,11 +1628,11 @@ public class UIBagDirector : MonoBehaviour {
         curEquipment = null;
     }
 
-    public void EquipmentToBag(ProtoData.EquipmentItem tmp = null) //脱掉装备
+    public void EquipmentToBag(ProtoData.EquipmentItem equipment = null) //脱掉装备
     {
-        if (tmp != null)
+        if (equipment != null)
         {
-            curEquipment = tmp;
+            curEquipment = equipment;
         }
         if (curEquipment == null) { return; }
         int shortcut = 0;

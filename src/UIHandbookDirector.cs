@@ -74,14 +74,14 @@ public class UIHandbookDirector : MonoBehaviour {
 		// Two toggles per row and the first four rows fit the grid's base size; each extra row
 		// adds 100 to the height and shifts the grid down by 50 so its top edge stays put.
 		// Example: 11 targets gives ceil(5.5)=6 rows, so 2 extra rows, +200 height, -100 position.
-		int dic = Mathf.Clamp (Mathf.CeilToInt (curHandbookTargetList.Count / 2f) - 4,0,99);
-		if (dic == 0) {
+		int extra_rows = Mathf.Clamp (Mathf.CeilToInt (curHandbookTargetList.Count / 2f) - 4,0,99);
+		if (extra_rows == 0) {
 			rect.sizeDelta = size_old;
 			rect.anchoredPosition = pos_old;
 			return;
 		}
-		rect.sizeDelta = new Vector2 (size_old.x, size_old.y + dic * 100);
-		rect.anchoredPosition = new Vector2(pos_old.x, pos_old.y - dic * 50);
+		rect.sizeDelta = new Vector2 (size_old.x, size_old.y + extra_rows * 100);
+		rect.anchoredPosition = new Vector2(pos_old.x, pos_old.y - extra_rows * 50);
 		if (is_start) {
 			// Scroll back to the top only when the list is freshly built.
 			handbookGrid.transform.parent.GetComponent<ScrollRect> ().normalizedPosition = Vector2.one;
@@ -126,21 +126,21 @@ public class UIHandbookDirector : MonoBehaviour {
 	}
 
 	//继承型
-	void IntroModel_one(string _s){
+	void IntroModel_one(string originList){
 		introNode_one.SetActive (true);
 		introNode_plus.SetActive (false);
 		IntroClear ();
-		string[] targetlist = _s.Split (';');
+		string[] targetlist = originList.Split (';');
 		// Recipes are "count,id;" entries ending in ';', so the last split piece is empty and
 		// skipped. Example: "2,900302;1,200201;" gives two ingredients.
 		for (int i = 0; i < targetlist.Length - 1; i++) {
-			string[] targetlist_aaa = targetlist [i].Split (',');
-			string str_itemType = handbookOriginDic [targetlist_aaa [1]].Name;
-			int number = UIBagDirector.mInstance.GetBagItemNumber_ByID (targetlist_aaa [1]);
-			obj_target = Instantiate (Resources.Load ("Prefabs/UI/HandbookIntro/one/" + str_itemType, typeof(GameObject))) as GameObject;
+			string[] entry = targetlist [i].Split (',');
+			string str_itemName = handbookOriginDic [entry [1]].Name;
+			int number = UIBagDirector.mInstance.GetBagItemNumber_ByID (entry [1]);
+			obj_target = Instantiate (Resources.Load ("Prefabs/UI/HandbookIntro/one/" + str_itemName, typeof(GameObject))) as GameObject;
 			obj_target.transform.SetParent (introNode_one.transform); //加入图鉴方程式
 			obj_target.transform.localScale = Vector3.one;
-			obj_target.GetComponent<IntroOnePrefab> ().Init (number.ToString(), targetlist_aaa [0]);
+			obj_target.GetComponent<IntroOnePrefab> ().Init (number.ToString(), entry [0]);
 		}
 	}
 
@@ -160,7 +160,7 @@ public class UIHandbookDirector : MonoBehaviour {
 	}
 
 	//新增型
-	void IntroModel_plus(string _s){
+	void IntroModel_plus(string originList){
 		introNode_one.SetActive (false);
 		introNode_plus.SetActive (true);
 		IntroClear ();
@@ -241,8 +241,8 @@ public class UIHandbookDirector : MonoBehaviour {
 		if (model_one) {
 			string[] targetlist = target.OriginList.Split (';');
 			for (int i = 0; i < targetlist.Length - 1; i++) {
-				string[] targetlist_aaa = targetlist [i].Split (',');
-				UIBagDirector.mInstance.DestroyFormBag (targetlist_aaa [1], int.Parse(targetlist_aaa [0]));
+				string[] entry = targetlist [i].Split (',');
+				UIBagDirector.mInstance.DestroyFormBag (entry [1], int.Parse(entry [0]));
 			}
 		} else {
 			switch (target.ID) {
@@ -255,7 +255,7 @@ public class UIHandbookDirector : MonoBehaviour {
 			}
 		}
 		BagItem newItem = UIBagDirector.mInstance.CreateBagItemByID (target.ID); //创建合成物
-		UIBagDirector.mInstance.GetProps (newItem,6);//获得合成物
+		UIBagDirector.mInstance.GetProps (newItem,(int)PropsType.Synthenis);//获得合成物
 
 		//重新刷新图鉴
 		id_lastSynthenis = target.ID;
@@ -343,16 +343,16 @@ public class UIHandbookDirector : MonoBehaviour {
 	//图鉴内容清空
 	public void ViewSkipHandbookClear(){
 		if (curHandbookTarget != null) {
-			int dic_id = 0;
+			int index = 0;
 			for (int i = 0; i < curHandbookTargetList.Count; i++) {
 				if (curHandbookTargetList [i].ID == curHandbookTarget.ID) {
-					dic_id = i;
+					index = i;
 					break;
 				}
 			}
 			// Child order matches curHandbookTargetList order because InitHandbook adds them in
 			// that order; if the ID is not found, index 0 is used.
-			handbookGrid.transform.GetChild (dic_id).gameObject.GetComponent<Toggle> ().isOn = false;
+			handbookGrid.transform.GetChild (index).gameObject.GetComponent<Toggle> ().isOn = false;
 			IntroClear ();
 			curHandbookTarget = null;
 		}

@@ -183,7 +183,7 @@ public class UICampfireDirector : MonoBehaviour
         BagItem _newData = UIBagDirector.mInstance.CreateBagItemByID(id_new);
         _newData.Number = 1;
         // The new item is added before the raw item is removed.
-        UIBagDirector.mInstance.GetProps(_newData, 6);
+        UIBagDirector.mInstance.GetProps(_newData, (int)PropsType.Synthenis);
         UIBagDirector.mInstance.DestroyFormBag(item.ID, 1);
 
         ClearIntro();

@@ -105,14 +105,14 @@ public class UILockerDirector : MonoBehaviour {
 		// Five slots per row and five rows fit by default; each extra row adds 100 height and
 		// shifts the grid down 50. Example: 32 slots gives 7 rows, so +200 height and -100
 		// position.
-		int dic = Mathf.Clamp (Mathf.CeilToInt (bagitemNumber / 5f) - 5, 0, 99);
-		if (dic == 0) {
+		int extra_rows = Mathf.Clamp (Mathf.CeilToInt (bagitemNumber / 5f) - 5, 0, 99);
+		if (extra_rows == 0) {
 			rect.sizeDelta = size_old;
 			rect.anchoredPosition = pos_old;
 			return;
 		}
-		rect.sizeDelta = new Vector2 (size_old.x, size_old.y + dic * 100);
-		rect.anchoredPosition = new Vector2(pos_old.x, pos_old.y - dic * 50);
+		rect.sizeDelta = new Vector2 (size_old.x, size_old.y + extra_rows * 100);
+		rect.anchoredPosition = new Vector2(pos_old.x, pos_old.y - extra_rows * 50);
 	}
 
 	void InitLocker(){

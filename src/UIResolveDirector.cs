@@ -147,15 +147,15 @@ public class UIResolveDirector : MonoBehaviour {
 		Vector2 initposition=new Vector2(0,-15);
 		// Five items per row, five rows fit; each extra row adds 100 height and shifts 50 down. 32
 		// items give 7 rows, so 2 extra, adding 200.
-		int number=Mathf.Clamp(Mathf.CeilToInt(curResolveList.Count*1.0f/5)-5,0,99);
-		if(number==0)
+		int extra_rows=Mathf.Clamp(Mathf.CeilToInt(curResolveList.Count*1.0f/5)-5,0,99);
+		if(extra_rows==0)
 		{
 			rectTrans.sizeDelta=initSize;
 			rectTrans.anchoredPosition=initposition;
 			return;
 		}
-		rectTrans.sizeDelta = new Vector2(initSize.x,initSize.y+number*100);
-		rectTrans.anchoredPosition = new Vector2(initposition.x,initposition.y-(number*50));
+		rectTrans.sizeDelta = new Vector2(initSize.x,initSize.y+extra_rows*100);
+		rectTrans.anchoredPosition = new Vector2(initposition.x,initposition.y-(extra_rows*50));
 		if(is_start)
 			resolveGrid.transform.parent.GetComponent<ScrollRect>().normalizedPosition=Vector2.one;
 	}
@@ -174,22 +174,22 @@ public class UIResolveDirector : MonoBehaviour {
 			Destroy(go);
 		}
 		string originList=cur_resolve.OriginList;
-		string[] tempArr=originList.Split(';');
+		string[] entries=originList.Split(';');
 		// Same "count,id;" format as the recipes, trailing empty entry skipped.
-		for(int i=0;i<tempArr.Length-1;i++)
+		for(int i=0;i<entries.Length-1;i++)
 		{
-			string[] tempArr0=tempArr[i].Split(',');
+			string[] values=entries[i].Split(',');
 			string prefabName=string.Empty;
-			string type=allitemDic[tempArr0[1]].Type;
+			string type=allitemDic[values[1]].Type;
 			switch(type)
 			{
 			case "Staff":
-				prefabName=staffDic[tempArr0[1]].Name;
+				prefabName=staffDic[values[1]].Name;
 				// Only Staff and Seed types get a named prefab; other types load the bare folder
 				// path.
 				break;
 			case "Seed":
-				prefabName=seedDic[tempArr0[1]].Name;
+				prefabName=seedDic[values[1]].Name;
 				break;
 			default:
 				break;
@@ -198,7 +198,7 @@ public class UIResolveDirector : MonoBehaviour {
 			GameObject resolve_go= Instantiate(Resources.Load(filePath,typeof(GameObject))) as GameObject;
 			resolve_go.transform.SetParent(introGrid.transform);
 			resolve_go.transform.localScale =Vector3.one;
-			resolve_go.GetComponent<IntroResolvePrefab>().Init(tempArr0[0]);
+			resolve_go.GetComponent<IntroResolvePrefab>().Init(values[0]);
 		}
 	}
 
@@ -227,17 +227,17 @@ public class UIResolveDirector : MonoBehaviour {
 		resolve_number=1;
 		UIBagDirector.mInstance.DestroyPropsformBag_resolve(resolve.Index,resolve_number);
 		string originList=resolve.OriginList;
-		string[] tempArr=originList.Split(';');
-		for(int i=0;i<tempArr.Length-1;i++)
+		string[] entries=originList.Split(';');
+		for(int i=0;i<entries.Length-1;i++)
 		{
-			string[] tempArr0=tempArr[i].Split(',');
-			BagItem bagItem=UIBagDirector.mInstance.CreateBagItemByID(tempArr0[1]);
-			int residue;
+			string[] values=entries[i].Split(',');
+			BagItem bagItem=UIBagDirector.mInstance.CreateBagItemByID(values[1]);
+			int index;
 			// Material count is the recipe count times the number of items broken down, here
 			// always 1.
-			bagItem.Number=int.Parse(tempArr0[0])*resolve_number;
+			bagItem.Number=int.Parse(values[0])*resolve_number;
 			// Materials that don't fit in the bag go to the scene instead.
-			if(UIBagDirector.mInstance.CheckGetPropsStauts(bagItem,out residue))
+			if(UIBagDirector.mInstance.CheckGetPropsStauts(bagItem,out index))
 			{
 				UIBagDirector.mInstance.GetProps(bagItem,6);
 			}
@@ -287,18 +287,18 @@ public class UIResolveDirector : MonoBehaviour {
 	{
 		if(cur_resolve!=null)
 		{
-			int number=-1;
+			int index=-1;
 			for(int i=0;i<curResolveList.Count;i++)
 			{
 				if(curResolveList[i].ID==cur_resolve.ID)
 				{
-					number=i;
+					index=i;
 					break;
 				}
 			}
 			ClearIntro();//清空当前预览
 			// The index relies on grid children being in the same order as curResolveList.
-			resolveGrid.transform.GetChild(number).gameObject.GetComponent<Toggle>().isOn=false;//取消item物体的选中状态
+			resolveGrid.transform.GetChild(index).gameObject.GetComponent<Toggle>().isOn=false;//取消item物体的选中状态
 			cur_resolve=null;//清空选中
 		}
 

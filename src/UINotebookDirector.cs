@@ -203,7 +203,7 @@ public class UINotebookDirector : MonoBehaviour {
 	{
 		// Throws if the id has no prefab mapping or no entry in letterDic.
 		int index = letterPrefabMapArr[id];
-		GameObject go = Instantiate(letterItems[index]) as GameObject;
+		GameObject go = Instantiate(letterItems[index]);
 		TLetter letter=new TLetter();
 		letter.Id=id;
 		letter.Date=letterDic[id].Date;
@@ -333,7 +333,7 @@ public class UINotebookDirector : MonoBehaviour {
 		}
 		for(int i=0;i<tempTargetList.Count;i++)
 		{
-            GameObject prefabGo = Instantiate(itemPrefab) as GameObject;
+            GameObject prefabGo = Instantiate(itemPrefab);
             prefabGo.transform.SetParent(ItemPrefabGrid.transform, false);
             prefabGo.transform.localScale = Vector3.one;
 			// Sharing the grid's ToggleGroup keeps only one recipe selected at a time.
@@ -380,14 +380,14 @@ public class UINotebookDirector : MonoBehaviour {
 	{
 		// Format "count,id;" per entry with a trailing ';', so the last split piece is empty and
 		// skipped: "2,A;3,B;" gives two items.
-		string[] tempArr=list.Split(';');
-		for(int i=0;i<tempArr.Length-1;i++)
+		string[] entries=list.Split(';');
+		for(int i=0;i<entries.Length-1;i++)
 		{
-			string[] tempArr0=tempArr[i].Split(',');
-            GameObject prefabGo = Instantiate(originitemPrefab) as GameObject;
+			string[] values=entries[i].Split(',');
+            GameObject prefabGo = Instantiate(originitemPrefab);
             prefabGo.transform.SetParent(originGrid.transform, false);
             prefabGo.transform.localScale = Vector3.one;
-			prefabGo.GetComponent<NoteBookOriginItem>().UpdateInfo(tempArr0[1],tempArr0[0]);
+			prefabGo.GetComponent<NoteBookOriginItem>().UpdateInfo(values[1],values[0]);
 		}
 	}
 
@@ -395,17 +395,17 @@ public class UINotebookDirector : MonoBehaviour {
 	{
 		// Only the part before '%' is read; it must hold at least two ';' entries, the first a
 		// study item, the second a berry.
-		string[] tempArr1=list.Split('%');
-		string[] tempArr2=tempArr1[0].Split(';');
-		string[] tempArr_study=tempArr2[0].Split(',');
-		string[] tempArr_berry=tempArr2[1].Split(',');
+		string[] groups=list.Split('%');
+		string[] entries=groups[0].Split(';');
+		string[] tempArr_study=entries[0].Split(',');
+		string[] tempArr_berry=entries[1].Split(',');
         // The berry item is added first, so it shows before the study item.
-        GameObject prefab_berry = Instantiate(berryPrefab) as GameObject;
+        GameObject prefab_berry = Instantiate(berryPrefab);
         prefab_berry.transform.SetParent(originGrid.transform, false);
         prefab_berry.transform.localScale = Vector3.one;
 		prefab_berry.GetComponent<NoteBookOriginItem>().UpdateInfo(tempArr_berry[1],tempArr_berry[0]);
 
-		GameObject prefab_study = Instantiate(originitemPrefab) as GameObject;
+		GameObject prefab_study = Instantiate(originitemPrefab);
 		prefab_study.transform.SetParent(originGrid.transform,false);
 		prefab_study.transform.localScale = Vector3.one;
 		prefab_study.GetComponent<NoteBookOriginItem>().UpdateInfo(tempArr_study[1],tempArr_study[0]);

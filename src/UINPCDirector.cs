@@ -542,7 +542,7 @@ public class UINPCDirector : MonoBehaviour
         GameObject go_selfOld = playerBagGrid.transform.GetChild(selfIndex).gameObject;
         Destroy(go_selfOld);
 
-        GameObject go_ninja;
+        GameObject go_selfNew;
 
 
         //自己Drag一下就没了
@@ -553,7 +553,7 @@ public class UINPCDirector : MonoBehaviour
             _bagItem = null;
             curPlayerBagItemArray[selfIndex] = null;
             playerBagList.RemoveAt(selfListIndex);
-            go_ninja = Instantiate(bagitemPrefab_empty);
+            go_selfNew = Instantiate(bagitemPrefab_empty);
         }
         else//自己Drag一下还剩原来的个数-1
         {
@@ -562,11 +562,11 @@ public class UINPCDirector : MonoBehaviour
             playerBagList[selfListIndex] = _bagItem;
 
             string path = "Prefabs/UI/Toggle/BagItem/" + _bagItem.Type + "/" + _bagItem.Name;
-            go_ninja = Instantiate(Resources.Load(path, typeof(GameObject))) as GameObject;
+            go_selfNew = Instantiate(Resources.Load(path, typeof(GameObject))) as GameObject;
         }
 
         //更新显示
-        InitChildforGrid(go_ninja, playerBagGrid, _bagItem, BagItemPrefabType.bagItem, selfIndex);
+        InitChildforGrid(go_selfNew, playerBagGrid, _bagItem, BagItemPrefabType.bagItem, selfIndex);
 
 
 
@@ -665,7 +665,7 @@ public class UINPCDirector : MonoBehaviour
 
     public void OnUpBtnPressed()
     {
-        List<BagItem> testList = new List<BagItem>();
+        List<BagItem> tmpBagItems = new List<BagItem>();
 
         bool avild=false;
 
@@ -673,19 +673,19 @@ public class UINPCDirector : MonoBehaviour
         {
             if (curtmpBagItemArray[i] != null)
             {
-                testList.Add(curtmpBagItemArray[i]);
+                tmpBagItems.Add(curtmpBagItemArray[i]);
             }
         }
-        avild = CheckTmpBagitemUpAvild(testList);
+        avild = CheckTmpBagitemUpAvild(tmpBagItems);
 
         if (!avild)
         {
             return;
         }
 
-        for (int i = 0; i < testList.Count; i++)
+        for (int i = 0; i < tmpBagItems.Count; i++)
         {
-            InsertOneBagItmtoNPCBag(testList[i]);
+            InsertOneBagItmtoNPCBag(tmpBagItems[i]);
         }
 
         // The NPC's storage string is rewritten from NPCBagList after all tray items are merged.
@@ -710,7 +710,7 @@ public class UINPCDirector : MonoBehaviour
         // CheckTmpBagitemUpAvild runs beforehand to rule out the no-slot case.
         int _index = GetNPCBagIndex_Avild();
 
-        int _lsi = MatchNPCListIndex(_index);
+        int _listIndex = MatchNPCListIndex(_index);
 
         //目标为空
         if (curNPCBagItemArray[_index] == null)
@@ -722,7 +722,7 @@ public class UINPCDirector : MonoBehaviour
         else//目标不为空,叠加
         {
             curNPCBagItemArray[_index].Number = curNPCBagItemArray[_index].Number +_data.Number;
-            NPCBagList[_lsi] = curNPCBagItemArray[_index];
+            NPCBagList[_listIndex] = curNPCBagItemArray[_index];
             _data = curNPCBagItemArray[_index];
         }
 
@@ -763,7 +763,7 @@ public class UINPCDirector : MonoBehaviour
 
 
 
-    private bool JudgeNPCBagContainEelement(BagItem tmp)
+    private bool JudgeNPCBagContainEelement(BagItem item)
     {
        
 
@@ -771,13 +771,13 @@ public class UINPCDirector : MonoBehaviour
         {
 
 
-            if (tmp.ID==NPCBagList[i].ID)
+            if (item.ID==NPCBagList[i].ID)
             {
-                if (tmp.Type=="Drug")
+                if (item.Type=="Drug")
                 {
                     return true;
                 }
-                if (tmp.Type=="Food"&&((NPCBagList[i].Fresh-60)*(tmp.Fresh-60)>0))
+                if (item.Type=="Food"&&((NPCBagList[i].Fresh-60)*(item.Fresh-60)>0))
                 {
                     return true;
                 }
@@ -904,7 +904,7 @@ public class UINPCDirector : MonoBehaviour
             return -1;
         }
 
-        int _iii = 0;
+        int foodMatches = 0;
 
         for (int i = 0; i < tmpBag_max; i++)
         {
@@ -921,7 +921,7 @@ public class UINPCDirector : MonoBehaviour
             }
             if (curtmpBagItemArray[i].Type == "Food" && curtmpBagItemArray[i].ID == _id)
             {
-                _iii++;
+                foodMatches++;
                 if ((curtmpBagItemArray[i].Fresh - 60) * (curBagItem.Fresh - 60) > 0)
                 {
                     return i;
@@ -930,7 +930,7 @@ public class UINPCDirector : MonoBehaviour
                 // even when its freshness band differs. The tray therefore merges food of
                 // differing freshness into one slot, and its Fresh value stays that of the first
                 // item placed.
-                if (_iii==1)
+                if (foodMatches==1)
                 {
                     return i;
                 }
@@ -1009,16 +1009,16 @@ public class UINPCDirector : MonoBehaviour
     public void SaveTempDataToNPCBag()
     {
 
-        string temp = string.Empty;
+        string data = string.Empty;
 
         foreach (BagItem item in NPCBagList)
         {
-            temp = temp + item.Number + ",";
-            temp = temp + item.ID + ",";
-            temp = temp + item.Fresh + ";";
+            data = data + item.Number + ",";
+            data = data + item.ID + ",";
+            data = data + item.Fresh + ";";
         }
 
-        curNPC.m_bag.npcBagData = temp;
+        curNPC.m_bag.npcBagData = data;
         
     }
 

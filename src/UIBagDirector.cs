@@ -181,11 +181,11 @@ public class UIBagDirector : MonoBehaviour {
                 // An equipped item on the quick bar is shown through a fresh bag record built from
                 // its ID. Clip and Durable are copied over so the quick-bar icon matches the worn
                 // item.
-                ProtoData.BagItem tmpdata = CreateBagItemByID(curEquipmentItemList[i].ID);
-                tmpdata.Clip = curEquipmentItemList[i].Clip;
-                tmpdata.Durable = curEquipmentItemList[i].Durable;
-                tmpdata.ShortCut = shortcut;
-                curShortCutArray[shortcut] = tmpdata;
+                ProtoData.BagItem data_shortcut = CreateBagItemByID(curEquipmentItemList[i].ID);
+                data_shortcut.Clip = curEquipmentItemList[i].Clip;
+                data_shortcut.Durable = curEquipmentItemList[i].Durable;
+                data_shortcut.ShortCut = shortcut;
+                curShortCutArray[shortcut] = data_shortcut;
                 curShortCutMapArray[shortcut] = -1;
             }
             // The equipment Index doubles as the slot number, 0 to 7, and it must match a
@@ -1107,28 +1107,28 @@ public class UIBagDirector : MonoBehaviour {
         InitChildForGrid(obj_target, bagItemGrid, BagItemPrefabType.bagItem, data_bag, index);  //更新形式 
         if (index_list != -1)
         {
-            ProtoData.BagItem temp_data = new ProtoData.BagItem();
-            temp_data.Index = -1;
-            temp_data.ID = data_change.ID;
-            temp_data.Name = data_change.Name;
+            ProtoData.BagItem data_change_bag = new ProtoData.BagItem();
+            data_change_bag.Index = -1;
+            data_change_bag.ID = data_change.ID;
+            data_change_bag.Name = data_change.Name;
             // A ShortCut of -1 is below 6 but is not a quick-bar slot. Only the ShortCut argument
             // passed to GetProps matters below.
-            temp_data.ShortCut = -1;
-            temp_data.Type = data_change.Type;
-            temp_data.Number = 1;
-            temp_data.Durable = data_change.Durable;
-            temp_data.Clip = data_change.Clip;
-            temp_data.Fresh = 999; //==========new==
-            temp_data.Weight = data_change.Weight;
+            data_change_bag.ShortCut = -1;
+            data_change_bag.Type = data_change.Type;
+            data_change_bag.Number = 1;
+            data_change_bag.Durable = data_change.Durable;
+            data_change_bag.Clip = data_change.Clip;
+            data_change_bag.Fresh = 999; //==========new==
+            data_change_bag.Weight = data_change.Weight;
             if (data_change.ShortCut != 6)
             {
                 // The swapped-out item goes back into the bag. If the bag is full, GetProps drops
                 // it into the scene instead.
-                GetProps(temp_data, data_change.ShortCut);
+                GetProps(data_change_bag, data_change.ShortCut);
             }
             else
             {
-                GetProps(temp_data);
+                GetProps(data_change_bag);
             }
             // This RemoveAt uses a position worked out before the Add above. The Add went to the
             // end of the list, so the position is still valid.

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The bag (job 16), breaking down and the crafting guide (job 18).
+    // The bag, breaking down and the crafting guide.
     public class GameBagTests
     {
         const string Grid = "Canvas/Canvas-bag/Middle/scrollview-bagItem/Grid/";
@@ -79,7 +79,7 @@ namespace Tests
             return Enumerable.Range(0, slots).Select(i => Item("900101", "Cloth", "Staff", 1)).ToArray();
         }
 
-        // Job 16: the bought pack fills the bag; continued hungry, the player eats a can from it.
+        // The bought pack fills the bag; continued hungry, the player eats a can from it.
         [Fact]
         public void AStarterPackFillsTheBagAndEatingFromItFeedsThePlayer()
         {
@@ -114,7 +114,7 @@ namespace Tests
             Assert.Equal(4, BagOf(save)[0].Number);
         }
 
-        // Job 18: a bought hiking backpack is broken down into cloth and rope after its bar, and
+        // A bought hiking backpack is broken down into cloth and rope after its bar, and
         // the guide then makes a sandbag of them; each button pressed twice, and another recipe
         // chosen while the guide's bar fills, gives one of what was pressed.
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Cars (job 24), played in a saved game that is continued: the player stands at (0, 21, 0)
+    // Cars, played in a saved game that is continued: the player stands at (0, 21, 0)
     // looking north (+z) with a saved car 5 units ahead of them, facing north too.
     public class GameCarTests
     {
@@ -60,7 +60,7 @@ namespace Tests
         static readonly string[] Drive = TapIcon.Concat(new[] { Pedal + "down", "wait 4", Pedal + "up",
             "click Canvas/Canvas-main/ActionCar/CarOffBtn", "wait 1" }).ToArray();
 
-        // Job 24: in by the icon, drive north with the gas, turn right with the stick, out, save.
+        // In by the icon, drive north with the gas, turn right with the stick, out, save.
         [Fact]
         public void SavedCarIsEnteredDrivenAndLeft()
         {

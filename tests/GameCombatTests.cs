@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Combat and harvesting (job 22): the held weapon, the zombies' AI, kills and drops.
+    // Combat and harvesting: the held weapon, the zombies' AI, kills and drops.
     public class GameCombatTests
     {
         // A copy of the camp save (Saves.Copy) with the player at x, z facing +z and holding the

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Placed devices (job 25) and campfire cooking (job 18), played in a saved game that is continued.
+    // Placed devices and campfire cooking, played in a saved game that is continued.
     public class GameDeviceTests
     {
         const string Tip = "Canvas/Canvas-main/TipInGame/Text: ";
@@ -92,9 +92,8 @@ namespace Tests
             return output;
         }
 
-        // Job 25. The hand cannot install a device: nothing in the code places one (UIPlayDirector's
-        // install event has no listener and InstallSaveDataControl.Init_New no caller), so the
-        // campfire stands in the save as a placed one.
+        // A campfire placed in the save is lit with the Flint in hand and saved lit; continued, it
+        // shows lit again.
         [Fact]
         public void PlacedCampfireLitWithFlintIsSavedAndRestoredLit()
         {
@@ -113,7 +112,7 @@ namespace Tests
             Assert.DoesNotContain("campfireOnIcon", again);
         }
 
-        // Job 18's campfire: the scene's own campfire cooks one raw meat per press; a third quick
+        // The scene's own campfire cooks one raw meat per press; a third quick
         // press, when its bar fills, finds none left.
         [Fact]
         public void StaticCampfireCooksRawMeat()
@@ -128,7 +127,7 @@ namespace Tests
             Assert.Equal("200402 2", string.Join(", ", BagOf(save).Select(b => b.ID + " " + b.Number)));
         }
 
-        // Job 25 from the hand: a held campfire is installed by the HUD's button 2 ahead of the
+        // A held campfire is installed by the HUD's button 2 ahead of the
         // player and used up; lit with Flint from the bag, it is saved where it stands.
         [Fact]
         public void AHeldCampfireIsInstalledByTheButtonAndLit()

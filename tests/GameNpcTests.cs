@@ -106,7 +106,7 @@ namespace Tests
         const string Handbook = "Canvas/Canvas-npc/Level2/Handbook/";
         static readonly string[] CloseNpc = { "click Canvas/Canvas-npc/Level2/BackBtn", "click Canvas/Canvas-npc/Level1/BackBtn" };
 
-        // Job 19: beside the engineer his button opens his screen; food and a drug go from the bag
+        // Beside the engineer his button opens his screen; food and a drug go from the bag
         // into his stock, which is saved.
         [Fact]
         public void FoodAndDrugsGivenToAnNpcAreSavedInHisStock()
@@ -160,7 +160,7 @@ namespace Tests
             Assert.True(NpcOf(save, "1001").Die);
         }
 
-        // Job 20: a letter lying in the world is picked up, read in the notebook and saved.
+        // A letter lying in the world is picked up, read in the notebook and saved.
         [Fact]
         public void ALetterFoundInTheWorldIsReadAndSaved()
         {
@@ -196,7 +196,7 @@ namespace Tests
             Assert.Contains("Combination/OriginGrid/NoteBookOriginItem(Clone)/Number: x 2", Output(save));
         }
 
-        // Job 21: the locker in front of the player opens from its icon; items move both ways and
+        // The locker in front of the player opens from its icon; items move both ways and
         // its contents are saved.
         [Fact]
         public void ALockerOpensFromItsIconAndKeepsWhatIsPutIn()

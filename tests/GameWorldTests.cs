@@ -6,8 +6,8 @@ using Xunit;
 
 namespace Tests
 {
-    // The world's jobs: loot on the ground and the world refresh (17), moving about it (23) and a
-    // horror night's radiation (12). The player starts at (0, 21, 0) facing +z on ground whose top
+    // The world's jobs: loot on the ground and the world refresh, moving about it and a
+    // horror night's radiation. The player starts at (0, 21, 0) facing +z on ground whose top
     // is y 20; a pond lies west, a ladder east and a radiation area south (stubs/Player/GameWorld.cs).
     public class GameWorldTests
     {
